@@ -1,0 +1,315 @@
+#region 引用命名空间
+
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+using KHSYSBLL.Promotion;
+using Com.TELMEBEX.IBLL.Promotion.IBLLSmsMode;
+using Com.TELMEBEX.IBLL.Promotion.IBLLSmsModeType;
+
+#endregion
+
+namespace Com.TELMEBEX.Forms.Sms
+{
+    /// <summary>
+    /// 选择短信模板页面
+    /// </summary>
+    public partial class FormSmsMode : Form
+    {
+        #region 控件
+
+        private IContainer components;
+        private Button button1;
+        private Button button2;
+        private Button button3;
+        private Button button4;
+        private Button button5;
+        private Button button6;
+        private Panel panelBottom;
+        private DataGridView dgvSmsMode;
+        private Panel panelTop;
+        private GroupBox groupBoxType;
+        private Label label1;
+        private TextBox txtNodeName;
+        private TreeView tvSmsModeType;
+        private Label label2;
+        private Label label3;
+
+        #endregion
+
+        #region 公共成员变量
+
+        public string smstext_bySelected;
+
+        #endregion
+
+        #region 成员变量
+        /// <summary>
+        /// Lists only templates whose type has a name and a rule of '00' or '01', ordered by rule
+        /// and then type name. DISTINCT drops rows repeated by the join.
+        /// </summary>
+        private string sqlSmsMode = "SELECT DISTINCT l.id, l.name, t.name AS typename, t.rule,l.starttime,l.endtime " + Environment.NewLine +
+                                                            "FROM dbo.sms_mode_list l " + Environment.NewLine +
+                                                            "INNER JOIN dbo.sms_mode_type t ON l.typeid=t.id " + Environment.NewLine +
+                                                            "WHERE t.name IS NOT NULL and (t.rule='00' or t.rule='01')" + Environment.NewLine +
+                                                            "ORDER BY t.rule, t.name ";
+        #endregion
+
+        #region 构造方法
+
+        public FormSmsMode()
+        {
+            InitializeComponent();
+            // The tree is built on Load, after InitializeComponent has created tvSmsModeType.
+            this.Load += FormSmsModeLoad;
+            this.StartPosition = FormStartPosition.CenterScreen;
+        }
+
+        #endregion
+
+        #region 事件实现
+
+        private void FormSmsModeLoad(object sender, EventArgs e)
+        {
+            InitSmsModeTypeTree(tvSmsModeType);
+        }
+
+        /// <summary>
+        /// 双击事件
+        /// </summary>
+        /// <param name="sender">事件源</param>
+        /// <param name="e">事件参数</param>
+        private void DgvSmsModeCellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            try
+            {
+                DataGridViewRow dgvr = dgvSmsMode.CurrentRow;
+                // With no current row nothing is chosen and DialogResult is left unset, so the
+                // dialog stays open.
+                if (dgvr == null)
+                {
+                    return;
+                }
+                //短信模板ID
+                string smsId = dgvr.Cells["id"].Value.ToString();
+                ISmsMode smsMode = new SmsModeBLL();
+                // Rows[0] needs at least one row for this id. An empty table throws, the catch
+                // shows the message, and the dialog stays open.
+                DataTable dt = smsMode.GetSmstextBySmsid(Convert.ToInt32(smsId));
+                smstext_bySelected = dt.Rows[0]["smstext"].ToString();
+
+                // Setting DialogResult closes the modal dialog; the caller reads
+                // smstext_bySelected after OK.
+                this.DialogResult = DialogResult.OK;
+            }
+            catch (Exception E)
+            {
+                MessageBox.Show(E.Message);
+            }
+        }
+
+        /// <summary>
+        /// 行已生成事件
+        /// </summary>
+        /// <param name="sender">事件源</param>
+        /// <param name="e">事件参数</param>
+        protected void DgvSmsModeRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+            //用行号作为行头，以与 Access 风格一致
+            StringFormat stringFormat = new StringFormat();
+            stringFormat.Alignment = StringAlignment.Center;
+            stringFormat.LineAlignment = StringAlignment.Center;
+
+            // The rectangle covers only the row header column, so the number is centred there.
+            Rectangle rt = new Rectangle(e.RowBounds.Left, e.RowBounds.Top,
+                    dgvSmsMode.RowHeadersWidth, e.RowBounds.Height);
+            // RowIndex is zero-based, so the first row shows 1.
+            e.Graphics.DrawString((e.RowIndex + 1).ToString(),
+                    new Font("Verdana", 10), SystemBrushes.ControlText, rt, stringFormat);
+        }
+
+        /// <summary>
+        /// 构造查看按钮单击事件
+        /// </summary>
+        /// <param name="sender">事件源</param>
+        /// <param name="e">事件参数</param>
+        private void BtnViewClick(object sender, EventArgs e)
+        {
+            try
+            {
+                SelectSmsText();
+            }
+            catch (Exception E)
+            {
+                MessageBox.Show(E.Message);
+            }
+            finally
+            {
+                // This is in finally, so View always closes with OK, even after an error or with
+                // no row chosen. In that case smstext_bySelected keeps its earlier value.
+                this.DialogResult = DialogResult.OK;
+            }
+        }
+
+        /// <summary>
+        /// 构造“确定”按钮点击事件
+        /// </summary>
+        /// <param name="sender">事件源</param>
+        /// <param name="e">事件参数</param>
+        private void BtnOkClick(object sender, EventArgs e)
+        {
+            try
+            {
+                SelectSmsText();
+                // This is reached only when SelectSmsText did not throw, so an error leaves the
+                // dialog open.
+                this.DialogResult = DialogResult.OK;
+            }
+            catch (Exception E)
+            {
+                MessageBox.Show(E.Message);
+            }
+        }
+
+        /// <summary>
+        /// 构造“取消”按钮点击事件
+        /// </summary>
+        /// <param name="sender">事件源</param>
+        /// <param name="e">事件参数</param>
+        private void BtnCancelClick(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+        }
+
+        /// <summary>
+        /// 初始化树图
+        /// </summary>
+        /// <param name="treeView">树图控件</param>
+        private void InitSmsModeTypeTree(TreeView treeView)
+        {
+            try
+            {
+                // Clearing first keeps a reload from adding the nodes twice.
+                treeView.Nodes.Clear();
+                ISmsModeType typeType = new SmsModeTypeBLL();
+                IDataReader sdr = typeType.GetSmsModeType();
+                int countType = 0;
+
+                // Maps each type id to its node, so later rows can find their parent.
+                Dictionary<int, TreeNode> typeNodeTable = new Dictionary<int, TreeNode>();
+
+                while (sdr.Read())
+                {
+                    int typeId = Convert.ToInt32(sdr["id"].ToString()); //类型编号
+                    string typeName = sdr["name"].ToString();   //类型名称
+                    int parentId = Convert.ToInt32(sdr["parentid"].ToString());    //父节点编号
+
+                    TreeNode typeNode = new TreeNode(); //创建树节点
+                    typeNode.Name = typeName;    //设置节点名称
+                    typeNode.Text = typeName;    //设置节点文本
+                    typeNode.Tag = typeId; //设置节点Tag值为模块类型ID
+
+                    // A duplicate id makes Add throw. The empty catch below swallows it, and the
+                    // tree stops at that row.
+                    typeNodeTable.Add(typeId, typeNode);
+
+                    // A parentid of 0 marks a top-level node. These nodes cannot be renamed, while
+                    // child nodes can.
+                    if (parentId == 0)
+                    {
+                        typeNode.LabelEdit = false;
+                        treeView.Nodes.Add(typeNode);    //将节点添加到菜单列表
+                        countType = countType + 1;
+                    }
+                    else
+                    {
+                        // A child is attached only if its parent's row came earlier in the reader;
+                        // otherwise it is left out of the tree.
+                        if (typeNodeTable.ContainsKey(parentId))
+                        {
+                            TreeNode parentNode = typeNodeTable[parentId];
+                            typeNode.LabelEdit = true;
+                            parentNode.Nodes.Add(typeNode);
+                        }
+                    }
+                }
+
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        #region 确定方法
+
+        private void SelectSmsText()
+        {
+            // With no current row this returns and leaves smstext_bySelected unchanged.
+            DataGridViewRow dgvr = dgvSmsMode.CurrentRow;
+            if (dgvr == null)
+            {
+                return;
+            }
+            //短信模板ID
+            string smsId = dgvr.Cells["id"].Value.ToString();
+            ISmsMode smsMode = new SmsModeBLL();
+            DataTable dt = smsMode.GetSmstextBySmsid(Convert.ToInt32(smsId));
+            smstext_bySelected = dt.Rows[0]["smstext"].ToString();
+        }
+
+        #endregion
+
+        #region 节点右击事件
+        private void MenuRenameClick(object sender, EventArgs e)
+        {
+            // Editing starts only when txtNodeName.Tag holds a node, but the node edited is the
+            // tree's SelectedNode.
+            if (null != txtNodeName.Tag)
+            {
+                TreeNode node = (TreeNode)txtNodeName.Tag;
+                if (null != node)
+                {
+                    if (!tvSmsModeType.SelectedNode.IsEditing)
+                    {
+                        tvSmsModeType.SelectedNode.BeginEdit();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Leaving CancelEdit false keeps the label the user typed.
+        /// </summary>
+        private void TvSmsModeTypeAfterLabelEdit(object sender, NodeLabelEditEventArgs e)
+        {
+            //树节点值编辑状态保持中
+            e.CancelEdit = false;
+        }
+
+        #endregion
+        #endregion
+
+        /// <summary>
+        /// 释放资源
+        /// </summary>
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
+        {
+            // disposing is true only on a call through Dispose(), not from the finalizer; only
+            // then is components released.
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+
+            base.Dispose(disposing);
+        }
+    }
+}
