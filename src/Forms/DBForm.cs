@@ -6,6 +6,10 @@ namespace Com.TELMEBEX.Forms
 {
     public class DBForm : BaseWinFrom.BaseForm
     {
+        private Button btnOk;
+        private Button btnTest;
+        private Button btnCancel;
+
         /// <summary>
         /// Standard Windows Forms dispose pattern. Managed resources are released only when
         /// disposing is true, and base.Dispose runs on both paths.
@@ -21,10 +25,51 @@ namespace Com.TELMEBEX.Forms
         }
         private void InitializeComponent( )
         {
+            this.btnOk = new System.Windows.Forms.Button();
+            this.btnTest = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // btnTest
+            // 
+            this.btnTest.Location = new System.Drawing.Point(12, 12);
+            this.btnTest.Name = "btnTest";
+            this.btnTest.Size = new System.Drawing.Size(90, 25);
+            this.btnTest.Text = "测试连接";
+            this.btnTest.Click += new System.EventHandler(this.btnTest_Click);
+            // 
+            // btnOk
+            // 
+            this.btnOk.Location = new System.Drawing.Point(112, 12);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(90, 25);
+            this.btnOk.Text = "确定";
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Location = new System.Drawing.Point(212, 12);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(90, 25);
+            this.btnCancel.Text = "取消";
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            // 
+            // DBForm
+            // 
+            this.ClientSize = new System.Drawing.Size(314, 49);
+            this.Controls.Add(this.btnTest);
+            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.btnCancel);
+            this.Name = "DBForm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "数据库设置";
+            this.Load += new System.EventHandler(this.DBFormLoad);
+            this.ResumeLayout(false);
         }
 
         public DBForm( )
         {
+            InitializeComponent();
         }
 
         private void btnOk_Click( object sender, EventArgs e )

@@ -36,12 +36,34 @@ namespace Com.TELMEBEX.AppCode.Common
         /// <param name="mothod">sort method</param>
         public static void DataGridView_ColumnMoveClick(DataGridView dgvColumn, string mothod)
         {
+            // Moves the current row one place "up" or "down" by swapping its values with the
+            // neighbour's, so bound and unbound grids both keep the new order.
+            if (dgvColumn.CurrentRow == null) return;
+            int from = dgvColumn.CurrentRow.Index;
+            int to = mothod == "up" ? from - 1 : from + 1;
+            int last = dgvColumn.AllowUserToAddRows ? dgvColumn.RowCount - 2 : dgvColumn.RowCount - 1;
+            if (to < 0 || to > last) return;
+            for (int c = 0; c < dgvColumn.ColumnCount; c++)
+            {
+                object value = dgvColumn.Rows[from].Cells[c].Value;
+                dgvColumn.Rows[from].Cells[c].Value = dgvColumn.Rows[to].Cells[c].Value;
+                dgvColumn.Rows[to].Cells[c].Value = value;
+            }
+            dgvColumn.CurrentCell = dgvColumn.Rows[to].Cells[dgvColumn.CurrentCell.ColumnIndex];
         }
 
 
+        /// <summary>
+        /// Every row header shows its row number, starting at 1.
+        /// </summary>
         private static void DrawRowNumbers(DataGridView e)
         {
-
+            // Only a changed number is set: setting it repaints the row, which paints the numbers again.
+            for (int i = 0; i < e.RowCount; i++)
+            {
+                if (!Convert.ToString(i + 1).Equals(e.Rows[i].HeaderCell.Value))
+                    e.Rows[i].HeaderCell.Value = Convert.ToString(i + 1);
+            }
         }
 
         

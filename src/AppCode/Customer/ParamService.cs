@@ -2,7 +2,8 @@ using System.Data;
 using System.Windows.Forms;
 
 using GPZ.TService.AppCode.Rule;
-using ZQBase.DataBase;
+using Com.TELMEBEX.DBUtility;
+using MySql.Data.MySqlClient;
 
 
 namespace Com.TELMEBEX.AppCode.Customer
@@ -11,22 +12,23 @@ namespace Com.TELMEBEX.AppCode.Customer
 	{
 		public bool EnableDemo()
 		{
-			return true;
+			return GetDemoValue() == "1";
 		}
 
 		private string GetDemoValue()
 		{
-			return null;
+			return DbHelperMySQL.GetValue("select PARAMVALUE from t_sysparam where PARAMGROUP = '系统设置' and PARAMNAME = '演示'");
 		}
 
 		public DataTable SearchParam_ByGroup(string paramgroup)
 		{
-			return null;
+			return DbHelperMySQL.Query("select * from t_sysparam where PARAMGROUP = @group order by TID", new MySqlParameter("@group", paramgroup)).Tables[0];
 		}
 
 		public bool UpdateParamValue_ByGroup(string paramgroup, string paramname, string paramvalue)
 		{
-			return true;
+			return DbHelperMySQL.ExecuteSql("update t_sysparam set PARAMVALUE = @value where PARAMGROUP = @group and PARAMNAME = @name",
+				new MySqlParameter("@value", paramvalue), new MySqlParameter("@group", paramgroup), new MySqlParameter("@name", paramname)) > 0;
 		}
 	}
 }

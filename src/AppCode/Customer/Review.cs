@@ -1,6 +1,6 @@
 using System.Data;
-using ZQBase.DataBase;
 using GPZ.TService.AppCode.Rule;
+using Com.TELMEBEX.DBUtility;
 
 namespace Com.TELMEBEX.AppCode.Customer
 {
@@ -8,11 +8,12 @@ namespace Com.TELMEBEX.AppCode.Customer
     {
         public bool addReview(Com.TELMEBEX.AppCode.SeeCustomer.SeeEntity reviewSee)
         {
-            return true;
+            if (string.IsNullOrEmpty(reviewSee.Seetype)) reviewSee.Seetype = "回访";
+            return new Com.TELMEBEX.AppCode.SeeCustomer.SeeService().AddSeeCustomer(reviewSee);
         }
         public DataTable GetSeeCusts(string vwhere)
         {
-            return null;
+            return DbHelperMySQL.Query("select * from t_see where Seetype = '回访' and " + (string.IsNullOrEmpty(vwhere) ? "1=1" : vwhere) + " order by Seedate desc").Tables[0];
         }
     }
 }

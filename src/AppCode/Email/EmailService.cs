@@ -3,6 +3,8 @@ namespace Com.TELMEBEX.AppCode.Email
     using GPZ.TService.AppCode.Data;
     using GPZ.TService.AppCode.Rule;
     using System.Data;
+    using Com.TELMEBEX.DBUtility;
+    using MySql.Data.MySqlClient;
 
     public class EmailService : BusinessRule
     {
@@ -11,25 +13,46 @@ namespace Com.TELMEBEX.AppCode.Email
         /// </summary>
         public bool SaveEmailInfo(EmailEntity objEmail)
         {
-            // Reports success for any entity, including null.
-            return true;
+            // A Tid updates that row; without one the settings are added.
+            MySqlParameter[] parms = {
+                new MySqlParameter("@Tid", objEmail.Tid), new MySqlParameter("@Username", objEmail.Username),
+                new MySqlParameter("@Smtpserver", objEmail.Smtpserver), new MySqlParameter("@Smtpport", objEmail.Smtpport),
+                new MySqlParameter("@Emailaddress", objEmail.Emailaddress), new MySqlParameter("@Emailuser", objEmail.Emailuser),
+                new MySqlParameter("@Emailpass", objEmail.Emailpass), new MySqlParameter("@Enablessl", objEmail.Enablessl ? 1 : 0) };
+            if (string.IsNullOrEmpty(objEmail.Tid))
+            {
+                return DbHelperMySQL.ExecuteSql("insert into t_email (Username, Smtpserver, Smtpport, Emailaddress, Emailuser, Emailpass, Enablessl) " +
+                    "values (@Username, @Smtpserver, @Smtpport, @Emailaddress, @Emailuser, @Emailpass, @Enablessl)", parms) > 0;
+            }
+            return DbHelperMySQL.ExecuteSql("update t_email set Username = @Username, Smtpserver = @Smtpserver, Smtpport = @Smtpport, " +
+                "Emailaddress = @Emailaddress, Emailuser = @Emailuser, Emailpass = @Emailpass, Enablessl = @Enablessl where Tid = @Tid", parms) > 0;
         }
 
         public EmailEntity SearchEmail()
         {
-            // Always null, so callers must handle a missing entity.
-            return null;
+            // The settings saved last; null when none were saved.
+            DataTable dt = DbHelperMySQL.Query("select * from t_email order by Tid desc limit 1").Tables[0];
+            if (dt.Rows.Count == 0)
+            {
+                return null;
+            }
+            DataRow dr = dt.Rows[0];
+            return new EmailEntity
+            {
+                Tid = dr["Tid"].ToString(), Username = dr["Username"].ToString(), Smtpserver = dr["Smtpserver"].ToString(),
+                Smtpport = System.Convert.ToInt32(dr["Smtpport"]), Emailaddress = dr["Emailaddress"].ToString(),
+                Emailuser = dr["Emailuser"].ToString(), Emailpass = dr["Emailpass"].ToString(), Enablessl = dr["Enablessl"].ToString() == "1"
+            };
         }
 
         public DataTable  SearchEmailList()
         {
-            // Returns null rather than an empty table.
-            return null;
+            return DbHelperMySQL.Query("select * from t_email order by Tid").Tables[0];
         }
 
         public DataTable getEmail(string vwhere)
         {
-            return null;
+            return DbHelperMySQL.Query("select * from t_email where " + vwhere).Tables[0];
         }
 
         public EmailService()

@@ -1,7 +1,8 @@
 using GPZ.AppCommons;
 using GPZ.AppCommons.QCommon;
-using GPZ.AppCommons.QCommon.FtpWeb;
 using GPZ.TService.AppCode.Rule;
+using System.IO;
+using Com.TELMEBEX.AppCode.CodeTable;
 
 namespace Com.TELMEBEX.AppCode.FtpWeb
 {
@@ -18,7 +19,7 @@ namespace Com.TELMEBEX.AppCode.FtpWeb
         public static string GetFileName(string sFiles)
         {
         
-            return null;
+            return FileService.GetFileName(sFiles);
         }
 
         /// <summary>
@@ -28,7 +29,8 @@ namespace Com.TELMEBEX.AppCode.FtpWeb
         /// <param name="seeid"></param>
         public bool Upload(string sFiles, string seeid)
         {          
-            return true;
+            curr_imageName = GetFileName(sFiles);
+            return FileStore.Put(sFiles, FileStore.Of("Image", seeid, curr_imageName));
         }
 
         /// <summary>
@@ -39,7 +41,8 @@ namespace Com.TELMEBEX.AppCode.FtpWeb
         /// <param name="sFileName"></param>
         public void localhostImage(string sFiles, string seeid, string sFileName)
         {
-           
+            curr_imageName = sFileName;
+            FileStore.Put(sFiles, FileStore.Of("Image", seeid, sFileName));
         }
 
         /// <summary>
@@ -55,7 +58,8 @@ namespace Com.TELMEBEX.AppCode.FtpWeb
         /// <param name="upfileName">文件名称</param>        
         public bool DownLoad(string seeid, string upfileName)
         {         
-            return true;
+            curr_imageName = upfileName;
+            return FileStore.Get(FileStore.Of("Image", seeid, upfileName), Path.Combine(Path.Combine(SysDir.ScanPhotoPath, seeid), upfileName));
         }
 
     }

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.ServiceProcess;
-using SmsFilter;
 using Com.TELMEBEX;
 using Com.TELMEBEX.AppCode.FtpWeb;
 
@@ -25,7 +24,7 @@ namespace Com.TELMEBEX.AppCode.FtpWeb
         {
 
 
-            return "";
+            return FileService.GetFileName(sFiles);
         }	
 
         public bool DownLoad
@@ -33,7 +32,8 @@ namespace Com.TELMEBEX.AppCode.FtpWeb
           (
             string upfileName, string toFiles)
         {
-            return true;
+            // The recording upfileName of the store's Recording folder, saved as toFiles.
+            return FileStore.Get(FileStore.Of("Recording", upfileName), toFiles);
         }
 
     }

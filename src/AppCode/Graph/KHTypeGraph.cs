@@ -1,11 +1,11 @@
+using System.Data;
 using System.Drawing;
+using Com.TELMEBEX.AppCode.Customer;
 using System.Windows.Forms;
 using System.Collections.Generic; 
 using GPZ.AppCommons;
 using GPZ.AppCommons.QCommon;
-using GPZ.AppCommons.QCommon.Multil;
 using GPZ.AppCommons.QCommon.Table;
-using GPZ.AppCommons.QCommon.Log;
 using GPZ.AppDefine.AppCode.Graph;
 using ZedGraph;
 using ZZControls;  
@@ -34,10 +34,30 @@ namespace Com.TELMEBEX.AppCode.Graph
         private System.Drawing.Color GetColor(int index)
         {
                   
-             // Color.Empty reports IsEmpty as true, so callers can use that test to tell "no
-             // color" apart from a real color.
-             return Color.Empty;
+             // one color a slice, taken in turn from the palette
+             return Palette[index % Palette.Length];
         }
+
+        private static readonly Color[] Palette = { Color.SteelBlue, Color.Orange, Color.ForestGreen, Color.Firebrick,
+            Color.MediumPurple, Color.Goldenrod, Color.Teal, Color.HotPink, Color.SlateGray, Color.YellowGreen };
         #endregion 成员定义     
+
+        /// <summary>
+        /// 客户类型分布: one pie slice a type of StaticKHTypeList(vdata), sized by its count.
+        /// </summary>
+        public GraphPane ShowGraph(ZedGraphControl zedGraph, string vdata)
+        {
+            GraphPane pane = zedGraph.GraphPane;
+            pane.CurveList.Clear();
+            pane.Title.Text = "客户类型分布";
+            DataTable dt = new StaticCustomer().StaticKHTypeList(vdata);
+            for (int i = 0; i < dt.Rows.Count; i++)
+            {
+                pane.AddPieSlice(System.Convert.ToDouble(dt.Rows[i]["Counts"]), GetColor(i), 0, dt.Rows[i]["Khtype"].ToString());
+            }
+            zedGraph.AxisChange();
+            zedGraph.Invalidate();
+            return pane;
+        }
     }
 }

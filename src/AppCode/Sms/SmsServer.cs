@@ -2,7 +2,9 @@ using System.Data;
 using System.Data.Common;
 using System.Windows.Forms;
 using GPZ.TService.AppCode.Rule;
-using Com.TELMEBEX.AppCode.Org;
+using Com.TELMEBEX.DBUtility;
+using MySql.Data.MySqlClient;
+using ZHKCommons;
 
 namespace Com.TELMEBEX.AppCode.Sms
 {
@@ -22,37 +24,60 @@ namespace Com.TELMEBEX.AppCode.Sms
         /// </summary>
         public DataTable GetSmsList( int flag, string cond )
         {
-            return null;
+            // cond is the sender's user name; empty lists every message.
+            return PageQuery("select * from t_sms where (@cond = '' or USERNAME = @cond)", flag, new MySqlParameter("@cond", cond ?? ""));
         }
 
         public bool GetSms( string vwhere )
         {
-            return true;
+            return DbHelperMySQL.Exists("select count(1) from t_sms where " + vwhere);
         }
 
         public DataTable GetSmsListSearch( string vwhere, int flag )
         {
-            return null;
+            return PageQuery("select * from t_sms where " + vwhere, flag);
+        }
+
+        /// <summary>
+        /// flag 1 returns the rows of page (FormMain.PAGE a page); any other flag returns every row.
+        /// </summary>
+        private static DataTable PageQuery( string sql, int flag, params MySqlParameter[] parms )
+        {
+            sql += " order by TID desc";
+            if ( flag == 1 )
+            {
+                sql += " limit " + FormMain.PAGE + " offset " + ( ( page < 1 ? 1 : page ) - 1 ) * FormMain.PAGE;
+            }
+            return DbHelperMySQL.Query( sql, parms ).Tables[0];
         }
 
         public DataTable GetSmsListInfo( string tid )
         {
-            return null;
+            return DbHelperMySQL.Query("select * from t_sms where TID = @tid", new MySqlParameter("@tid", tid)).Tables[0];
         }
 
         public bool AddSms( SmsEntity smsEntity )
         {
-            return true;
+            return DbHelperMySQL.ExecuteSql("insert into t_sms (MEMBERID, SMSCONTENT, USERNAME, SMSFROM, SENDMOBILE, RECEIVEMOBILE, RECEIVELIST, SENDDATE, SENDSTATIC) " +
+                "values (@MEMBERID, @SMSCONTENT, @USERNAME, @SMSFROM, @SENDMOBILE, @RECEIVEMOBILE, @RECEIVELIST, ifnull(@SENDDATE, now()), ifnull(@SENDSTATIC, '0'))",
+                new MySqlParameter("@MEMBERID", smsEntity.MEMBERID), new MySqlParameter("@SMSCONTENT", smsEntity.SMSCONTENT),
+                new MySqlParameter("@USERNAME", smsEntity.USERNAME), new MySqlParameter("@SMSFROM", smsEntity.SMSFROM),
+                new MySqlParameter("@SENDMOBILE", smsEntity.SENDMOBILE), new MySqlParameter("@RECEIVEMOBILE", smsEntity.RECEIVEMOBILE),
+                new MySqlParameter("@RECEIVELIST", smsEntity.RECEIVELIST), new MySqlParameter("@SENDDATE", string.IsNullOrEmpty(smsEntity.SENDDATE) ? null : smsEntity.SENDDATE),
+                new MySqlParameter("@SENDSTATIC", string.IsNullOrEmpty(smsEntity.SENDSTATIC) ? null : smsEntity.SENDSTATIC)) > 0;
         }
 
         public bool DelSms( string vwhere )
         {
-            return true;
+            return DbHelperMySQL.ExecuteSql("delete from t_sms where " + vwhere) > 0;
         }
 
+        /// <summary>
+        /// 待发短信: the messages whose SENDSTATIC is still '0'.
+        /// </summary>
         public DataTable GetSendSmsList( )
         {
-            return null;
+            return DbHelperMySQL.Query("select * from t_sms where SENDSTATIC = '0' order by TID").Tables[0];
         }
 
         /// <summary>
@@ -61,18 +86,21 @@ namespace Com.TELMEBEX.AppCode.Sms
         /// </summary>
         public bool UpdateSendStatic( string sendstatic, string tid, string result )
         {
-            return true;
+            return DbHelperMySQL.ExecuteSql("update t_sms set SENDSTATIC = @s, RESULT = @r, SENDDATE = now() where TID = @tid",
+                new MySqlParameter("@s", sendstatic), new MySqlParameter("@r", result), new MySqlParameter("@tid", tid)) > 0;
         }
 
         public bool SaveSmsContent( string mobiles, string SmsContent, string SmsStatic )
         {
-            return true;
+            return SaveSms( mobiles, SmsContent, SmsStatic, null, null );
         }
 
         public bool SaveSms( string mobiles, string SmsContent,
                     string SmsStatic, string type, string res )
         {
-            return true;
+            return DbHelperMySQL.ExecuteSql("insert into t_sms (RECEIVELIST, SMSCONTENT, SENDSTATIC, SMSFROM, USERNAME, RESULT) values (@m, @c, @s, @t, @u, @r)",
+                new MySqlParameter("@m", mobiles), new MySqlParameter("@c", SmsContent), new MySqlParameter("@s", SmsStatic),
+                new MySqlParameter("@t", type), new MySqlParameter("@u", GlobalInfo.Instance.UserName), new MySqlParameter("@r", res)) > 0;
         }
 
         /// <summary>
@@ -81,12 +109,16 @@ namespace Com.TELMEBEX.AppCode.Sms
         /// </summary>
         public void ShowSmsModel( TextBox txtBox, string sParam )
         {
+            // The templates are parameters of group '短信模板', named sParam.
+            txtBox.Text = DbHelperMySQL.GetValue("select PARAMVALUE from t_sysparam where PARAMGROUP = '短信模板' and PARAMNAME = @n", new MySqlParameter("@n", sParam));
             return;
         }
 
 
         public void SaveSmsModel( string sParam, TextBox txtBox )
         {
+            DbHelperMySQL.ExecuteSql("insert into t_sysparam (PARAMGROUP, PARAMNAME, PARAMVALUE) values ('短信模板', @n, @v) on duplicate key update PARAMVALUE = @v",
+                new MySqlParameter("@n", sParam), new MySqlParameter("@v", txtBox.Text));
             return;
         }
 

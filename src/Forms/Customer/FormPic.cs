@@ -11,7 +11,7 @@ namespace Com.TELMEBEX.Forms.Customer
     /// <summary>
     /// 上传头像界面
     /// </summary> 
-    public class FormPic : Form
+    public partial class FormPic : Form
     {
         #region 私有变量
 
@@ -26,6 +26,11 @@ namespace Com.TELMEBEX.Forms.Customer
         private PictureBox pbHead;
 
         #endregion
+
+        public FormPic()
+        {
+            InitializeComponent();
+        }
 
         #region 窗体控件事件实现
 

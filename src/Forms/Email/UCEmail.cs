@@ -81,6 +81,40 @@ namespace Com.TELMEBEX.Forms.Email
 			// Any non-null Tag lets GoToPage and TurnPage run; the guards check only for null, not
 			// the value.
 			dgvEmail.Tag=false;
+			EmailViewer.Grid=dgvEmail;
+			LllFirstPage.LinkClicked+=delegate{GoToPage("firstPage",null);};
+			LllFinalPage.LinkClicked+=delegate{GoToPage("endPage",null);};
+			lllRefresh.LinkClicked+=delegate{RefreshMailBox();};
+		}
+		
+		/// <summary>
+		/// The page count of the mailbox (allPages) and the year's node of tvMailBox.
+		/// </summary>
+		private void BindYear(string year)
+		{
+			Hashtable condition=new Hashtable();
+			condition.Add("UserGroupNo",pnlUserGroup.Tag.ToString());
+			condition.Add("CustomerNo",pnlCustomer.Tag.ToString());
+			condition.Add("EmailSendEmpNo",btnSender.Tag.ToString());
+			condition.Add("EmailReceiverEmpNo",btnReceiver.Tag.ToString());
+			condition.Add("State",1);
+			UCEmail.allPages=((EmailPage)ZManager.EmailManager.GetEmails(condition).PageResult).PageCount;
+			tvMailBox.Nodes.Clear();
+			tvMailBox.Nodes.Add(year+"年邮箱");
+		}
+		
+		/// <summary>
+		/// Counts the pages again and shows the first page.
+		/// </summary>
+		private void RefreshMailBox()
+		{
+			BindYear(cmbYear.Text);
+			GoToPage("firstPage",null);
+		}
+		
+		private void MessageBoxShowError(string text)
+		{
+			MessageBox.Show(text,"错误",MessageBoxButtons.OK,MessageBoxIcon.Error);
 		}
 		#endregion
 		
@@ -129,13 +163,12 @@ namespace Com.TELMEBEX.Forms.Email
 			}
 			//下一页
 			if(sender.Equals("nextPage")){
-				// The label is advanced before the bound check. With allPages 5 on page 5, the
-				// label becomes "6" and no fetch happens.
+				// Past the last page nothing happens.
 				ToPage=ZFunc.ToInt(lblCurrentPage.Text)+1;
-				lblCurrentPage.Text=(ToPage).ToString();
 				if(ToPage>UCEmail.allPages){
 					return;
 				}
+				lblCurrentPage.Text=(ToPage).ToString();
 			}
 			//末页
 			if(sender.Equals("endPage")){
@@ -342,17 +375,17 @@ namespace Com.TELMEBEX.Forms.Email
 				}
 			}
 		}
-		//跳转到首页
+		//跳转到上一页
 		protected void LllLastPageLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			// Goes to page 1 and updates the link states.
-			GoToPage("firstPage",null);
+			// Goes to the page before and updates the link states.
+			GoToPage("lastPage",null);
 		}
 		
 		protected void LllNextPageLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			// Goes to page 1 without touching the link states.
-			TurnPage("firstPage",null);
+			// Goes to the next page and updates the link states.
+			GoToPage("nextPage",null);
 		}
 		//转到具体页面看邮件
 		protected void DgvEmailCellDoubleClick(object sender, DataGridViewCellEventArgs e)

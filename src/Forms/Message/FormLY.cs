@@ -118,7 +118,7 @@ namespace Com.TELMEBEX.Forms.Message
 			this.groupBox1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.groupBox1.Location = new System.Drawing.Point(1, 3);
 			this.groupBox1.Name = "groupBox1";
-			this.groupBox1.Size = new System.Drawing.Size(278, 196);
+			this.groupBox1.Size = new System.Drawing.Size(278, 305);
 			this.groupBox1.TabIndex = 20;
 			this.groupBox1.TabStop = false;
 			this.groupBox1.Text = "表格名称";
@@ -295,7 +295,7 @@ namespace Com.TELMEBEX.Forms.Message
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(6, 14);
 			this.BackColor = System.Drawing.SystemColors.Control;
-			this.ClientSize = new System.Drawing.Size(280, 202);
+			this.ClientSize = new System.Drawing.Size(280, 310);
 			this.Controls.Add(this.groupBox1);
 			this.Font = new System.Drawing.Font("宋体", 9F);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -324,6 +324,8 @@ namespace Com.TELMEBEX.Forms.Message
         {
             // Setting DialogResult on a modal form closes it, and ShowDialog returns Cancel.
             this.DialogResult = DialogResult.Cancel;
+            // Opened from the main menu it is no dialog: DialogResult alone would not close it.
+            if (!this.Modal) this.Close();
         }
 
 
@@ -336,6 +338,7 @@ namespace Com.TELMEBEX.Forms.Message
 
             // Closes the modal dialog, and ShowDialog returns OK to the caller.
             DialogResult = DialogResult.OK; ;
+            if (!this.Modal) this.Close();
         }
 
         //添加字段

@@ -3,18 +3,11 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Data.OleDb;
 using System.Drawing;
-using Com.CachingObjects;
 using Com.Client.RemoteObjectCall;
-using Com.Client.CSharpWin;
-using Com.Client.ZFCTRL;
-using Com.Server.ZResidualHandler.Object;
-using Com.CSharpWin.EnumManager;
-using Com.CSharpWin.CSharpWinInit;
 using CSharpWin;
 using ZZ_AppDefine.Object;
 using ZZ_AppDefine.BusinessObject;
 
-using Com.ComponentFactory.Controls;
 
 namespace Com.TELMEBEX.Forms.MySpace
 {

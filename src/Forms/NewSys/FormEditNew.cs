@@ -7,13 +7,10 @@ using System.Windows.Forms;
 
 using Com.TELMEBEX.AppCode.SysParam;
 
-using KHSYSAPPBLL.AppGeneral;
 
 using KHSYSBLL.SysParam;
 
-using ValviRa.Managers.Controls;
 
-using KHSYSBLL.Basic;
 
 #endregion
 

@@ -58,6 +58,76 @@ namespace Com.TELMEBEX.Forms.NewSys
 		/// </summary>
 		private void InitializeComponent()
 		{
+			this.panelBottom = new System.Windows.Forms.Panel();
+			this.panelMain = new System.Windows.Forms.Panel();
+			this.btnSubmit = new System.Windows.Forms.Button();
+			this.btnCancle = new System.Windows.Forms.Button();
+			this.dgvSelect = new System.Windows.Forms.DataGridView();
+			this.panelBottom.SuspendLayout();
+			this.panelMain.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.dgvSelect)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// dgvSelect
+			// 
+			this.dgvSelect.AllowUserToAddRows = false;
+			this.dgvSelect.ReadOnly = true;
+			this.dgvSelect.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+			this.dgvSelect.Columns.Add(new DataGridViewTextBoxColumn { Name = "Tid", DataPropertyName = "Tid", HeaderText = "编号" });
+			this.dgvSelect.Columns.Add(new DataGridViewTextBoxColumn { Name = "Stid", DataPropertyName = "Stid", HeaderText = "子编号" });
+			this.dgvSelect.Columns.Add(new DataGridViewTextBoxColumn { Name = "Memberid", DataPropertyName = "Memberid", HeaderText = "会员编号" });
+			this.dgvSelect.Columns.Add(new DataGridViewTextBoxColumn { Name = "Membername", DataPropertyName = "Membername", HeaderText = "会员名称" });
+			this.dgvSelect.Columns.Add(new DataGridViewTextBoxColumn { Name = "Cellphone", DataPropertyName = "Cellphone", HeaderText = "手机" });
+			this.dgvSelect.Columns.Add(new DataGridViewTextBoxColumn { Name = "Feature", DataPropertyName = "Feature", HeaderText = "特征" });
+			this.dgvSelect.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.dgvSelect.Name = "dgvSelect";
+			this.dgvSelect.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvSelectCellDoubleClick);
+			this.dgvSelect.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.DgvSelectRowPostPaint);
+			// 
+			// panelMain
+			// 
+			this.panelMain.Controls.Add(this.dgvSelect);
+			this.panelMain.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.panelMain.Name = "panelMain";
+			// 
+			// btnSubmit
+			// 
+			this.btnSubmit.Location = new System.Drawing.Point(400, 8);
+			this.btnSubmit.Name = "btnSubmit";
+			this.btnSubmit.Size = new System.Drawing.Size(80, 25);
+			this.btnSubmit.Text = "确定";
+			this.btnSubmit.Click += new System.EventHandler(this.BtnSubmitClick);
+			// 
+			// btnCancle
+			// 
+			this.btnCancle.Location = new System.Drawing.Point(490, 8);
+			this.btnCancle.Name = "btnCancle";
+			this.btnCancle.Size = new System.Drawing.Size(80, 25);
+			this.btnCancle.Text = "取消";
+			this.btnCancle.Click += new System.EventHandler(this.BtnCancleClick);
+			// 
+			// panelBottom
+			// 
+			this.panelBottom.Controls.Add(this.btnSubmit);
+			this.panelBottom.Controls.Add(this.btnCancle);
+			this.panelBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.panelBottom.Name = "panelBottom";
+			this.panelBottom.Size = new System.Drawing.Size(584, 41);
+			// 
+			// FormSelect
+			// 
+			this.ClientSize = new System.Drawing.Size(584, 361);
+			this.Controls.Add(this.panelMain);
+			this.Controls.Add(this.panelBottom);
+			this.Name = "FormSelect";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.Text = "选择";
+			this.Load += new System.EventHandler(this.FormSameCustomersLoad);
+			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormSameCustomersFormClosed);
+			this.panelBottom.ResumeLayout(false);
+			this.panelMain.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.dgvSelect)).EndInit();
+			this.ResumeLayout(false);
 		}
 		#endregion
 		

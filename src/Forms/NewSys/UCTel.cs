@@ -4,6 +4,10 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Data;
+using System.Collections.Generic;
+using Com.TELMEBEX.AppCode.Customer;
+using Com.TELMEBEX.AppCode.SysParam;
 
 #endregion
 
@@ -12,7 +16,7 @@ namespace Com.TELMEBEX.Forms.NewSys
     /// <summary>
     /// 客户信息管理：查询、录入、维护客户信息
     /// </summary>
-    public class UCTel : UserControl
+    public partial class UCTel : UserControl
     {
         #region 公开成员变量
 
@@ -70,6 +74,11 @@ namespace Com.TELMEBEX.Forms.NewSys
         private Label label2;
         #endregion
 
+        public UCTel()
+        {
+            InitializeComponent();
+        }
+
         #region UC加载
 
         protected void UCNewLoad(object sender, EventArgs e)
@@ -84,6 +93,105 @@ namespace Com.TELMEBEX.Forms.NewSys
 
         private void InitControls()
         {
+            // the channel areas are the choices of the customer field titled 渠道区域
+            DataTable areas = new DataTable();
+            areas.Columns.Add("Name");
+            areas.Columns.Add("Value");
+            areas.Rows.Add("全部", "");
+            string areaField = Field("渠道区域");
+            foreach (string area in (areaField == "" ? "" : columnService.GetColumnValue(areaField)).Split(','))
+            {
+                if (area != "") areas.Rows.Add(area, area);
+            }
+            cbChannelArea.DisplayMember = "Name";
+            cbChannelArea.ValueMember = "Value";
+            cbChannelArea.DataSource = areas;
+            dataGridViewSelect.ReadOnly = false;
+            cfService.ShowNewList(dataGridViewSelect);
+            foreach (DataGridViewColumn column in dataGridViewSelect.Columns) column.ReadOnly = true;
+            DataGridViewCheckBoxColumn check = new DataGridViewCheckBoxColumn();
+            check.Name = "chk";
+            check.HeaderText = "";
+            check.Width = 30;
+            dataGridViewSelect.Columns.Insert(0, check);
+            btnSearch.Click += BtnSearchClick;
+            Search();
+        }
+
+        private readonly CFService cfService = new CFService();
+        private readonly ColumnService columnService = new ColumnService();
+
+        /// <summary>The customer field with that title ("" when none is set).</summary>
+        private string Field(string title)
+        {
+            return columnService.GetMapfieldName(title, "", "t_customer");
+        }
+
+        private static string Like(string field, string text)
+        {
+            return field + " like '%" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(text) + "%'";
+        }
+
+        /// <summary>
+        /// The conditions of the search boxes: the keyword in any shown field, the mobile in the
+        /// 手机 or 电话 field, the linkman in the 联系人 field, the chosen channel area.
+        /// </summary>
+        private string SearchCondition()
+        {
+            List<string> conds = new List<string>();
+            string keyword = txtKeyword.Text.Trim();
+            if (keyword != "")
+            {
+                List<string> any = new List<string>();
+                foreach (DataRow column in columnService.GetColumnList("Isshow = 1").Rows) any.Add(Like(column["Mapfield"].ToString(), keyword));
+                any.Add(Like("Seeid", keyword));
+                conds.Add("(" + string.Join(" or ", any.ToArray()) + ")");
+            }
+            if (txtMobile.Text.Trim() != "")
+            {
+                List<string> phones = new List<string>();
+                foreach (string title in new string[] { "手机", "电话" })
+                {
+                    if (Field(title) != "") phones.Add(Like(Field(title), txtMobile.Text.Trim()));
+                }
+                conds.Add(phones.Count == 0 ? "1=0" : "(" + string.Join(" or ", phones.ToArray()) + ")");
+            }
+            if (txtLinkman.Text.Trim() != "")
+            {
+                conds.Add(Field("联系人") == "" ? "1=0" : Like(Field("联系人"), txtLinkman.Text.Trim()));
+            }
+            if (textBox5.Text.Trim() != "" && Field("渠道区域") != "")
+            {
+                conds.Add(Field("渠道区域") + " = '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(textBox5.Text.Trim()) + "'");
+            }
+            return string.Join(" and ", conds.ToArray());
+        }
+
+        private void BtnSearchClick(object sender, EventArgs e)
+        {
+            Search();
+        }
+
+        /// <summary>Searches from page 1.</summary>
+        private void Search()
+        {
+            lblCurrentPage.Text = "1";
+            lblPageRange.Text = "1-20";
+            Query();
+            lblPageInfo.Text = "20/" + UCTel.allPages;
+        }
+
+        /// <summary>Shows the page in lblCurrentPage, 20 rows a page.</summary>
+        private void Query()
+        {
+            int size = WinControl.recordCount;
+            WinControl.recordCount = 20;
+            CFService.pageflag = Convert.ToInt32(lblCurrentPage.Text);
+            DataTable dt = cfService.GetCFList("", SearchCondition(), "page");
+            WinControl.recordCount = size;
+            UCTel.allPages = Math.Ceiling(cfService.GetRecordCount("t_customer", SearchCondition()) / 20.0);
+            dataGridViewSelect.DataSource = dt;
+            CBDelete.Checked = false;
         }
 
         #endregion
@@ -92,17 +200,37 @@ namespace Com.TELMEBEX.Forms.NewSys
 
         protected void DgvNewCellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            
+            if (e.RowIndex < 0) return;
+            // the clicked customer is the current one (FormPic and the edits apply to it)
+            CFService.cf_seeid = dataGridViewSelect.Rows[e.RowIndex].Cells["Seeid"].Value.ToString();
+            dataGridViewSelect.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
         #endregion
 
         #region 删除管理事件定义
         protected void LllDeleteSomeLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            dataGridViewSelect.EndEdit();
+            List<string> seeids = new List<string>();
+            foreach (DataGridViewRow row in dataGridViewSelect.Rows)
+            {
+                if (Convert.ToBoolean(row.Cells["chk"].Value)) seeids.Add(row.Cells["Seeid"].Value.ToString());
+            }
+            if (seeids.Count == 0)
+            {
+                MessageBox.Show("请选择要删除的客户", "提示");
+                return;
+            }
+            cfService.deleteCustomerList(string.Join(",", seeids.ToArray()));
+            Query();
         }
 
         protected void CheckBox1CheckedChanged(object sender, EventArgs e)
         {
+            foreach (DataGridViewRow row in dataGridViewSelect.Rows)
+            {
+                row.Cells["chk"].Value = CBDelete.Checked;
+            }
         }
 
         #endregion
@@ -113,9 +241,8 @@ namespace Com.TELMEBEX.Forms.NewSys
             // lblCurrentPage must hold an integer; any other text makes Convert throw a
             // FormatException.
             int tempGvRecord = Convert.ToInt32(lblCurrentPage.Text);
-            // allPages is static and shared by every UCTel. The int is compared with a double, so
-            // paging stops only when they are exactly equal.
-            if (tempGvRecord == UCTel.allPages)
+            // allPages is static and shared by every UCTel. Paging stops at the last page.
+            if (tempGvRecord >= UCTel.allPages)
             {
                 return;
             }
@@ -125,13 +252,14 @@ namespace Com.TELMEBEX.Forms.NewSys
 
             // Shows the new page's last row number over allPages, for example "60/5".
             lblPageInfo.Text = "      " + ((tempGvRecord + 1) * 20) + "/" + UCTel.allPages;
+            Query();
         }
 
         protected void LllLastPageClick(object sender, EventArgs e)
         {
-            // This handler moves forward one page, just as the next-page handler does.
-            int tempGvRecord = Convert.ToInt32(lblCurrentPage.Text);
-            if (tempGvRecord == UCTel.allPages)
+            // This handler moves to the last page.
+            int tempGvRecord = (int)Math.Max(1, UCTel.allPages) - 1;
+            if (tempGvRecord + 1 == Convert.ToInt32(lblCurrentPage.Text))
             {
                 return;
 
@@ -139,28 +267,29 @@ namespace Com.TELMEBEX.Forms.NewSys
             lblPageRange.Text = (((tempGvRecord + 1) * 20) - 19).ToString() + "-" + (tempGvRecord + 1) * 20;
             lblCurrentPage.Text = (tempGvRecord + 1).ToString();
             lblPageInfo.Text = "   " + ((tempGvRecord + 1) * 20) + "/" + UCTel.allPages;
+            Query();
         }
 
         protected void LnkFirstPageClick(object sender, EventArgs e)
         {
-            int tempGvRecord = Convert.ToInt32(lblCurrentPage.Text);
-            // Page 1 is the lower bound; nothing changes there.
-            if (tempGvRecord == 1)
+            // Page 1 is the lower bound; nothing changes there. Otherwise goes to page 1.
+            if (Convert.ToInt32(lblCurrentPage.Text) == 1)
             {
                 return;
             }
             else
             {
-                // Going from page 3 to page 2 shows "21-40".
+                int tempGvRecord = 2;
                 lblPageRange.Text = (((tempGvRecord - 1) * 20) - 19).ToString() + "-" + (tempGvRecord - 1) * 20;
                 lblCurrentPage.Text = (tempGvRecord - 1).ToString();
                 lblPageInfo.Text = ((tempGvRecord - 1) * 20) + "/" + UCTel.allPages;
+                Query();
             }
         }
 
         protected void LnkBottomPageClick(object sender, EventArgs e)
         {
-            // This handler also moves back one page, just as the first-page handler does.
+            // This handler moves back one page.
             int tempGvRecord = Convert.ToInt32(lblCurrentPage.Text);
             if (tempGvRecord == 1)
             {
@@ -171,6 +300,7 @@ namespace Com.TELMEBEX.Forms.NewSys
                 lblPageRange.Text = (((tempGvRecord - 1) * 20) - 19).ToString() + "-" + (tempGvRecord - 1) * 20;
                 lblCurrentPage.Text = (tempGvRecord - 1).ToString();
                 lblPageInfo.Text = ((tempGvRecord - 1) * 20) + "/" + UCTel.allPages;
+                Query();
             }
         }
         #endregion
@@ -257,7 +387,12 @@ namespace Com.TELMEBEX.Forms.NewSys
         /// </summary>
         public void ShowFormShow(string phonenumber)
         {
-
+            txtKeyword.Text = "";
+            txtLinkman.Text = "";
+            cbChannelArea.SelectedIndex = cbChannelArea.Items.Count > 0 ? 0 : -1;
+            txtMobile.Text = phonenumber;
+            Search();
+            ShowControl();
         }
         #endregion
 

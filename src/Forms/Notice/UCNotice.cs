@@ -1,32 +1,19 @@
-using Com.TELMEBEX.AppCode.ModifyAppointPerson;
-using Com.TELMEBEX.Forms.Appointment;
 using Com.TELMEBEX.DBUtility;
 using System;
 using System.Data;
 using System.Windows.Forms;
 using Com.TELMEBEX.AppCode.Utility;
-using Com.TELMEBEX.Forms.Contact;
-using Com.TELMEBEX.Forms.HouseResourceList;
-using Com.TELMEBEX.Forms.HouseSeek;
-using Com.TELMEBEX.Forms.SelectCustomer;
-using Com.TELMEBEX.Forms.SelectCustomerResources;
-using Com.TELMEBEX.Forms.SelectHouseResource;
-using Com.TELMEBEX.Forms.Money;
 using Com.TELMEBEX.Forms.Receipt;
-using Com.TELMEBEX.Forms.Order;
-using Com.TELMEBEX.Forms.Performance;
 using Com.TELMEBEX.Forms.SeeCustomer;
 using System.ServiceProcess;
 using Com.TELMEBEX.AppCode.FtpWeb;
 using System.Threading;
-using SmsFilter;
 using MySql.Data.MySqlClient;
 using System.Web;
-using CCWin;
 using ZCommons;
 using Zctm_Dev;
-using Com.TELMEBEX.Forms.AuthorizateRelation;
-using Zctm_Dev.Files;
+using ZHKCommons;
+using Com.TELMEBEX.AppCode.Notice;
 
 namespace Com.TELMEBEX.Forms.Notice
 {
@@ -98,6 +85,9 @@ namespace Com.TELMEBEX.Forms.Notice
 		public static string Noticeflag = "";
 		private int srcTypeNoticeTotal;
 		public static string curr_Tab = string.Empty;
+		private int noticePage = 1;
+		private int noticePages = 1;
+		private string noticeKeyword = "";
 		private System.Windows.Forms.TextBox textBox3;
 		/// <summary>
 		/// Disposes resources used by the control.
@@ -121,11 +111,13 @@ namespace Com.TELMEBEX.Forms.Notice
 			//
 			InitializeComponent();
 
+			// A user whose password is empty is asked for a new one when the screen first loads.
+			this.Tag = DbHelperMySQL.GetValue("select UserPass from t_user where Tid = @tid", new MySqlParameter("@tid", FormMain.UserTid)) == "" ? "No_Opened" : "Opened";
 		}
 
 		protected void BtnSubmitClick(object sender, System.EventArgs e)
 		{
-			
+			FilterNotice(this.textBox1.Text.Trim());
 		}
 		
 		private void Load_Auth_Params(){
@@ -192,6 +184,7 @@ namespace Com.TELMEBEX.Forms.Notice
 				}
 			}
 			this.Tag = "Opened";
+			ChangeNoticePage(1);
 		}
 
 		protected void DgvNoticeCellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
@@ -222,9 +215,24 @@ namespace Com.TELMEBEX.Forms.Notice
 		
 
 
+		/// <summary>
+		/// The signed-in user's notices, read or unread (isRead), due between the two dates, with the keyword,
+		/// page pageIndex of FormMain.PAGE rows.
+		/// </summary>
 		void ChangeNoticePage(int pageIndex)
 		{
-			
+			string where = " from t_notice where Username = @u and ReadState = @r and date(Begdate) between @b and @e"
+				+ (noticeKeyword == "" ? "" : " and (Title like @k or Noticecontent like @k)");
+			Func<MySqlParameter[]> parms = () => new MySqlParameter[] { new MySqlParameter("@u", GlobalInfo.Instance.UserName),
+				new MySqlParameter("@r", isRead.Checked ? 1 : 0), new MySqlParameter("@b", dTimeBegPicker.Value.Date),
+				new MySqlParameter("@e", dTimeEndPicker.Value.Date), new MySqlParameter("@k", "%" + noticeKeyword + "%") };
+			int total = Convert.ToInt32(DbHelperMySQL.GetSingle("select count(*)" + where, parms()));
+			noticePages = Math.Max(1, (total + FormMain.PAGE - 1) / FormMain.PAGE);
+			noticePage = Math.Min(Math.Max(pageIndex, 1), noticePages);
+			// tid: the record a notice of kinds 1 to 4 (receipt, order, house sale, rent) opens; other kinds open the notice itself.
+			dgvNotice.DataSource = DbHelperMySQL.Query("select uuid, if(recordtype between 1 and 4, ifnull(Mainkey, ''), Tid) as tid, recordtype, Title, statetext, Begdate, Noticecontent"
+				+ where + " order by Begdate desc, Tid desc limit " + (noticePage - 1) * FormMain.PAGE + "," + FormMain.PAGE, parms()).Tables[0];
+			label9.Text = "第" + noticePage + "/" + noticePages + "页 下一页";
 		}
 		
 		protected void DgvNoticeCellDoubleClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
@@ -315,7 +323,7 @@ namespace Com.TELMEBEX.Forms.Notice
 							break;
 						case 22:
 							//如果是总经理，则弹出修改通告窗口
-							if(FormMain.UserRoleText .Equals(Globals.ROLE_MANAGER))
+							if(FormMain.UserRoleValue .Equals(Globals.ROLE_MANAGER))
 							{
 								string stateText = tempRow.Cells["statetext"].Value.ToString().Trim();
 								if(stateText.Equals(Globals.NOTICE_STATE_READED_TEXT)||stateText.Equals(Globals.NOTICE_STATE_UNREADING_TEXT))
@@ -327,7 +335,7 @@ namespace Com.TELMEBEX.Forms.Notice
 							}
 							break;
 						case 202:
-							if(FormMain.UserRoleText .Equals(Globals.ROLE_CUST))
+							if(FormMain.UserRoleValue .Equals(Globals.ROLE_CUST))
 							{
 								FormCommon.IsReaded(current_tid);
 								string uid = FormMain.UserTid;
@@ -345,6 +353,7 @@ namespace Com.TELMEBEX.Forms.Notice
 							f.MdiParent = FormCommon.ParentForm;
 							f.WindowName = "市场营销(确认上下班)";
 							f.Dock = DockStyle.Fill;
+							FormMain.brdcstOffice = f;
 							f.Show();break;
 					}
 				}
@@ -358,12 +367,13 @@ namespace Com.TELMEBEX.Forms.Notice
 
 		void FilterNotice(string keyword)
 		{
-			
+			noticeKeyword = keyword;
+			ChangeNoticePage(1);
 		}
 
 		string GetNoticeMessage(string title, string content)
 		{
-			return null;
+			return title + "：" + content;
 		}
 		
 		void QueryReceiptByState(string state)
@@ -377,11 +387,15 @@ namespace Com.TELMEBEX.Forms.Notice
 
 		void MonthCalendarDateChanged(object sender, System.Windows.Forms.DateRangeEventArgs e)
 		{
+			this.dTimeBegPicker.Value = e.Start;
+			this.SelectBegDTimepanel.Visible = false;
+			ChangeNoticePage(1);
 		}
 
 
 		protected void LllDeleteSomeLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
+			BtnDeleteClick(sender, e);
 		}
 
 		void DgvNoticeSelectionChanged(object sender, EventArgs e)
@@ -393,6 +407,7 @@ namespace Com.TELMEBEX.Forms.Notice
 
           (object sender, System.EventArgs e)
 		{
+			ChangeNoticePage(1);
 		}
 		
 		protected void UCNoticeVisibleChanged(object sender, System.EventArgs e)
@@ -436,6 +451,7 @@ namespace Com.TELMEBEX.Forms.Notice
 		{
 			this.dTimeBegPicker.Text = System.DateTime.Now.ToShortDateString();
 			this.dTimeEndPicker.Text = System.DateTime.Now.ToShortDateString();
+			ChangeNoticePage(1);
 		}
 
 		void BtnDBS(object sender, System.EventArgs e)
@@ -444,17 +460,20 @@ namespace Com.TELMEBEX.Forms.Notice
 
 		void Label9Click(object sender, System.EventArgs e)
 		{
-			
+			ChangeNoticePage(noticePage < noticePages ? noticePage + 1 : 1);
 		}
 
 
+		/// <summary>The notice opened (current_uuid) is read.</summary>
 		void setNoticeTxtState(object sender, EventArgs e)
 		{
-			
+			DbHelperMySQL.ExecuteSql("update t_notice set ReadState = 1, statetext = @s where uuid = @id",
+				new MySqlParameter("@s", Globals.NOTICE_STATE_READED_TEXT), new MySqlParameter("@id", current_uuid));
 		}
 
 		void flushNotice(object sender, EventArgs e)
 		{
+			ChangeNoticePage(noticePage);
 		}
 
 		
@@ -499,7 +518,7 @@ namespace Com.TELMEBEX.Forms.Notice
 
 		void NoticeTimerTick(object sender, EventArgs e)
 		{
-			
+			flushNotice(sender, e);
 		}
 		
 		void TxtNoticeTimeClick(object sender, EventArgs e)
@@ -508,9 +527,22 @@ namespace Com.TELMEBEX.Forms.Notice
 
 		void BtnAddClick(object sender, EventArgs e)
 		{
+			new Form1("新增通告", "", FormMain.UserTid).ShowDialog();
+			ChangeNoticePage(1);
 		}
+		/// <summary>Deletes the checked notices.</summary>
 		void BtnDeleteClick(object sender, EventArgs e)
 		{
+			string uuids = "";
+			foreach (DataGridViewRow row in dgvNotice.Rows)
+			{
+				if (Convert.ToBoolean(row.Cells["check"].Value))
+					uuids += ",'" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(row.Cells["uuid"].Value.ToString()) + "'";
+			}
+			if (uuids == "")
+				return;
+			new NoticeService().deleteNotice("Username = '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(GlobalInfo.Instance.UserName) + "' and uuid in (" + uuids.Substring(1) + ")");
+			ChangeNoticePage(noticePage);
 		}
 		
 

@@ -1,18 +1,13 @@
 using BaseWinFrom;
-using BaseWinFrom.ControlBaseModel;
 using GPZ.TService.AppCode.Rule;
 using GPZ.AppCommons;
 using GPZ.AppCommons.QCommon;
-using GPZ.AppCommons.QCommon.Multil;
 using GPZ.AppCommons.QCommon.Table;
-using GPZ.AppCommons.QCommon.Log;
-using GPZ.AppCommons.QCommon.Act;
-using GPZ.TService.Wf.Form.Set;
-using GPZ.TService.Wf.Form.Qry;
 using Com.TELMEBEX.AppCode.SysParam;
 using Com.TELMEBEX.AppCode.Message;
-using GPZ.TService.Wf.Form.Param;
-using GPZ.AppCommons.QCommon.Runtime ;
+using Com.TELMEBEX.AppCode.User;
+using System.Data;
+using ZZ_AppDefine.Object;
 using System;  
 using System.Xml.Serialization; 
 using System.Windows.Forms;
@@ -26,9 +21,13 @@ namespace Com.TELMEBEX.Forms.Params
     /// </summary>
     public class FormMyAcc : BaseForm
     {
+        private UserManageService userService = new UserManageService();
+        private UserEntity user;
+
         public FormMyAcc()
         {         
-            
+            this.InitializeComponent();
+            this.Initialize();
         }
 
         /// <summary>
@@ -37,32 +36,59 @@ namespace Com.TELMEBEX.Forms.Params
         /// </summary>
         protected void BtnMyRightClick(object sender, EventArgs e)
         {
-
+            string rights = "";
+            foreach (DataRow row in new RightService().GetUserRight(this.user.UserName).Rows)
+            {
+                rights += row["ModuleName"] + "\n";
+            }
+            MessageBox.Show(rights == "" ? "没有权限" : rights, "我的权限");
         }
 
+        /// <summary>
+        /// Loads the signed-in user's row of t_user.
+        /// </summary>
         private void Initialize()
         {
-             
+            DataRow row = this.userService.SearchUserManage("Tid=" + Convert.ToInt32(FormMain.UserTid)).Rows[0];
+            this.user = new UserEntity {
+                Tid = row["Tid"].ToString(), UserName = row["UserName"].ToString(), Nick = row["Nick"].ToString(),
+                Email = row["Email"].ToString(), Job = row["Job"].ToString(), UserGroup = row["UserGroup"].ToString(),
+                UserRole = row["UserRole"].ToString(), UserRoleText = row["UserRoleText"].ToString(),
+                UserRoleValue = row["UserRoleValue"].ToString(), Memberid = row["Memberid"].ToString(), Days = row["Days"].ToString() };
+            this.txtPass.Text = "";
+            this.Text = "我的账户: " + this.user.UserName;
         }
 
+        /// <summary>
+        /// Writes the profile back; the password is left as stored.
+        /// </summary>
         protected void BtnSubmitUserClick(object sender, EventArgs e)
         {
-            
+            this.user.UserPass = null;
+            if (this.userService.UpdateUserManage(this.user))
+            {
+                MessageBox.Show("资料已保存!");
+            }
         }
 
         protected void BtnModiPassClick(object sender, EventArgs e)
         {
-        
+            this.user.UserPass = this.txtPass.Text;
+            if (this.userService.UpdateUserManage(this.user))
+            {
+                LoginInfo.PassWord = this.txtPass.Text;
+                MessageBox.Show("密码修改成功!");
+            }
         } 
 
         private void BtnCancelClick(object sender, EventArgs e)
         {
-
+            this.Cancel();
         }
 
         private void BtnResetClick(object sender, EventArgs e)
         {
-
+            this.Initialize();
         }
 
         /// <summary>
@@ -71,18 +97,73 @@ namespace Com.TELMEBEX.Forms.Params
         /// </summary>
         private void TxtPassKeyUp(object sender, KeyEventArgs e)
         {
-
+            if (e.KeyCode == Keys.Enter) this.BtnModiPassClick(sender, e);
         }
 
         protected override void Dispose(bool disposing)
         {
-            
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
 
+            this.btnMyRight = new System.Windows.Forms.Button();
+            this.btnSubmitUser = new System.Windows.Forms.Button();
+            this.txtPass = new System.Windows.Forms.TextBox();
+            this.btnModiPass = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
+            this.btnReset = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            this.btnMyRight.Location = new System.Drawing.Point(12, 12);
+            this.btnMyRight.Name = "btnMyRight";
+            this.btnMyRight.Size = new System.Drawing.Size(90, 23);
+            this.btnMyRight.Text = "我的权限";
+            this.btnMyRight.Click += new System.EventHandler(this.BtnMyRightClick);
+            this.btnSubmitUser.Location = new System.Drawing.Point(108, 12);
+            this.btnSubmitUser.Name = "btnSubmitUser";
+            this.btnSubmitUser.Size = new System.Drawing.Size(90, 23);
+            this.btnSubmitUser.Text = "提交资料";
+            this.btnSubmitUser.Click += new System.EventHandler(this.BtnSubmitUserClick);
+            this.txtPass.Location = new System.Drawing.Point(12, 50);
+            this.txtPass.Name = "txtPass";
+            this.txtPass.PasswordChar = '*';
+            this.txtPass.Size = new System.Drawing.Size(186, 21);
+            this.txtPass.KeyUp += new System.Windows.Forms.KeyEventHandler(this.TxtPassKeyUp);
+            this.btnModiPass.Location = new System.Drawing.Point(204, 49);
+            this.btnModiPass.Name = "btnModiPass";
+            this.btnModiPass.Size = new System.Drawing.Size(90, 23);
+            this.btnModiPass.Text = "修改密码";
+            this.btnModiPass.Click += new System.EventHandler(this.BtnModiPassClick);
+            this.btnCancel.Location = new System.Drawing.Point(108, 90);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(90, 23);
+            this.btnCancel.Text = "取消";
+            this.btnCancel.Click += new System.EventHandler(this.BtnCancelClick);
+            this.btnReset.Location = new System.Drawing.Point(204, 90);
+            this.btnReset.Name = "btnReset";
+            this.btnReset.Size = new System.Drawing.Size(90, 23);
+            this.btnReset.Text = "重置";
+            this.btnReset.Click += new System.EventHandler(this.BtnResetClick);
+            this.ClientSize = new System.Drawing.Size(310, 128);
+            this.Controls.Add(this.btnMyRight);
+            this.Controls.Add(this.btnSubmitUser);
+            this.Controls.Add(this.txtPass);
+            this.Controls.Add(this.btnModiPass);
+            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnReset);
+            this.Name = "FormMyAcc";
+            this.Text = "FormMyAcc";
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
+
+        private System.Windows.Forms.Button btnMyRight;
+        private System.Windows.Forms.Button btnSubmitUser;
+        private System.Windows.Forms.TextBox txtPass;
+        private System.Windows.Forms.Button btnModiPass;
+        private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.Button btnReset;
     }  
 
      

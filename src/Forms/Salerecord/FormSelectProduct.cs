@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Com.TELMEBEX.AppCode.Common;
+using Com.TELMEBEX.AppCode.Salerecord;
 namespace Com.TELMEBEX.Forms.Salerecord
 {
     public class FormSelectProduct : System.Windows.Forms.Form
@@ -37,8 +38,14 @@ namespace Com.TELMEBEX.Forms.Salerecord
             this.dgvSelectProduct = new System.Windows.Forms.DataGridView();
             ((System.ComponentModel.ISupportInitialize)(this.dgvSelectProduct)).BeginInit();
             this.SuspendLayout();
+            this.dgvSelectProduct.AllowUserToAddRows = false;
+            this.dgvSelectProduct.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvSelectProduct.Name = "dgvSelectProduct";
+            this.dgvSelectProduct.ReadOnly = true;
+            this.dgvSelectProduct.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.ClientSize = new System.Drawing.Size(320, 225);
             this.Controls.Add(this.dgvSelectProduct);
+            this.Text = "选择产品";
             ((System.ComponentModel.ISupportInitialize)(this.dgvSelectProduct)).EndInit();
             this.ResumeLayout(false);
         }
@@ -62,6 +69,8 @@ namespace Com.TELMEBEX.Forms.Salerecord
         }
         protected void FormSelectProductLoad(object sender, EventArgs e)
         {
+            dgvSelectProduct.DataSource = new SalerecordService().GetProductList();
+            SetColumnLayout();
             WinControl.SetDataGridViewColumnSortMode(dgvSelectProduct);
             // Set to "OK" while the form is loaded and cleared in FormSelectProductFormClosed, so
             // the two must stay paired.
@@ -75,11 +84,11 @@ namespace Com.TELMEBEX.Forms.Salerecord
                 switch (dataGridViewColumn.Name)
                 {
                     case "productID":
-                        dataGridViewColumn.Width = 0;
+                        dataGridViewColumn.Width = dataGridViewColumn.MinimumWidth;
                         dataGridViewColumn.Visible = false;
                         break;
                     case "productBarCode":
-                        dataGridViewColumn.Width = 0;
+                        dataGridViewColumn.Width = dataGridViewColumn.MinimumWidth;
                         dataGridViewColumn.Visible = false;
                         break;
                     case "productName":
@@ -90,8 +99,9 @@ namespace Com.TELMEBEX.Forms.Salerecord
                         dataGridViewColumn.Width = 105;
                         dataGridViewColumn.Visible = true;
                         // The code column gets what is left after 355 px for the other columns and
-                        // a 10 px margin. Example: a 480 px grid gives 480 - 10 - 355 = 115.
-                        dataGridViewColumn.Width = dgvSelectProduct.Size.Width - 10 - 355;
+                        // a 10 px margin, at least its minimum width. Example: a 480 px grid gives
+                        // 480 - 10 - 355 = 115.
+                        dataGridViewColumn.Width = Math.Max(dataGridViewColumn.MinimumWidth, dgvSelectProduct.Size.Width - 10 - 355);
                         break;
                     default:
                         break;

@@ -10,6 +10,7 @@ using Com.TELMEBEX.AppCode.Sms;
 using Com.TELMEBEX.AppCode.Troduct;
 using Com.TELMEBEX.Forms.NewSys;
 using Com.TELMEBEX.Forms.Static;
+using Com.TELMEBEX.Forms.Params;
 using ZHKCommons;
 namespace Com.TELMEBEX.Forms.Salerecord
 {
@@ -96,10 +97,23 @@ namespace Com.TELMEBEX.Forms.Salerecord
         private Label lblTableNo;
         private Label lblTid;
         private Button btnEdit;
+        private Button btnSearch;
+        private Button selectMember;
+        private Button export;
+        private Button print;
+        private Button showWin;
+        private Button columnSetting;
+        private Button columnSetting2;
+        private Button productQuery;
+        private Button productQuery2;
+        private Button refreshStockDate;
+        private Button showStock;
+        private Button showSubBigclass;
+        private Button exit;
         private Panel panelBottom;
         /// <summary>
         /// Shared by every instance. It is the first cell of the first result row divided by
-        /// FrmMainForm.PAGE, and it stays fractional: 45 divided by a PAGE of 20 gives 2.25, not 3.
+        /// FormMain.PAGE, and it stays fractional: 45 divided by a PAGE of 20 gives 2.25, not 3.
         /// </summary>
         public static Double allPages = 0;
 
@@ -124,6 +138,444 @@ namespace Com.TELMEBEX.Forms.Salerecord
 		/// </summary>
 		private void InitializeComponent()
 		{
+			this.components = new System.ComponentModel.Container();
+			this.toolTip = new System.Windows.Forms.ToolTip(this.components);
+			this.timer = new System.Windows.Forms.Timer(this.components);
+			this.panelMain = new System.Windows.Forms.Panel();
+			this.panelTop = new System.Windows.Forms.Panel();
+			this.panelLeft = new System.Windows.Forms.Panel();
+			this.panelRight = new System.Windows.Forms.Panel();
+			this.panelSearch = new System.Windows.Forms.Panel();
+			this.panelSearchBox = new System.Windows.Forms.Panel();
+			this.panelSearchTitle = new System.Windows.Forms.Panel();
+			this.panelCustomer = new System.Windows.Forms.Panel();
+			this.panelCustomerTitle = new System.Windows.Forms.Panel();
+			this.panelProduct = new System.Windows.Forms.Panel();
+			this.panelStartDate = new System.Windows.Forms.Panel();
+			this.panelEndDate = new System.Windows.Forms.Panel();
+			this.panelGrid = new System.Windows.Forms.Panel();
+			this.panelBottom = new System.Windows.Forms.Panel();
+			this.chkPrint = new System.Windows.Forms.CheckBox();
+			this.lnkPrintTemplate = new System.Windows.Forms.LinkLabel();
+			this.lnkSendSms = new System.Windows.Forms.LinkLabel();
+			this.lnkPayAll = new System.Windows.Forms.LinkLabel();
+			this.lblTools = new System.Windows.Forms.Label();
+			this.lblSearch = new System.Windows.Forms.Label();
+			this.lblCustomerTitle = new System.Windows.Forms.Label();
+			this.lblCaption1 = new System.Windows.Forms.Label();
+			this.lblCaption2 = new System.Windows.Forms.Label();
+			this.lblTelephone = new System.Windows.Forms.Label();
+			this.lblCaption3 = new System.Windows.Forms.Label();
+			this.lblAddress = new System.Windows.Forms.Label();
+			this.lblCaption4 = new System.Windows.Forms.Label();
+			this.lblCaption5 = new System.Windows.Forms.Label();
+			this.lblFax = new System.Windows.Forms.Label();
+			this.lblMobilephone = new System.Windows.Forms.Label();
+			this.lblCellphone = new System.Windows.Forms.Label();
+			this.lblCaption6 = new System.Windows.Forms.Label();
+			this.lblMembername = new System.Windows.Forms.Label();
+			this.lblCaption7 = new System.Windows.Forms.Label();
+			this.lblProductName = new System.Windows.Forms.Label();
+			this.lblProductCaption1 = new System.Windows.Forms.Label();
+			this.lblProductValue2 = new System.Windows.Forms.Label();
+			this.lblProductCaption2 = new System.Windows.Forms.Label();
+			this.lblProductValue3 = new System.Windows.Forms.Label();
+			this.lblProductCaption3 = new System.Windows.Forms.Label();
+			this.lblMemberCaption1 = new System.Windows.Forms.Label();
+			this.lblMemberValue1 = new System.Windows.Forms.Label();
+			this.lblMemberCaption2 = new System.Windows.Forms.Label();
+			this.lblMemberValue2 = new System.Windows.Forms.Label();
+			this.lblMemberCaption3 = new System.Windows.Forms.Label();
+			this.lblMemberid = new System.Windows.Forms.Label();
+			this.lblSaleValue1 = new System.Windows.Forms.Label();
+			this.lblSaleCaption1 = new System.Windows.Forms.Label();
+			this.lblSaleValue2 = new System.Windows.Forms.Label();
+			this.lblSaleCaption2 = new System.Windows.Forms.Label();
+			this.lblSaleValue3 = new System.Windows.Forms.Label();
+			this.lblSaleCaption3 = new System.Windows.Forms.Label();
+			this.lblStartDate = new System.Windows.Forms.Label();
+			this.lblEndDate = new System.Windows.Forms.Label();
+			this.lblWholesale = new System.Windows.Forms.Label();
+			this.lblProduct = new System.Windows.Forms.Label();
+			this.lblCondition = new System.Windows.Forms.Label();
+			this.lblTableNo = new System.Windows.Forms.Label();
+			this.lblTid = new System.Windows.Forms.Label();
+			this.txtSearch = new System.Windows.Forms.TextBox();
+			this.txtCondition = new System.Windows.Forms.TextBox();
+			this.txtTableNo = new System.Windows.Forms.TextBox();
+			this.txtTid = new System.Windows.Forms.TextBox();
+			this.grpCustomer = new System.Windows.Forms.GroupBox();
+			this.grpProduct = new System.Windows.Forms.GroupBox();
+			this.grpMember = new System.Windows.Forms.GroupBox();
+			this.grpSale = new System.Windows.Forms.GroupBox();
+			this.grpQuery = new System.Windows.Forms.GroupBox();
+			this.calEnd = new System.Windows.Forms.MonthCalendar();
+			this.calStart = new System.Windows.Forms.MonthCalendar();
+			this.dgvSalerecord = new System.Windows.Forms.DataGridView();
+			this.btnShowUnchanged = new System.Windows.Forms.Button();
+			this.btnQuery = new System.Windows.Forms.Button();
+			this.btnEdit = new System.Windows.Forms.Button();
+			this.btnSearch = new System.Windows.Forms.Button();
+			this.selectMember = new System.Windows.Forms.Button();
+			this.export = new System.Windows.Forms.Button();
+			this.print = new System.Windows.Forms.Button();
+			this.showWin = new System.Windows.Forms.Button();
+			this.columnSetting = new System.Windows.Forms.Button();
+			this.columnSetting2 = new System.Windows.Forms.Button();
+			this.productQuery = new System.Windows.Forms.Button();
+			this.productQuery2 = new System.Windows.Forms.Button();
+			this.refreshStockDate = new System.Windows.Forms.Button();
+			this.showStock = new System.Windows.Forms.Button();
+			this.showSubBigclass = new System.Windows.Forms.Button();
+			this.exit = new System.Windows.Forms.Button();
+			this.cboWholesale = new System.Windows.Forms.ComboBox();
+			this.cboProduct = new System.Windows.Forms.ComboBox();
+			((System.ComponentModel.ISupportInitialize)(this.dgvSalerecord)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// panelTop
+			// 
+			this.lblTools.Location = new System.Drawing.Point(8, 9);
+			this.lblTools.Size = new System.Drawing.Size(50, 18);
+			this.lblTools.Text = "工具:";
+			this.lnkPrintTemplate.Location = new System.Drawing.Point(60, 9);
+			this.lnkPrintTemplate.Size = new System.Drawing.Size(60, 18);
+			this.lnkPrintTemplate.Text = "打印模板";
+			this.lnkPrintTemplate.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LnkPrintTemplateLinkClicked);
+			this.lnkSendSms.Location = new System.Drawing.Point(124, 9);
+			this.lnkSendSms.Size = new System.Drawing.Size(60, 18);
+			this.lnkSendSms.Text = "发送短信";
+			this.lnkSendSms.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LnkSendSmsLinkClicked);
+			this.lnkPayAll.Location = new System.Drawing.Point(188, 9);
+			this.lnkPayAll.Size = new System.Drawing.Size(60, 18);
+			this.lnkPayAll.Text = "一键交费";
+			this.lnkPayAll.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LnkPayAllLinkClicked);
+			this.chkPrint.Location = new System.Drawing.Point(252, 6);
+			this.chkPrint.Size = new System.Drawing.Size(60, 22);
+			this.chkPrint.Text = "打印";
+			this.export.Location = new System.Drawing.Point(316, 4);
+			this.export.Size = new System.Drawing.Size(75, 25);
+			this.export.Text = "导出";
+			this.export.Name = "export";
+			this.export.Click += new System.EventHandler(this.ExportClick);
+			this.print.Location = new System.Drawing.Point(396, 4);
+			this.print.Size = new System.Drawing.Size(75, 25);
+			this.print.Text = "打印";
+			this.print.Name = "print";
+			this.print.MouseClick += new System.Windows.Forms.MouseEventHandler(this.PrintMouseClick);
+			this.showWin.Location = new System.Drawing.Point(476, 4);
+			this.showWin.Size = new System.Drawing.Size(75, 25);
+			this.showWin.Text = "显示";
+			this.showWin.Name = "showWin";
+			this.showWin.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ShowWinMouseClick);
+			this.columnSetting.Location = new System.Drawing.Point(556, 4);
+			this.columnSetting.Size = new System.Drawing.Size(75, 25);
+			this.columnSetting.Text = "列设置";
+			this.columnSetting.Name = "columnSetting";
+			this.columnSetting.Click += new System.EventHandler(this.ColumnSettingClick);
+			this.columnSetting2.Location = new System.Drawing.Point(636, 4);
+			this.columnSetting2.Size = new System.Drawing.Size(75, 25);
+			this.columnSetting2.Text = "列设置2";
+			this.columnSetting2.Name = "columnSetting2";
+			this.columnSetting2.Click += new System.EventHandler(this.ColumnSetting2Click);
+			this.refreshStockDate.Location = new System.Drawing.Point(716, 4);
+			this.refreshStockDate.Size = new System.Drawing.Size(95, 25);
+			this.refreshStockDate.Text = "刷新库存日期";
+			this.refreshStockDate.Name = "refreshStockDate";
+			this.refreshStockDate.Click += new System.EventHandler(this.RefreshStockDateClick);
+			this.showStock.Location = new System.Drawing.Point(816, 4);
+			this.showStock.Size = new System.Drawing.Size(75, 25);
+			this.showStock.Text = "库存";
+			this.showStock.Name = "showStock";
+			this.showStock.Click += new System.EventHandler(this.ShowStockClick);
+			this.showSubBigclass.Location = new System.Drawing.Point(896, 4);
+			this.showSubBigclass.Size = new System.Drawing.Size(75, 25);
+			this.showSubBigclass.Text = "大类";
+			this.showSubBigclass.Name = "showSubBigclass";
+			this.showSubBigclass.Click += new System.EventHandler(this.ShowSubBigclass);
+			this.exit.Location = new System.Drawing.Point(976, 4);
+			this.exit.Size = new System.Drawing.Size(75, 25);
+			this.exit.Text = "退出";
+			this.exit.Name = "exit";
+			this.exit.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ExitMouseClick);
+			this.panelTop.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.lblTools, this.lnkPrintTemplate, this.lnkSendSms, this.lnkPayAll, this.chkPrint, this.export, this.print, this.showWin, this.columnSetting, this.columnSetting2, this.refreshStockDate, this.showStock, this.showSubBigclass, this.exit});
+			this.panelTop.Dock = System.Windows.Forms.DockStyle.Top;
+			this.panelTop.Name = "panelTop";
+			this.panelTop.Size = new System.Drawing.Size(1061, 34);
+			// 
+			// panelSearch
+			// 
+			this.lblSearch.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lblSearch.Text = "快速搜索";
+			this.panelSearchTitle.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.lblSearch});
+			this.panelSearchTitle.Dock = System.Windows.Forms.DockStyle.Top;
+			this.panelSearchTitle.Size = new System.Drawing.Size(220, 20);
+			this.txtSearch.Location = new System.Drawing.Point(4, 4);
+			this.txtSearch.Size = new System.Drawing.Size(140, 21);
+			this.txtSearch.Enter += new System.EventHandler(this.TxtSearchEnter);
+			this.btnSearch.Location = new System.Drawing.Point(150, 2);
+			this.btnSearch.Size = new System.Drawing.Size(66, 25);
+			this.btnSearch.Text = "搜索";
+			this.btnSearch.Name = "btnSearch";
+			this.btnSearch.Click += new System.EventHandler(this.BtnSearchClick);
+			this.panelSearchBox.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.txtSearch, this.btnSearch});
+			this.panelSearchBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.panelSearch.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.panelSearchBox, this.panelSearchTitle});
+			this.panelSearch.Location = new System.Drawing.Point(0, 0);
+			this.panelSearch.Size = new System.Drawing.Size(220, 52);
+			// 
+			// panelCustomer
+			// 
+			this.lblCustomerTitle.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lblCustomerTitle.Text = "客户信息";
+			this.panelCustomerTitle.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.lblCustomerTitle});
+			this.panelCustomerTitle.Dock = System.Windows.Forms.DockStyle.Top;
+			this.panelCustomerTitle.Size = new System.Drawing.Size(220, 20);
+			this.lblCaption1.Location = new System.Drawing.Point(6, 18);
+			this.lblCaption1.Size = new System.Drawing.Size(200, 18);
+			this.lblCaption1.Text = "客户:";
+			this.lblCaption2.Location = new System.Drawing.Point(6, 38);
+			this.lblCaption2.Size = new System.Drawing.Size(64, 18);
+			this.lblCaption2.Text = "电话:";
+			this.lblTelephone.Location = new System.Drawing.Point(72, 38);
+			this.lblTelephone.Size = new System.Drawing.Size(140, 18);
+			this.lblCaption3.Location = new System.Drawing.Point(6, 58);
+			this.lblCaption3.Size = new System.Drawing.Size(64, 18);
+			this.lblCaption3.Text = "地址:";
+			this.lblAddress.Location = new System.Drawing.Point(72, 58);
+			this.lblAddress.Size = new System.Drawing.Size(140, 18);
+			this.lblCaption4.Location = new System.Drawing.Point(6, 78);
+			this.lblCaption4.Size = new System.Drawing.Size(64, 18);
+			this.lblCaption4.Text = "传真:";
+			this.lblFax.Location = new System.Drawing.Point(72, 78);
+			this.lblFax.Size = new System.Drawing.Size(140, 18);
+			this.lblCaption5.Location = new System.Drawing.Point(6, 98);
+			this.lblCaption5.Size = new System.Drawing.Size(64, 18);
+			this.lblCaption5.Text = "移动电话:";
+			this.lblMobilephone.Location = new System.Drawing.Point(72, 98);
+			this.lblMobilephone.Size = new System.Drawing.Size(140, 18);
+			this.lblCaption6.Location = new System.Drawing.Point(6, 118);
+			this.lblCaption6.Size = new System.Drawing.Size(64, 18);
+			this.lblCaption6.Text = "手机:";
+			this.lblCellphone.Location = new System.Drawing.Point(72, 118);
+			this.lblCellphone.Size = new System.Drawing.Size(140, 18);
+			this.lblCaption7.Location = new System.Drawing.Point(6, 138);
+			this.lblCaption7.Size = new System.Drawing.Size(64, 18);
+			this.lblCaption7.Text = "会员:";
+			this.lblMembername.Location = new System.Drawing.Point(72, 138);
+			this.lblMembername.Size = new System.Drawing.Size(140, 18);
+			this.grpCustomer.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.lblCaption1, this.lblCaption2, this.lblTelephone, this.lblCaption3, this.lblAddress, this.lblCaption4, this.lblFax, this.lblCaption5, this.lblMobilephone, this.lblCaption6, this.lblCellphone, this.lblCaption7, this.lblMembername});
+			this.grpCustomer.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.panelCustomer.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.grpCustomer, this.panelCustomerTitle});
+			this.panelCustomer.Location = new System.Drawing.Point(0, 54);
+			this.panelCustomer.Size = new System.Drawing.Size(220, 185);
+			// 
+			// panelProduct
+			// 
+			this.lblProductCaption1.Location = new System.Drawing.Point(6, 18);
+			this.lblProductCaption1.Size = new System.Drawing.Size(64, 18);
+			this.lblProductCaption1.Text = "产品:";
+			this.lblProductName.Location = new System.Drawing.Point(72, 18);
+			this.lblProductName.Size = new System.Drawing.Size(140, 18);
+			this.lblProductCaption2.Location = new System.Drawing.Point(6, 38);
+			this.lblProductCaption2.Size = new System.Drawing.Size(64, 18);
+			this.lblProductCaption2.Text = "规格:";
+			this.lblProductValue2.Location = new System.Drawing.Point(72, 38);
+			this.lblProductValue2.Size = new System.Drawing.Size(140, 18);
+			this.lblProductCaption3.Location = new System.Drawing.Point(6, 58);
+			this.lblProductCaption3.Size = new System.Drawing.Size(64, 18);
+			this.lblProductCaption3.Text = "单价:";
+			this.lblProductValue3.Location = new System.Drawing.Point(72, 58);
+			this.lblProductValue3.Size = new System.Drawing.Size(140, 18);
+			this.productQuery.Location = new System.Drawing.Point(6, 78);
+			this.productQuery.Size = new System.Drawing.Size(100, 25);
+			this.productQuery.Text = "产品查询";
+			this.productQuery.Name = "productQuery";
+			this.productQuery.Click += new System.EventHandler(this.ProductQueryClick);
+			this.productQuery2.Location = new System.Drawing.Point(112, 78);
+			this.productQuery2.Size = new System.Drawing.Size(100, 25);
+			this.productQuery2.Text = "产品查询2";
+			this.productQuery2.Name = "productQuery2";
+			this.productQuery2.Click += new System.EventHandler(this.ProductQuery2Click);
+			this.grpProduct.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.lblProductCaption1, this.lblProductName, this.lblProductCaption2, this.lblProductValue2, this.lblProductCaption3, this.lblProductValue3, this.productQuery, this.productQuery2});
+			this.grpProduct.Location = new System.Drawing.Point(0, 0);
+			this.grpProduct.Size = new System.Drawing.Size(220, 112);
+			this.grpProduct.Text = "产品";
+			this.lblMemberCaption1.Location = new System.Drawing.Point(6, 18);
+			this.lblMemberCaption1.Size = new System.Drawing.Size(64, 18);
+			this.lblMemberCaption1.Text = "会员卡号:";
+			this.lblMemberValue1.Location = new System.Drawing.Point(72, 18);
+			this.lblMemberValue1.Size = new System.Drawing.Size(140, 18);
+			this.lblMemberCaption2.Location = new System.Drawing.Point(6, 38);
+			this.lblMemberCaption2.Size = new System.Drawing.Size(64, 18);
+			this.lblMemberCaption2.Text = "会员级别:";
+			this.lblMemberValue2.Location = new System.Drawing.Point(72, 38);
+			this.lblMemberValue2.Size = new System.Drawing.Size(140, 18);
+			this.lblMemberCaption3.Location = new System.Drawing.Point(6, 58);
+			this.lblMemberCaption3.Size = new System.Drawing.Size(64, 18);
+			this.lblMemberCaption3.Text = "会员编号:";
+			this.lblMemberid.Location = new System.Drawing.Point(72, 58);
+			this.lblMemberid.Size = new System.Drawing.Size(140, 18);
+			this.selectMember.Location = new System.Drawing.Point(6, 78);
+			this.selectMember.Size = new System.Drawing.Size(100, 25);
+			this.selectMember.Text = "选取会员";
+			this.selectMember.Name = "selectMember";
+			this.selectMember.Click += new System.EventHandler(this.SelectMemberClick);
+			this.grpMember.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.lblMemberCaption1, this.lblMemberValue1, this.lblMemberCaption2, this.lblMemberValue2, this.lblMemberCaption3, this.lblMemberid, this.selectMember});
+			this.grpMember.Location = new System.Drawing.Point(0, 114);
+			this.grpMember.Size = new System.Drawing.Size(220, 112);
+			this.grpMember.Text = "会员";
+			this.lblSaleCaption1.Location = new System.Drawing.Point(6, 18);
+			this.lblSaleCaption1.Size = new System.Drawing.Size(64, 18);
+			this.lblSaleCaption1.Text = "应收:";
+			this.lblSaleValue1.Location = new System.Drawing.Point(72, 18);
+			this.lblSaleValue1.Size = new System.Drawing.Size(140, 18);
+			this.lblSaleCaption2.Location = new System.Drawing.Point(6, 38);
+			this.lblSaleCaption2.Size = new System.Drawing.Size(64, 18);
+			this.lblSaleCaption2.Text = "已收:";
+			this.lblSaleValue2.Location = new System.Drawing.Point(72, 38);
+			this.lblSaleValue2.Size = new System.Drawing.Size(140, 18);
+			this.lblSaleCaption3.Location = new System.Drawing.Point(6, 58);
+			this.lblSaleCaption3.Size = new System.Drawing.Size(64, 18);
+			this.lblSaleCaption3.Text = "欠款:";
+			this.lblSaleValue3.Location = new System.Drawing.Point(72, 58);
+			this.lblSaleValue3.Size = new System.Drawing.Size(140, 18);
+			this.grpSale.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.lblSaleCaption1, this.lblSaleValue1, this.lblSaleCaption2, this.lblSaleValue2, this.lblSaleCaption3, this.lblSaleValue3});
+			this.grpSale.Location = new System.Drawing.Point(0, 228);
+			this.grpSale.Size = new System.Drawing.Size(220, 84);
+			this.grpSale.Text = "销售";
+			this.panelProduct.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.grpProduct, this.grpMember, this.grpSale});
+			this.panelProduct.Location = new System.Drawing.Point(0, 241);
+			this.panelProduct.Size = new System.Drawing.Size(220, 314);
+			// 
+			// panelStartDate
+			// 
+			this.lblStartDate.Location = new System.Drawing.Point(0, 0);
+			this.lblStartDate.Size = new System.Drawing.Size(200, 18);
+			this.lblStartDate.Text = "开始日期";
+			this.calStart.Location = new System.Drawing.Point(0, 20);
+			this.calStart.Name = "calStart";
+			this.calStart.DateSelected += new System.Windows.Forms.DateRangeEventHandler(this.CalStartDateSelected);
+			this.panelStartDate.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.lblStartDate, this.calStart});
+			this.panelStartDate.Location = new System.Drawing.Point(0, 557);
+			this.panelStartDate.Size = new System.Drawing.Size(220, 186);
+			// 
+			// panelEndDate
+			// 
+			this.lblEndDate.Location = new System.Drawing.Point(0, 0);
+			this.lblEndDate.Size = new System.Drawing.Size(200, 18);
+			this.lblEndDate.Text = "结束日期";
+			this.calEnd.Location = new System.Drawing.Point(0, 20);
+			this.calEnd.Name = "calEnd";
+			this.calEnd.DateSelected += new System.Windows.Forms.DateRangeEventHandler(this.CalEndDateSelected);
+			this.panelEndDate.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.lblEndDate, this.calEnd});
+			this.panelEndDate.Location = new System.Drawing.Point(0, 745);
+			this.panelEndDate.Size = new System.Drawing.Size(220, 186);
+			// 
+			// panelLeft
+			// 
+			this.panelLeft.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.panelSearch, this.panelCustomer, this.panelProduct, this.panelStartDate, this.panelEndDate});
+			this.panelLeft.AutoScroll = true;
+			this.panelLeft.Dock = System.Windows.Forms.DockStyle.Left;
+			this.panelLeft.Name = "panelLeft";
+			this.panelLeft.Size = new System.Drawing.Size(240, 600);
+			// 
+			// grpQuery
+			// 
+			this.lblTableNo.Location = new System.Drawing.Point(8, 22);
+			this.lblTableNo.Size = new System.Drawing.Size(50, 18);
+			this.lblTableNo.Text = "表号:";
+			this.txtTableNo.Location = new System.Drawing.Point(60, 19);
+			this.txtTableNo.Size = new System.Drawing.Size(110, 21);
+			this.lblTid.Location = new System.Drawing.Point(180, 22);
+			this.lblTid.Size = new System.Drawing.Size(50, 18);
+			this.lblTid.Text = "编号:";
+			this.txtTid.Location = new System.Drawing.Point(232, 19);
+			this.txtTid.Size = new System.Drawing.Size(110, 21);
+			this.lblCondition.Location = new System.Drawing.Point(352, 22);
+			this.lblCondition.Size = new System.Drawing.Size(50, 18);
+			this.lblCondition.Text = "条件:";
+			this.txtCondition.Location = new System.Drawing.Point(404, 19);
+			this.txtCondition.Size = new System.Drawing.Size(160, 21);
+			this.lblProduct.Location = new System.Drawing.Point(8, 52);
+			this.lblProduct.Size = new System.Drawing.Size(50, 18);
+			this.lblProduct.Text = "产品:";
+			this.cboProduct.Location = new System.Drawing.Point(60, 49);
+			this.cboProduct.Size = new System.Drawing.Size(110, 20);
+			this.lblWholesale.Location = new System.Drawing.Point(180, 52);
+			this.lblWholesale.Size = new System.Drawing.Size(50, 18);
+			this.lblWholesale.Text = "批发:";
+			this.cboWholesale.Location = new System.Drawing.Point(232, 49);
+			this.cboWholesale.Size = new System.Drawing.Size(110, 20);
+			this.btnQuery.Location = new System.Drawing.Point(352, 46);
+			this.btnQuery.Size = new System.Drawing.Size(70, 25);
+			this.btnQuery.Text = "查询";
+			this.btnQuery.Name = "btnQuery";
+			this.btnQuery.Click += new System.EventHandler(this.BtnQueryClick);
+			this.btnShowUnchanged.Location = new System.Drawing.Point(428, 46);
+			this.btnShowUnchanged.Size = new System.Drawing.Size(136, 25);
+			this.btnShowUnchanged.Text = "只显示未变更记录";
+			this.btnShowUnchanged.Name = "btnShowUnchanged";
+			this.btnEdit.Location = new System.Drawing.Point(570, 46);
+			this.btnEdit.Size = new System.Drawing.Size(70, 25);
+			this.btnEdit.Text = "编辑";
+			this.btnEdit.Name = "btnEdit";
+			this.grpQuery.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.lblTableNo, this.txtTableNo, this.lblTid, this.txtTid, this.lblCondition, this.txtCondition, this.lblProduct, this.cboProduct, this.lblWholesale, this.cboWholesale, this.btnQuery, this.btnShowUnchanged, this.btnEdit});
+			this.grpQuery.Dock = System.Windows.Forms.DockStyle.Top;
+			this.grpQuery.Size = new System.Drawing.Size(660, 80);
+			this.grpQuery.Text = "查询";
+			// 
+			// dgvSalerecord
+			// 
+			this.dgvSalerecord.AllowUserToAddRows = false;
+			this.dgvSalerecord.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvID", HeaderText = "序号" });
+			this.dgvSalerecord.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvMemberid", DataPropertyName = "Memberid", HeaderText = "会员编号" });
+			this.dgvSalerecord.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvReceivable", DataPropertyName = "Receivable", HeaderText = "应收" });
+			this.dgvSalerecord.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvArrears", DataPropertyName = "Arrears", HeaderText = "欠款" });
+			this.dgvSalerecord.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvCollections", DataPropertyName = "Collections", HeaderText = "已收" });
+			this.dgvSalerecord.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.dgvSalerecord.Name = "dgvSalerecord";
+			this.dgvSalerecord.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvSalerecordCellClick);
+			this.dgvSalerecord.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvSalerecordCellDoubleClick);
+			this.dgvSalerecord.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvSalerecordRowEnter);
+			this.dgvSalerecord.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.DgvSalerecordRowPostPaint);
+			this.panelGrid.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.dgvSalerecord});
+			this.panelGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.panelBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.panelBottom.Size = new System.Drawing.Size(660, 24);
+			this.panelRight.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.panelGrid, this.panelBottom, this.grpQuery});
+			this.panelRight.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.panelRight.Name = "panelRight";
+			this.panelMain.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.panelRight, this.panelLeft});
+			this.panelMain.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.panelMain.Name = "panelMain";
+			// 
+			// UCSalerecord
+			// 
+			this.Controls.Add(this.panelMain);
+			this.Controls.Add(this.panelTop);
+			this.Name = "UCSalerecord";
+			this.Size = new System.Drawing.Size(1061, 700);
+			((System.ComponentModel.ISupportInitialize)(this.dgvSalerecord)).EndInit();
+			this.ResumeLayout(false);
 		}
 		#endregion
 		
@@ -372,7 +824,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
             DataTable dt = CommonDBFunction.getDataTable(sql);
             if (dt.Rows.Count > 0)
             {
-                UCSalerecord.allPages = Convert.ToDouble(dt.Rows[0][0].ToString()) / FrmMainForm.PAGE;
+                UCSalerecord.allPages = Convert.ToDouble(dt.Rows[0][0].ToString()) / FormMain.PAGE;
                 dgvSalerecord.AutoGenerateColumns = false;
                 // Four decimals on the money columns. These columns must exist in the designer,
                 // because generated columns are off.
@@ -466,8 +918,8 @@ namespace Com.TELMEBEX.Forms.Salerecord
                 sql += ",@p15=1";
             }
             sql += ",@p18=1";
-            sql += ",@p19=" + (dgvSalerecord.CurrentCell.RowIndex * FrmMainForm.PAGE);
-            sql += ",@p20=" + FrmMainForm.PAGE;
+            sql += ",@p19=" + (dgvSalerecord.CurrentCell.RowIndex * FormMain.PAGE);
+            sql += ",@p20=" + FormMain.PAGE;
             sql += ",@p17 = '" + SqlText(calStart.Text.ToString()) + ";" + SqlText(calEnd.Text.ToString()) + ";'";
             return sql;
         }
@@ -824,13 +1276,13 @@ namespace Com.TELMEBEX.Forms.Salerecord
 
 				sql += ",@p18=1";//收款逻辑
 				sql += ",@p19=0";
-				sql += ",@p20 = " + FrmMainForm.PAGE;
+				sql += ",@p20 = " + FormMain.PAGE;
 				sql += ",@p17 = '" + SqlText(calStart.Text.ToString()) + ";" + SqlText(calEnd.Text.ToString()) + ";'";
 
 				DataTable dt = CommonDBFunction.getDataTable(sql);
 				if (dt.Rows.Count > 0)
 				{
-					UCSalerecord.allPages = Convert.ToDouble(dt.Rows[0][0].ToString()) / FrmMainForm.PAGE;
+					UCSalerecord.allPages = Convert.ToDouble(dt.Rows[0][0].ToString()) / FormMain.PAGE;
 					dgvSalerecord.AutoGenerateColumns = false;
 					dgvSalerecord.Columns["dgvReceivable"].DefaultCellStyle.Format = "N4";
 					dgvSalerecord.Columns["dgvArrears"].DefaultCellStyle.Format = "N4";
@@ -842,7 +1294,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
 					Init_Choice();
 					// An empty result resets the start calendar to the range from DAY days ago to
 					// today, and the end calendar to today.
-					calStart.SetSelectionRange(DateTime.Now.AddDays(-FrmMainForm.DAY), DateTime.Now);
+					calStart.SetSelectionRange(DateTime.Now.AddDays(-FormMain.DAY), DateTime.Now);
 					calEnd.SetSelectionRange(DateTime.Now, DateTime.Now);
 
 				}
@@ -914,12 +1366,12 @@ namespace Com.TELMEBEX.Forms.Salerecord
            
 				sql += ",@p18=1";
 				sql += ",@p19=0";
-				sql += ",@p20 = " + FrmMainForm.PAGE;
+				sql += ",@p20 = " + FormMain.PAGE;
 				sql += ",@p17 = '" + SqlText(calStart.Text.ToString()) + ";" + SqlText(calEnd.Text.ToString()) + ";'";
 				DataTable dt = CommonDBFunction.getDataTable(sql);
 				if (dt.Rows.Count > 0)
 				{
-                    UCSalerecord. allPages = Convert.ToDouble(dt.Rows[0][0].ToString()) / FrmMainForm.PAGE;
+                    UCSalerecord. allPages = Convert.ToDouble(dt.Rows[0][0].ToString()) / FormMain.PAGE;
 					dgvSalerecord.AutoGenerateColumns = false;
 					dgvSalerecord.Columns["dgvReceivable"].DefaultCellStyle.Format = "N4";
 					dgvSalerecord.Columns["dgvArrears"].DefaultCellStyle.Format = "N4";
@@ -929,7 +1381,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
 				else
 				{
 					Init_Choice();
-					calStart.SetSelectionRange(DateTime.Now.AddDays(FrmMainForm.DAY), DateTime.Now);
+					calStart.SetSelectionRange(DateTime.Now.AddDays(FormMain.DAY), DateTime.Now);
                     calEnd.SetSelectionRange(DateTime.Now, DateTime.Now);
 				}
 			
@@ -950,12 +1402,12 @@ namespace Com.TELMEBEX.Forms.Salerecord
 
             sql += ",@p18=1";
             sql += ",@p19=0";
-            sql += ",@p20=" + FrmMainForm.PAGE;
+            sql += ",@p20=" + FormMain.PAGE;
             sql += ",@p17 = '" + SqlText(calStart.Text.ToString()) + ";" + SqlText(calEnd.Text.ToString()) + ";'";
             DataTable dt = CommonDBFunction.getDataTable(sql);
             if (dt.Rows.Count > 0)
             {
-				UCSalerecord.allPages = Convert.ToDouble(dt.Rows[0][0].ToString()) / FrmMainForm.PAGE;
+				UCSalerecord.allPages = Convert.ToDouble(dt.Rows[0][0].ToString()) / FormMain.PAGE;
                 dgvSalerecord.AutoGenerateColumns = false;
                 dgvSalerecord.Columns["dgvReceivable"].DefaultCellStyle.Format = "N4";
                 dgvSalerecord.Columns["dgvArrears"].DefaultCellStyle.Format = "N4";
@@ -965,7 +1417,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
             else
             {
                 Init_Choice();
-                calStart.SetSelectionRange(DateTime.Now.AddDays(FrmMainForm.DAY), DateTime.Now);
+                calStart.SetSelectionRange(DateTime.Now.AddDays(FormMain.DAY), DateTime.Now);
                 calEnd.SetSelectionRange(DateTime.Now, DateTime.Now);
             }
            

@@ -1,18 +1,12 @@
 using System;
 using System.Windows.Forms;
 using Com.TELMEBEX.AppCode.Notice;
-using Com.TELMEBEX.AppCode.Seerecord;
 using GPZ.AppCommons.QCommon;
-using GPZ.AppCommons.QCommon.Runtime;
-using GPZ.AppCommons.QCommon.Multil;
 using GPZ.AppCommons.QCommon.Table;
-using GPZ.AppCommons.QCommon.Log;
 using ZZControls;
 using ZCommons.QCommon.Print;
-using Com.TELMEBEX.Forms.Order;
 using GPZ.TService.AppCode.Rule;
 using BaseWinFrom;
-using BaseWinFrom.ControlBaseModel;
 using ZCommons.QCommon;
 
 namespace Com.TELMEBEX.Forms.See
@@ -20,13 +14,14 @@ namespace Com.TELMEBEX.Forms.See
     /// <summary>
     /// Follow-up visit form, built around a tree-view menu, a query button and item selection.
     /// </summary>
-    public class FormSee : BaseForm
+    public partial class FormSee : BaseForm
     {
         #region 方法
 
         protected override void Dispose(bool disposing)
         {
         
+            base.Dispose(disposing);
         }
 
         /// <summary>
@@ -43,6 +38,7 @@ namespace Com.TELMEBEX.Forms.See
         #region 构造函数
         public FormSee()
         {       
+            InitializeComponent();
             
         }
         #endregion 构造函数

@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using KHSYSBLL.Promotion;
+using Com.TELMEBEX.DBUtility;
 using Com.TELMEBEX.IBLL.Promotion.IBLLSmsMode;
 using Com.TELMEBEX.IBLL.Promotion.IBLLSmsModeType;
 
@@ -67,6 +68,13 @@ namespace Com.TELMEBEX.Forms.Sms
             // The tree is built on Load, after InitializeComponent has created tvSmsModeType.
             this.Load += FormSmsModeLoad;
             this.StartPosition = FormStartPosition.CenterScreen;
+            // Choosing a type shows its templates; the node is kept for renaming.
+            this.tvSmsModeType.AfterSelect += (s, e) =>
+            {
+                txtNodeName.Text = e.Node.Text;
+                txtNodeName.Tag = e.Node;
+                ShowSmsModeList(e.Node);
+            };
         }
 
         #endregion
@@ -76,6 +84,20 @@ namespace Com.TELMEBEX.Forms.Sms
         private void FormSmsModeLoad(object sender, EventArgs e)
         {
             InitSmsModeTypeTree(tvSmsModeType);
+            ShowSmsModeList(null);
+        }
+
+        /// <summary>
+        /// Fills the grid from sqlSmsMode: every template, or those of the chosen child type.
+        /// </summary>
+        private void ShowSmsModeList(TreeNode typeNode)
+        {
+            DataTable dt = DbHelperMySQL.Query(sqlSmsMode).Tables[0];
+            if (typeNode != null && typeNode.Parent != null)
+            {
+                dt.DefaultView.RowFilter = "typename = '" + typeNode.Text.Replace("'", "''") + "'";
+            }
+            dgvSmsMode.DataSource = dt.DefaultView;
         }
 
         /// <summary>
@@ -221,7 +243,6 @@ namespace Com.TELMEBEX.Forms.Sms
                     // child nodes can.
                     if (parentId == 0)
                     {
-                        typeNode.LabelEdit = false;
                         treeView.Nodes.Add(typeNode);    //将节点添加到菜单列表
                         countType = countType + 1;
                     }
@@ -232,7 +253,6 @@ namespace Com.TELMEBEX.Forms.Sms
                         if (typeNodeTable.ContainsKey(parentId))
                         {
                             TreeNode parentNode = typeNodeTable[parentId];
-                            typeNode.LabelEdit = true;
                             parentNode.Nodes.Add(typeNode);
                         }
                     }

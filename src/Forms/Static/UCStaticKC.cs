@@ -36,6 +36,8 @@ namespace Com.TELMEBEX.Forms.Static
         private Panel panelMain;
         private DataGridView dgvStock;
         private Label lblTitle;
+        private ToolStripButton btnKind;
+        private ToolStripButton btnRefreshDate;
         #endregion
 
         #region 析构函数 清区域
@@ -59,6 +61,90 @@ namespace Com.TELMEBEX.Forms.Static
 		/// </summary>
 		private void InitializeComponent()
 		{
+			this.toolStrip = new System.Windows.Forms.ToolStrip();
+			this.lblProduct = new System.Windows.Forms.ToolStripLabel();
+			this.cboProduct = new System.Windows.Forms.ToolStripComboBox();
+			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+			this.toolStripLabel2 = new System.Windows.Forms.ToolStripLabel();
+			this.txtFilter1 = new System.Windows.Forms.ToolStripTextBox();
+			this.toolStripLabel3 = new System.Windows.Forms.ToolStripLabel();
+			this.txtFilter2 = new System.Windows.Forms.ToolStripTextBox();
+			this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+			this.toolStripLabel4 = new System.Windows.Forms.ToolStripLabel();
+			this.txtFilter3 = new System.Windows.Forms.ToolStripTextBox();
+			this.btnQuery = new System.Windows.Forms.ToolStripButton();
+			this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+			this.btnKind = new System.Windows.Forms.ToolStripButton();
+			this.btnRefreshDate = new System.Windows.Forms.ToolStripButton();
+			this.panelMain = new System.Windows.Forms.Panel();
+			this.dgvStock = new System.Windows.Forms.DataGridView();
+			this.lblTitle = new System.Windows.Forms.Label();
+			this.toolStrip.SuspendLayout();
+			this.panelMain.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.dgvStock)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// toolStrip
+			// 
+			this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+				this.lblProduct, this.cboProduct, this.toolStripSeparator1,
+				this.toolStripLabel2, this.txtFilter1, this.toolStripLabel3, this.txtFilter2, this.toolStripSeparator2,
+				this.toolStripLabel4, this.txtFilter3, this.btnQuery, this.toolStripSeparator3,
+				this.btnKind, this.btnRefreshDate});
+			this.toolStrip.Name = "toolStrip";
+			this.lblProduct.Text = "产品:";
+			this.cboProduct.Name = "cboProduct";
+			this.toolStripLabel2.Text = "条件1:";
+			this.txtFilter1.Name = "txtFilter1";
+			this.toolStripLabel3.Text = "条件2:";
+			this.txtFilter2.Name = "txtFilter2";
+			this.toolStripLabel4.Text = "条件3:";
+			this.txtFilter3.Name = "txtFilter3";
+			this.btnQuery.Name = "btnQuery";
+			this.btnQuery.Text = "查询";
+			this.btnQuery.Click += new System.EventHandler(this.BtnQueryClick);
+			this.btnKind.Name = "btnKind";
+			this.btnKind.Text = "类别";
+			this.btnKind.Click += new System.EventHandler(this.BtnKindClick);
+			this.btnRefreshDate.Name = "btnRefreshDate";
+			this.btnRefreshDate.Text = "刷新库存日期";
+			this.btnRefreshDate.Click += new System.EventHandler(this.BtnRefreshDateClick);
+			// 
+			// lblTitle
+			// 
+			this.lblTitle.Dock = System.Windows.Forms.DockStyle.Top;
+			this.lblTitle.Name = "lblTitle";
+			this.lblTitle.Size = new System.Drawing.Size(800, 23);
+			this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// dgvStock
+			// 
+			this.dgvStock.AllowUserToAddRows = false;
+			this.dgvStock.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvsl", DataPropertyName = "sl", HeaderText = "数量" });
+			this.dgvStock.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.dgvStock.Name = "dgvStock";
+			this.dgvStock.ReadOnly = true;
+			this.dgvStock.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.DgvStockRowPostPaint);
+			// 
+			// panelMain
+			// 
+			this.panelMain.Controls.Add(this.dgvStock);
+			this.panelMain.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.panelMain.Name = "panelMain";
+			// 
+			// UCStaticKC
+			// 
+			this.Controls.Add(this.panelMain);
+			this.Controls.Add(this.lblTitle);
+			this.Controls.Add(this.toolStrip);
+			this.Name = "UCStaticKC";
+			this.Size = new System.Drawing.Size(800, 500);
+			this.toolStrip.ResumeLayout(false);
+			this.toolStrip.PerformLayout();
+			this.panelMain.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.dgvStock)).EndInit();
+			this.ResumeLayout(false);
+			this.PerformLayout();
 		}
 		#endregion
 		

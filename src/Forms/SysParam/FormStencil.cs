@@ -21,6 +21,7 @@ namespace Com.TELMEBEX.Forms.SysParam
 
         public FormStencil()
         { 
+            InitializeComponent();
         }
 
         /// <summary>
@@ -67,6 +68,37 @@ namespace Com.TELMEBEX.Forms.SysParam
             this.groupBoxMain.Text = "Operation complete, please turn off the window.";
             this.ShowInTaskbar = false;
             this.Icon = null;
+            // 
+            // textBoxParam
+            // 
+            this.textBoxParam.Location = new System.Drawing.Point(12, 24);
+            this.textBoxParam.Name = "textBoxParam";
+            this.textBoxParam.Size = new System.Drawing.Size(336, 21);
+            // 
+            // groupBoxMain
+            // 
+            this.groupBoxMain.Controls.Add(this.textBoxParam);
+            this.groupBoxMain.Location = new System.Drawing.Point(12, 12);
+            this.groupBoxMain.Name = "groupBoxMain";
+            this.groupBoxMain.Size = new System.Drawing.Size(360, 60);
+            // 
+            // buttonClose
+            // 
+            this.buttonClose.Location = new System.Drawing.Point(292, 82);
+            this.buttonClose.Name = "buttonClose";
+            this.buttonClose.Size = new System.Drawing.Size(80, 25);
+            this.buttonClose.Text = "Close";
+            this.buttonClose.Click += new System.EventHandler(this.OnCloseClick);
+            // 
+            // FormStencil
+            // 
+            this.ClientSize = new System.Drawing.Size(384, 119);
+            this.Controls.Add(this.groupBoxMain);
+            this.Controls.Add(this.buttonClose);
+            this.Name = "FormStencil";
+            this.groupBoxMain.ResumeLayout(false);
+            this.groupBoxMain.PerformLayout();
+            this.ResumeLayout(false);
         }
     }
 }

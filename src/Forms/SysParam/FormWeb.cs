@@ -9,6 +9,7 @@ namespace Com.TELMEBEX.Forms.SysParam
         /// </summary>
         public FormWeb()
         {
+            InitializeComponent();
             this.Opacity = 1.0;
             this.Load += new System.EventHandler(this.FormWebLoad);
             // ClientSize is the inner area while MinimumSize is the whole window, so the window

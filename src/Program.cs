@@ -1,0 +1,36 @@
+using System;
+using System.Windows.Forms;
+using Com.TELMEBEX.AppCode.SysParam;
+using Com.TELMEBEX.Forms;
+
+namespace Com.TELMEBEX
+{
+    static class Program
+    {
+        /// <summary>
+        /// Program.exe [user]: checks the database (DBForm when it can't be reached), signs the user in
+        /// and opens the main window.
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            DBSetupService dbSetup = new DBSetupService();
+            dbSetup.Initial_DBSetup();
+            if (!dbSetup.TestDBConnection())
+            {
+                dbSetup.OpenDbFrom();
+                if (!dbSetup.TestDBConnection()) return;
+            }
+            if (!SignIn.Login(args.Length > 0 ? args[0] : null))
+            {
+                MessageBox.Show("用户不存在!");
+                return;
+            }
+            FormMain main = new FormMain();
+            FormCommon.ParentForm = main;
+            Application.Run(main);
+        }
+    }
+}
