@@ -113,7 +113,7 @@ DELIMITER //
 CREATE PROCEDURE cusfile_proc(IN querytype INT, IN optype VARCHAR(10), IN p1 VARCHAR(100), IN p2 VARCHAR(100))
 BEGIN
   IF querytype = 101 THEN
-    SELECT IFNULL(p.Kind, '') AS Kind, s.Productid, s.Productname,
+    SELECT IFNULL(p.Kind, '') AS Kind, IFNULL(s.Productid, '') AS Productid, IFNULL(s.Productname, '') AS Productname,
       SUM(CASE WHEN optype = '0' THEN IF(s.Optype = 3, -s.sl, s.sl) ELSE s.sl END) AS sl
     FROM t_stock s LEFT JOIN t_product p ON p.Productid = s.Productid
     WHERE s.Username = p1 AND (optype = '0' OR s.Optype = CAST(optype AS SIGNED))

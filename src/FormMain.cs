@@ -34,7 +34,7 @@ namespace Com.TELMEBEX
             this.Controls.Add(menu);
             Add("客户", "客户查询", () => new Forms.NewSys.UCTel());
             Add("客户", "客户头像", () => new Forms.Customer.FormPic());
-            Add("客户", "编辑", () => new Forms.NewSys.FormEditNew());
+            Add("客户", "编辑", () => new Forms.NewSys.FormEditNew { ObjTextBox = new TextBox() });
             Add("客户", "回访", () => new Forms.See.FormSee());
             Add("客户", "客户分配", () => new Forms.SeeCustomer.FormSeeCustomer());
             Add("销售", "销售记录", () => new Forms.Salerecord.UCSalerecord());

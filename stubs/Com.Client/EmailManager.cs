@@ -16,8 +16,8 @@ namespace Com.Client.RemoteObjectCall
         public const int PageSize = 20;
 
         /// <summary>
-        /// The mails (t_emailsend) matching the condition: UserGroupNo, CustomerNo, EmailSendEmpNo (sender),
-        /// EmailReceiverEmpNo (receiver) when not empty; State (a number, else 1); DateBegin/DateEnd as
+        /// The mails (t_emailsend) matching the condition: UserGroupNo, CustomerNo, EmailSendEmpNo (the
+        /// senders' group), EmailReceiverEmpNo (receiver) when not empty; State (a number, else 1); DateBegin/DateEnd as
         /// "year-quarter-day" (the quarter's first and last day). Data is page ToPage (1 when missing or
         /// below 1), PageResult the same page with the page count, TreeData a root whose children are the
         /// mail types.
@@ -28,13 +28,14 @@ namespace Com.Client.RemoteObjectCall
             string where = " where State = @State";
             int state;
             parms.Add(new MySqlParameter("@State", int.TryParse(Convert.ToString(condition["State"]), out state) ? state : 1));
-            string[,] filters = { { "UserGroupNo", "Usergroupno" }, { "CustomerNo", "Customerno" }, { "EmailSendEmpNo", "Username" }, { "EmailReceiverEmpNo", "Toname" } };
+            string[,] filters = { { "UserGroupNo", "Usergroupno = @UserGroupNo" }, { "CustomerNo", "Customerno = @CustomerNo" },
+                { "EmailSendEmpNo", "Username in (select UserName from t_user where UserGroup = @EmailSendEmpNo)" }, { "EmailReceiverEmpNo", "Toname = @EmailReceiverEmpNo" } };
             for (int i = 0; i < filters.GetLength(0); i++)
             {
                 string value = Convert.ToString(condition[filters[i, 0]]);
                 if (value != "")
                 {
-                    where += " and " + filters[i, 1] + " = @" + filters[i, 0];
+                    where += " and " + filters[i, 1];
                     parms.Add(new MySqlParameter("@" + filters[i, 0], value));
                 }
             }

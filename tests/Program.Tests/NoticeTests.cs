@@ -18,6 +18,7 @@ namespace Com.TELMEBEX.Tests
     {
         private readonly string u = "nt" + DateTime.Now.Ticks;
         private bool birthdayColumnAdded;
+        private readonly string[] signedIn = { FormMain.UserTid, FormMain.UserRoleValue, GlobalInfo.Instance.UserName };
 
         public NoticeTests()
         {
@@ -26,6 +27,9 @@ namespace Com.TELMEBEX.Tests
 
         public void Dispose()
         {
+            FormMain.UserTid = signedIn[0];
+            FormMain.UserRoleValue = signedIn[1];
+            GlobalInfo.Instance.UserName = signedIn[2];
             foreach (string sql in new[] { "delete from t_notice where Username like @u or Mainkey in (select Tid from t_customer where Username like @u)",
                 "delete from t_sms where RECEIVELIST like @u", "delete from sms_gateway_log where mobile like @u", "delete from t_customer where Username like @u",
                 "delete from t_message where Username like @u", "delete from t_sysparam where PARAMNAME like @u", "delete from t_user where UserName like @u",

@@ -121,12 +121,14 @@ namespace Com.TELMEBEX.Tests
             Assert.Equal(1, Convert.ToInt32(grid.Rows[0].Cells["dgvID"].Value));
 
             int page = FormMain.PAGE;
-            FormMain.PAGE = 2;
+            FormMain.PAGE = 1;
             try
             {
+                // The product of the row entered (奶粉) is queried one row a page: two pages.
+                Assert.Equal("奶粉", Field<Label>(uc, "lblProductName").Text);
                 Call(uc, "ProductQueryClick", null, EventArgs.Empty);
-                Assert.Equal(2, grid.Rows.Count);
-                Assert.Equal(1.5, UCSalerecord.allPages);
+                Assert.Single(grid.Rows);
+                Assert.Equal(2.0, UCSalerecord.allPages);
             }
             finally { FormMain.PAGE = page; }
         }

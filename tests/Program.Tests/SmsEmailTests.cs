@@ -226,7 +226,7 @@ namespace Com.TELMEBEX.Tests
             DateTime start = DateTime.Now.AddSeconds(-1);
             for (int i = 0; i < 21; i++)
             {
-                DbHelperMySQL.ExecuteSql("insert into t_emailsend (Title, Usergroupno, State, ReadState) values ('mail " + i + "', '" + uniq + "', 1, 0)");
+                DbHelperMySQL.ExecuteSql("insert into t_emailsend (Username, Title, Usergroupno, State, ReadState) values ('admin', 'mail " + i + "', '" + uniq + "', 1, 0)");
             }
             try
             {

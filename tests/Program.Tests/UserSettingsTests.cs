@@ -28,18 +28,6 @@ namespace Com.TELMEBEX.Tests
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
 
-        /// <summary>Runs the action, closing any message box it opens.</summary>
-        private static void Dismissing(Action action)
-        {
-            Timer timer = new Timer { Interval = 300 };
-            timer.Tick += delegate {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().Name.Contains("MessageBox")) f.Close();
-            };
-            timer.Start();
-            try { action(); } finally { timer.Stop(); }
-        }
-
         private static string AddUser(string name, string role)
         {
             UserEntity user = new UserEntity { UserName = name, Nick = "n", UserRole = role, UserGroup = Tag, UserPass = "old" };
@@ -199,7 +187,7 @@ namespace Com.TELMEBEX.Tests
             {
                 Forms.Params.FormMyAcc form = new Forms.Params.FormMyAcc();
                 Field<TextBox>(form, "txtPass").Text = "new8";
-                Dismissing(() => Call(form, "BtnModiPassClick", null, EventArgs.Empty));
+                Call(form, "BtnModiPassClick", null, EventArgs.Empty);
                 Assert.Equal("new8", DbHelperMySQL.GetValue("select UserPass from t_user where Tid=" + tid));
             }
             finally

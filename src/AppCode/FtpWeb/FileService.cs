@@ -51,11 +51,11 @@ namespace Com.TELMEBEX.AppCode.FtpWeb
 
     /// <summary>
     /// The file store named by the setting FtpServer: a file:// folder or an ftp:// server
-    /// (FtpUser/FtpPassword); without the setting, the folder program-files of the temp folder.
+    /// (FtpUser/FtpPassword).
     /// </summary>
     internal static class FileStore
     {
-        public static string Server { get { return ConfigurationManager.AppSettings["FtpServer"] ?? new Uri(Path.Combine(Path.GetTempPath(), "program-files")).AbsoluteUri; } }
+        public static string Server { get { return ConfigurationManager.AppSettings["FtpServer"]; } }
 
         public static Uri Of(params string[] parts)
         {

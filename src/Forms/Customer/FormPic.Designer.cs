@@ -44,6 +44,7 @@ namespace Com.TELMEBEX.Forms.Customer
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new System.Drawing.Size(60, 25);
             this.btnOk.Text = "上传";
+            this.btnOk.Click += new System.EventHandler(this.BtnOkClick);
             // 
             // panelTop
             // 

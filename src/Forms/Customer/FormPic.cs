@@ -3,6 +3,12 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using System.Drawing;
+using System.IO;
+using Com.TELMEBEX.AppCode.CodeTable;
+using Com.TELMEBEX.AppCode.Customer;
+using Com.TELMEBEX.AppCode.FtpWeb;
+using MySql.Data.MySqlClient;
 
 #endregion
 
@@ -30,6 +36,35 @@ namespace Com.TELMEBEX.Forms.Customer
         public FormPic()
         {
             InitializeComponent();
+            ShowHead();
+        }
+
+        private readonly CFService cfService = new CFService();
+
+        /// <summary>The image of the file, read so that the file stays free.</summary>
+        private static Image LoadImage(string file)
+        {
+            return Image.FromStream(new MemoryStream(File.ReadAllBytes(file)));
+        }
+
+        /// <summary>
+        /// 上传: stores the chosen image as the head picture of the current customer.
+        /// </summary>
+        protected void BtnOkClick(object sender, EventArgs e)
+        {
+            string seeid = CFService.cf_seeid;
+            if (string.IsNullOrEmpty(seeid))
+            {
+                MessageBox.Show("没有选择客户", "提示");
+                return;
+            }
+            if (!File.Exists(txtPic.Text.Trim()) || !new ImageService().Upload(txtPic.Text.Trim(), seeid))
+            {
+                MessageBox.Show("请选择头像图片", "提示");
+                return;
+            }
+            cfService.UpdateCF("Headpic = '" + MySqlHelper.EscapeString(ImageService.curr_imageName) + "'", "Seeid = '" + MySqlHelper.EscapeString(seeid) + "'");
+            ShowHead();
         }
 
         #region 窗体控件事件实现
@@ -41,6 +76,12 @@ namespace Com.TELMEBEX.Forms.Customer
         /// <param name="e">事件参数</param>
         protected void BtnSelectClick(object sender, EventArgs e)
         {
+            openFileDialog1.Filter = "图片|*.jpg;*.jpeg;*.png;*.bmp;*.gif";
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                txtPic.Text = openFileDialog1.FileName;
+                pbHead.Image = LoadImage(txtPic.Text);
+            }
         }
 
         #endregion
@@ -52,6 +93,16 @@ namespace Com.TELMEBEX.Forms.Customer
         /// </summary>
         private void ShowHead()
         {
+            string seeid = CFService.cf_seeid;
+            if (string.IsNullOrEmpty(seeid))
+            {
+                return;
+            }
+            string name = cfService.GetCustField("Headpic", "Seeid = '" + MySqlHelper.EscapeString(seeid) + "'");
+            if (name != "" && new ImageService().DownLoad(seeid, name))
+            {
+                pbHead.Image = LoadImage(Path.Combine(Path.Combine(SysDir.ScanPhotoPath, seeid), name));
+            }
         }
         #endregion
 
@@ -73,6 +124,10 @@ namespace Com.TELMEBEX.Forms.Customer
         /// <param name="e"></param>
         private void FormPicKeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Escape)
+            {
+                this.Close();
+            }
         }
 
         /// <summary>

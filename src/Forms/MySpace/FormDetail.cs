@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 
 using System.Windows.Forms;
+using Com.TELMEBEX.DBUtility;
 
 #endregion
 
@@ -47,6 +48,30 @@ namespace Com.TELMEBEX.Forms.MySpace
         }
 
         #endregion
+
+        /// <summary>
+        /// The gift stock movements (t_stock rows marked Isgift), narrowed by cond when it is given.
+        /// </summary>
+        private void BindDetail()
+        {
+            string sql = "select Productid as 编号, Productname as 赠品, sl as 数量, Memberid as 会员, Username as 业务员, Regdate as 日期, Remark as 备注 from t_stock where Isgift=1";
+            if (!string.IsNullOrEmpty(cond))
+            {
+                sql += " and (" + cond + ")";
+            }
+            dgvDetail.DataSource = DbHelperMySQL.Query(sql + " order by Regdate desc, Tid desc").Tables[0];
+        }
+
+        /// <summary>
+        /// Shows showMsg, when the opener gave one.
+        /// </summary>
+        private void ShowMessage()
+        {
+            if (!string.IsNullOrEmpty(showMsg))
+            {
+                MessageBox.Show(showMsg, this.Text);
+            }
+        }
 
         #region 表格自动行号
 

@@ -169,6 +169,7 @@ namespace Com.TELMEBEX.Forms.NewSys
                 // Joins the items with commas, so {"a","b"} gives "a,b". A null or empty result
                 // sets Text to null, which a TextBox shows as an empty string.
                 ObjTextBox.Text = (null != ruleModos && 0 < ruleModos.Length) ? string.Join(",", ruleModos) : null;
+                LoadValue();
             }
         }
         #endregion

@@ -8,6 +8,7 @@ using System.Data;
 using System.Collections.Generic;
 using Com.TELMEBEX.AppCode.Customer;
 using Com.TELMEBEX.AppCode.SysParam;
+using Com.TELMEBEX.AppCode.Common;
 
 #endregion
 

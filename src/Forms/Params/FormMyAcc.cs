@@ -67,7 +67,7 @@ namespace Com.TELMEBEX.Forms.Params
             this.user.UserPass = null;
             if (this.userService.UpdateUserManage(this.user))
             {
-                MessageBox.Show("资料已保存!");
+                this.Text = "我的账户: 资料已保存";
             }
         }
 
@@ -77,7 +77,7 @@ namespace Com.TELMEBEX.Forms.Params
             if (this.userService.UpdateUserManage(this.user))
             {
                 LoginInfo.PassWord = this.txtPass.Text;
-                MessageBox.Show("密码修改成功!");
+                this.Text = "我的账户: 密码修改成功";
             }
         } 
 

@@ -132,9 +132,12 @@ namespace Com.TELMEBEX.Forms.Params
         /// </summary>
         private void InitDtgUserData()
         {
+            this.dgvUser.DataSource = null;
             this.dgvUser.Columns.Clear();
             this.dgvUser.DataSource = this.userService.SearchUserManage("");
             this.dgvUser.Columns["Tid"].ReadOnly = true;
+            // New users come from the Insert key (FormUserKeyUp): Mono's grid fails on the new row of a bound table.
+            this.dgvUser.AllowUserToAddRows = false;
             this.dgvUser.Columns.Add(new DataGridViewButtonColumn { Name = "ResetPass", Text = "重置密码", UseColumnTextForButtonValue = true });
             this.dgvUser.Columns.Add(new DataGridViewButtonColumn { Name = "Remove", Text = "删除", UseColumnTextForButtonValue = true });
         }
@@ -278,6 +281,7 @@ namespace Com.TELMEBEX.Forms.Params
         {
             if (!this.CheckSaveControl("user")) return;
             this.dgvUser.EndEdit();
+            this.BindingContext[this.dgvUser.DataSource].EndCurrentEdit();
             foreach (DataRow row in ((DataTable)this.dgvUser.DataSource).Rows)
             {
                 if (row.RowState != DataRowState.Added && row.RowState != DataRowState.Modified) continue;
@@ -327,10 +331,15 @@ namespace Com.TELMEBEX.Forms.Params
         }
 
         /// <summary>
-        /// Esc closes the form, F5 reloads the users and the tree.
+        /// Esc closes the form, F5 reloads the users and the tree, Insert adds a row for a new user.
         /// </summary>
         private void FormUserKeyUp(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Insert)
+            {
+                ((DataTable)this.dgvUser.DataSource).Rows.Add();
+                this.dgvUser.CurrentCell = this.dgvUser.Rows[this.dgvUser.Rows.Count - 1].Cells["UserName"];
+            }
             if (e.KeyCode == Keys.Escape) this.Cancel();
             if (e.KeyCode == Keys.F5) this.FormUserLoad(sender, e);
         }

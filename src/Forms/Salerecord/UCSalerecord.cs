@@ -11,6 +11,7 @@ using Com.TELMEBEX.AppCode.Troduct;
 using Com.TELMEBEX.Forms.NewSys;
 using Com.TELMEBEX.Forms.Static;
 using Com.TELMEBEX.Forms.Params;
+using Com.TELMEBEX.AppCode.Salerecord;
 using ZHKCommons;
 namespace Com.TELMEBEX.Forms.Salerecord
 {
@@ -290,7 +291,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
 			this.showStock.Click += new System.EventHandler(this.ShowStockClick);
 			this.showSubBigclass.Location = new System.Drawing.Point(896, 4);
 			this.showSubBigclass.Size = new System.Drawing.Size(75, 25);
-			this.showSubBigclass.Text = "大类";
+			this.showSubBigclass.Text = "类别";
 			this.showSubBigclass.Name = "showSubBigclass";
 			this.showSubBigclass.Click += new System.EventHandler(this.ShowSubBigclass);
 			this.exit.Location = new System.Drawing.Point(976, 4);
@@ -534,6 +535,12 @@ namespace Com.TELMEBEX.Forms.Salerecord
 			this.btnEdit.Size = new System.Drawing.Size(70, 25);
 			this.btnEdit.Text = "编辑";
 			this.btnEdit.Name = "btnEdit";
+			this.btnShowUnchanged.Click += new System.EventHandler(this.QueryOptionClick);
+			Button btnKind = new Button { Text = "种类", Location = new System.Drawing.Point(646, 46), Size = new System.Drawing.Size(60, 25) };
+			btnKind.Click += delegate { ShowSubKind(); };
+			Button btnBigkind = new Button { Text = "大类", Location = new System.Drawing.Point(712, 46), Size = new System.Drawing.Size(60, 25) };
+			btnBigkind.Click += delegate { ShowSubBigkind(); };
+			this.grpQuery.Controls.AddRange(new Control[] { btnKind, btnBigkind });
 			this.grpQuery.Controls.AddRange(new System.Windows.Forms.Control[] {
 				this.lblTableNo, this.txtTableNo, this.lblTid, this.txtTid, this.lblCondition, this.txtCondition, this.lblProduct, this.cboProduct, this.lblWholesale, this.cboWholesale, this.btnQuery, this.btnShowUnchanged, this.btnEdit});
 			this.grpQuery.Dock = System.Windows.Forms.DockStyle.Top;
@@ -543,11 +550,19 @@ namespace Com.TELMEBEX.Forms.Salerecord
 			// dgvSalerecord
 			// 
 			this.dgvSalerecord.AllowUserToAddRows = false;
-			this.dgvSalerecord.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvID", HeaderText = "序号" });
-			this.dgvSalerecord.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvMemberid", DataPropertyName = "Memberid", HeaderText = "会员编号" });
-			this.dgvSalerecord.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvReceivable", DataPropertyName = "Receivable", HeaderText = "应收" });
-			this.dgvSalerecord.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvArrears", DataPropertyName = "Arrears", HeaderText = "欠款" });
-			this.dgvSalerecord.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvCollections", DataPropertyName = "Collections", HeaderText = "已收" });
+			// Column 15 (会员) opens the member, column 16 (变更) disables btnEdit: see DgvSalerecordCellClick.
+			string[,] columns = {
+				{ "dgvID", "", "序号" }, { "dgvTid", "Tid", "记录号" }, { "dgvStid", "Stid", "表号" }, { "dgvSaledate", "Saledate", "销售日期" },
+				{ "dgvProductid", "Productid", "产品编号" }, { "dgvProductname", "Productname", "产品" }, { "dgvSaletype", "Saletype", "批发" },
+				{ "dgvReceivable", "Receivable", "应收" }, { "dgvCollections", "Collections", "已收" }, { "dgvArrears", "Arrears", "欠款" },
+				{ "dgvBackdate", "Backdate", "退货日期" }, { "dgvRemark", "Remark", "备注" }, { "dgvUsername", "Username", "业务员" },
+				{ "dgvCellphone", "Cellphone", "手机" }, { "dgvMemberid", "Memberid", "会员编号" }, { "dgvCustname", "Custname", "会员" },
+				{ "dgvIschange", "Ischange", "变更" } };
+			for (int i = 0; i < columns.GetLength(0); i++)
+			{
+				this.dgvSalerecord.Columns.Add(new DataGridViewTextBoxColumn { Name = columns[i, 0], DataPropertyName = columns[i, 1], HeaderText = columns[i, 2] });
+			}
+			this.dgvSalerecord.ReadOnly = true;
 			this.dgvSalerecord.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.dgvSalerecord.Name = "dgvSalerecord";
 			this.dgvSalerecord.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvSalerecordCellClick);
@@ -586,15 +601,90 @@ namespace Com.TELMEBEX.Forms.Salerecord
 			// The InitializeComponent() call is required for Windows Forms designer support.
 			//
 			InitializeComponent();
+			calStart.DateChanged += CalDateChanged;
+			calEnd.DateChanged += CalDateChanged;
+			this.Load += delegate { LoadData(); };
 		}
 		#endregion
         #region 内部函数 清区域
+        /// <summary>
+        /// Fills the product and wholesale choices and the all-time sale totals, then shows the
+        /// records of the signed-in user.
+        /// </summary>
         private void LoadData()
 		{
+			cboProduct.Items.Clear();
+			cboProduct.Items.Add("");
+			foreach (DataRow dr in new SalerecordService().GetProductList().Rows)
+			{
+				cboProduct.Items.Add(dr["productName"].ToString());
+			}
+			cboWholesale.Items.Clear();
+			cboWholesale.Items.AddRange(new object[] { "", "批发", "零售" });
+			Label unused = new Label();
+			new SalerecordService().GetSaleStaticInfo(unused, unused, unused, unused, unused, unused, lblSaleValue1, lblSaleValue2, lblSaleValue3, GlobalInfo.Instance.UserName);
+			ResetQuery();
+			BtnQueryClick(this, EventArgs.Empty);
 		}
 
+		/// <summary>
+		/// Clears every filter: typed ones, the picked member and product, and the dates (an
+		/// empty calendar text means no date filter).
+		/// </summary>
 		private void ResetQuery()
 		{
+			txtTableNo.Text = txtTid.Text = txtCondition.Text = "";
+			cboProduct.Text = cboWholesale.Text = "";
+			lblMemberid.Text = lblMembername.Text = lblMobilephone.Text = lblCellphone.Text = "";
+			lblFax.Text = lblAddress.Text = lblTelephone.Text = lblProductName.Text = "";
+			calStart.Text = calEnd.Text = "";
+		}
+
+		/// <summary>
+		/// MonthCalendar keeps no text of its own: the chosen date becomes its text, which the
+		/// queries send.
+		/// </summary>
+		private void CalDateChanged(object sender, DateRangeEventArgs e)
+		{
+			((MonthCalendar)sender).Text = e.Start.ToString("yyyy-MM-dd");
+		}
+
+		/// <summary>
+		/// An empty result: no pages, and a hint over the grid, which keeps its rows.
+		/// </summary>
+		private void Init_Choice()
+		{
+			UCSalerecord.allPages = 0;
+			toolTip.Show("没有符合条件的记录", dgvSalerecord, 20, 20, 3000);
+		}
+
+		/// <summary>
+		/// Shows or hides the left panel (customer, product, dates), giving the grid the width.
+		/// </summary>
+		private void Show_Salerecord_Winshow()
+		{
+			panelLeft.Visible = !panelLeft.Visible;
+		}
+
+		/// <summary>
+		/// Opens a screen in a window of the main window (a window of its own without one).
+		/// </summary>
+		private void ShowControl(Control control)
+		{
+			foreach (Form form in Application.OpenForms)
+			{
+				if (form is FormMain)
+				{
+					((FormMain)form).Open(control, "库存统计");
+					return;
+				}
+			}
+			Form window = new Form();
+			window.Text = "库存统计";
+			window.ClientSize = control.Size;
+			control.Dock = DockStyle.Fill;
+			window.Controls.Add(control);
+			window.Show();
 		}
 		private void ShowSubKind()
 		{
@@ -849,8 +939,14 @@ namespace Com.TELMEBEX.Forms.Salerecord
             }
         }
 
+        /// <summary>
+        /// Switches btnShowUnchanged between showing only unchanged records and all records,
+        /// then queries again.
+        /// </summary>
         private void QueryOptionClick(object sender, EventArgs e)
         {
+            btnShowUnchanged.Text = btnShowUnchanged.Text == "只显示未变更记录" ? "显示全部记录" : "只显示未变更记录";
+            BtnQueryClick(sender, e);
         }
 
         private string BuildPageQuery()
@@ -1457,6 +1553,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
             CustomerSync.Sync(dgvSalerecord.CurrentRow.Cells["dgvMemberid"].Value.ToString(),1);
             CustomerSync.Sync(dgvSalerecord.CurrentRow.Cells["dgvMemberid"].Value.ToString(), 2);
             CustomerSync.Sync(dgvSalerecord.CurrentRow.Cells["dgvMemberid"].Value.ToString(), 3);
+            lblProductName.Text = Convert.ToString(dgvSalerecord.Rows[e.RowIndex].Cells["dgvProductname"].Value);
 
 		}
         #endregion

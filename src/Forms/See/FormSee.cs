@@ -8,6 +8,7 @@ using ZCommons.QCommon.Print;
 using GPZ.TService.AppCode.Rule;
 using BaseWinFrom;
 using ZCommons.QCommon;
+using Com.TELMEBEX.AppCode.SeeCustomer;
 
 namespace Com.TELMEBEX.Forms.See
 {
@@ -29,8 +30,15 @@ namespace Com.TELMEBEX.Forms.See
         /// </summary>
         private void LoadTv()
         {
-      
+            tv.Nodes.Clear();
+            // each item of the menu names the visits it shows by their date
+            tv.Nodes.Add("全部回访").Tag = "";
+            tv.Nodes.Add("今日回访").Tag = "date(Seedate) = curdate()";
+            tv.Nodes.Add("本周回访").Tag = "yearweek(Seedate, 1) = yearweek(curdate(), 1)";
+            tv.Nodes.Add("本月回访").Tag = "date_format(Seedate, '%Y%m') = date_format(curdate(), '%Y%m')";
         }
+
+        private readonly SeeService seeService = new SeeService();
 
         
         #endregion 方法
@@ -47,7 +55,7 @@ namespace Com.TELMEBEX.Forms.See
           
         private void BtnQueryClick(object sender, EventArgs e)
         {            
- 
+            dgvSee.DataSource = seeService.GetSeeExploreList(SeeService.condition);
         }
 
         /// <summary>
@@ -55,7 +63,10 @@ namespace Com.TELMEBEX.Forms.See
         /// </summary>
         private void TvSelectChange(object sender, EventArgs e)
         {
-          
+            if (tv.SelectedNode != null)
+            {
+                ChoiceItem(tv.SelectedNode.Text);
+            }
         }
 
         /// <summary>
@@ -64,7 +75,11 @@ namespace Com.TELMEBEX.Forms.See
         /// <param name="vlabel"></param>
         private void ChoiceItem(string vlabel) 
         {         
-           
+            foreach (System.Windows.Forms.TreeNode node in tv.Nodes)
+            {
+                if (node.Text == vlabel) SeeService.condition = (string)node.Tag;
+            }
+            BtnQueryClick(this, EventArgs.Empty);
         } 
 
         /// <summary>
@@ -73,7 +88,9 @@ namespace Com.TELMEBEX.Forms.See
         /// </summary>
         private void FormSeeLoad(object sender, EventArgs e)
         {
-
+            LoadTv();
+            SeeService.condition = "";
+            BtnQueryClick(sender, e);
         }
 
         #endregion 事件定义 

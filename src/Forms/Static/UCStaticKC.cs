@@ -91,15 +91,28 @@ namespace Com.TELMEBEX.Forms.Static
 				this.toolStripLabel2, this.txtFilter1, this.toolStripLabel3, this.txtFilter2, this.toolStripSeparator2,
 				this.toolStripLabel4, this.txtFilter3, this.btnQuery, this.toolStripSeparator3,
 				this.btnKind, this.btnRefreshDate});
+			// The three movements LoadStock shows by optype.
+			string[] movements = { "期初数", "带进客户", "带出客户" };
+			for (int i = 0; i < movements.Length; i++)
+			{
+				string optype = (i + 1).ToString();
+				this.toolStrip.Items.Add(movements[i], null, delegate { LoadStock(optype); });
+			}
 			this.toolStrip.Name = "toolStrip";
 			this.lblProduct.Text = "产品:";
 			this.cboProduct.Name = "cboProduct";
-			this.toolStripLabel2.Text = "条件1:";
+			this.toolStripLabel2.Text = "种类:";
 			this.txtFilter1.Name = "txtFilter1";
-			this.toolStripLabel3.Text = "条件2:";
+			this.txtFilter1.Size = new System.Drawing.Size(80, 25);
+			this.txtFilter1.TextChanged += new System.EventHandler(this.TxtFilterTextChanged);
+			this.toolStripLabel3.Text = "产品名:";
 			this.txtFilter2.Name = "txtFilter2";
-			this.toolStripLabel4.Text = "条件3:";
+			this.txtFilter2.Size = new System.Drawing.Size(80, 25);
+			this.txtFilter2.TextChanged += new System.EventHandler(this.TxtFilterTextChanged);
+			this.toolStripLabel4.Text = "编号:";
 			this.txtFilter3.Name = "txtFilter3";
+			this.txtFilter3.Size = new System.Drawing.Size(80, 25);
+			this.txtFilter3.TextChanged += new System.EventHandler(this.TxtFilterTextChanged);
 			this.btnQuery.Name = "btnQuery";
 			this.btnQuery.Text = "查询";
 			this.btnQuery.Click += new System.EventHandler(this.BtnQueryClick);
@@ -120,6 +133,9 @@ namespace Com.TELMEBEX.Forms.Static
 			// dgvStock
 			// 
 			this.dgvStock.AllowUserToAddRows = false;
+			this.dgvStock.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvKind", DataPropertyName = "Kind", HeaderText = "种类" });
+			this.dgvStock.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvProductid", DataPropertyName = "Productid", HeaderText = "编号" });
+			this.dgvStock.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvProductname", DataPropertyName = "Productname", HeaderText = "产品" });
 			this.dgvStock.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvsl", DataPropertyName = "sl", HeaderText = "数量" });
 			this.dgvStock.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.dgvStock.Name = "dgvStock";
@@ -155,6 +171,31 @@ namespace Com.TELMEBEX.Forms.Static
 			// The InitializeComponent() call is required for Windows Forms designer support.
 			//
 			InitializeComponent();
+			this.Load += UCStaticKCLoad;
+		}
+
+		/// <summary>
+		/// Offers the products to query and shows the stock now.
+		/// </summary>
+		private void UCStaticKCLoad(object sender, EventArgs e)
+		{
+			cboProduct.Items.Add("");
+			foreach (DataRow dr in new SalerecordService().GetProductList().Rows)
+			{
+				cboProduct.Items.Add(dr["productName"].ToString());
+			}
+			BtnQueryClick(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Keeps the rows whose kind, product name and number contain the three filter texts.
+		/// </summary>
+		private void TxtFilterTextChanged(object sender, EventArgs e)
+		{
+			DataTable dt = dgvStock.DataSource as DataTable;
+			if (dt == null) return;
+			dt.DefaultView.RowFilter = "Kind LIKE '%" + txtFilter1.Text.Replace("'", "''") + "%' AND Productname LIKE '%" + txtFilter2.Text.Replace("'", "''")
+				+ "%' AND Productid LIKE '%" + txtFilter3.Text.Replace("'", "''") + "%'";
 		}
 		#endregion
         #region 内部函数区域 清区域
