@@ -36,7 +36,7 @@ namespace Com.TELMEBEX
             Add("客户", "客户头像", () => new Forms.Customer.FormPic());
             Add("客户", "编辑", () => new Forms.NewSys.FormEditNew { ObjTextBox = new TextBox() });
             Add("客户", "回访", () => new Forms.See.FormSee());
-            Add("客户", "客户分配", () => new Forms.SeeCustomer.FormSeeCustomer());
+            Add("客户", "客户分配", () => new Forms.SeeCustomer.FormSeeCustomer { flag = "客户关注" });
             Add("销售", "销售记录", () => new Forms.Salerecord.UCSalerecord());
             Add("销售", "库存统计", () => new Forms.Static.UCStaticKC());
             Add("销售", "选择产品", () => new Forms.Salerecord.FormSelectProduct());

@@ -89,6 +89,7 @@ namespace Com.TELMEBEX.Tests
         {
             string first = AddCustomer(u + "甲", u + "1", "");
             string second = AddCustomer(u + "乙", u + "2", "");
+            DbHelperMySQL.ExecuteSql("update t_customer set Cf05 = '华南' where Seeid=@s", new MySqlParameter("@s", first));
             string tid = DbHelperMySQL.GetValue("select Tid from t_customer where Seeid=@s", new MySqlParameter("@s", first));
             DataRow dr = CommonDBFunction.getDataTable("exec sale_record_proc @querytype=100,  @p1=\"" + u + "\",@p2=\"" + tid + "\"").Rows[0];
             FormCustomer form = new FormCustomer("cus", "add");
@@ -101,6 +102,7 @@ namespace Com.TELMEBEX.Tests
                 fields.Controls["Cf03"].Text = "高个";
                 Call(form, "BtnSaveMemberDataClick", null, null);
                 Assert.Equal("高个", Value("Cf03", first));
+                Assert.Equal("华南", Value("Cf05", first));
 
                 Field<TextBox>(form, "tbKeyWord").Text = u;
                 Call(form, "TbKeyWordKeyUp", null, new KeyEventArgs(Keys.Enter));
@@ -196,6 +198,7 @@ namespace Com.TELMEBEX.Tests
             {
                 File.Delete(file);
                 Directory.Delete(Path.Combine(SysDir.ScanPhotoPath, CFService.cf_seeid), true);
+                Directory.Delete(new Uri(new Uri(System.Configuration.ConfigurationManager.AppSettings["FtpServer"]), "Image/" + CFService.cf_seeid).LocalPath, true);
             }
         }
 
@@ -251,19 +254,22 @@ namespace Com.TELMEBEX.Tests
             DbHelperMySQL.ExecuteSql("insert into t_user (UserName, UserRole, UserScope) values (@m, 3, 2), (@s, 4, 2)", new MySqlParameter("@m", u + "m"), new MySqlParameter("@s", u + "s"));
             string manager = DbHelperMySQL.GetValue("select Tid from t_user where UserName=@m", new MySqlParameter("@m", u + "m"));
             string staff = DbHelperMySQL.GetValue("select Tid from t_user where UserName=@s", new MySqlParameter("@s", u + "s"));
+            FormMain.UserTid = manager;
+            FormSeeCustomer form = new FormSeeCustomer();
+            form.Show();
+            // the count also holds other users' customers of this week: the test's two come on top
+            string count = (int.Parse(Field<TextBox>(form, "txtCount").Text) + 2) + "户";
             for (int i = 0; i < 2; i++)
             {
                 DbHelperMySQL.ExecuteSql("insert into t_customer (Username, Seeid, recordtime, nextcollectiontime, state, customerlevel, isallot, usertid) values (@u, @u, now(), now() + interval 1 day, '有效', 1, 0, @t)",
                     new MySqlParameter("@u", u), new MySqlParameter("@t", manager));
             }
-            FormMain.UserTid = manager;
-            FormSeeCustomer form = new FormSeeCustomer();
-            form.Show();
+            Call(form, "FormSeeCustomerLoad", null, EventArgs.Empty);
             string shown = null;
             Timer timer = Answer(f => { if (f.GetType().Name.Contains("MessageBox")) { shown = f.Text; f.Close(); } });
             try
             {
-                Assert.Contains("2户", Field<GroupBox>(form, "groupBoxResult").Text);
+                Assert.Contains(count, Field<GroupBox>(form, "groupBoxResult").Text);
                 ComboBox cboUser = Field<ComboBox>(form, "cboUser");
                 Assert.Contains(u + "s", cboUser.Items.Cast<object>().Select(o => o.ToString()));
                 cboUser.Text = "";
@@ -277,7 +283,7 @@ namespace Com.TELMEBEX.Tests
             }
             finally { timer.Stop(); form.Close(); }
             Assert.Equal("2", DbHelperMySQL.GetValue("select count(*) from t_customer where Username=@u and isallot=1 and usertid=@t", new MySqlParameter("@u", u), new MySqlParameter("@t", staff)));
-            Assert.Equal("1", DbHelperMySQL.GetValue("select count(*) from t_notice where Username=@s and Noticecontent like '%2户%'", new MySqlParameter("@s", u + "s")));
+            Assert.Equal("1", DbHelperMySQL.GetValue("select count(*) from t_notice where Username=@s and Noticecontent like @c", new MySqlParameter("@s", u + "s"), new MySqlParameter("@c", "%" + count + "%")));
         }
     }
 }

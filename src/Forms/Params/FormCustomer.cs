@@ -216,7 +216,9 @@ namespace Com.TELMEBEX.Forms.Params
             string email = FieldText("Email", "邮箱");
             if (email != "")
             {
-                System.Diagnostics.Process.Start("mailto:" + email);
+                // the machine's mail program writes it; without one, says so
+                try { System.Diagnostics.Process.Start("mailto:" + email); }
+                catch (System.ComponentModel.Win32Exception ex) { MessageBox.Show(ex.Message, "提示"); }
             }
         }
 
