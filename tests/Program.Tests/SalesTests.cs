@@ -62,7 +62,7 @@ namespace Com.TELMEBEX.Tests
             Assert.Equal(2, service.GetRecordCount("t_salerecord", "Username='" + user + "'"));
             DataTable page = service.getSalerecordList(1);
             Assert.Equal("奶粉", page.Rows[0]["Productname"]);
-            Assert.Contains("共2条记录", service.GetPageFC());
+            Assert.Equal(" limit 0," + FormMain.PAGE, service.GetPageFC());
 
             IMoneyEntity money = new IMoneyEntity { Mainkey = tid, Username = user, Money = "25", Paymodo = "现金" };
             Assert.True(service.AddMoney(money));

@@ -88,9 +88,8 @@ namespace Com.TELMEBEX.AppCode.Salerecord
         /// </summary>
         public DataTable getSalerecordList(int flagPage)
         {                
-            page = flagPage < 1 ? 1 : flagPage;
-            return Query("select * from t_salerecord" + Where(vwhere) + " order by Saledate desc, Tid desc limit @skip, @size",
-                new MySqlParameter("@skip", (page - 1) * FormMain.PAGE), new MySqlParameter("@size", FormMain.PAGE));
+            page = flagPage;
+            return Query("select * from t_salerecord" + Where(vwhere) + " order by Saledate desc, Tid desc" + GetPageFC());
         }
 
         /// <summary>The sale records of the customer last asked for by getSalerecordListBySeeid.</summary>
@@ -262,12 +261,14 @@ namespace Com.TELMEBEX.AppCode.Salerecord
             return recordCount;
         }
 
-        /// <summary>The paging caption of the last list: records, current page and pages.</summary>
+        /// <summary>The limit clause of the current page (FormMain.PAGE rows), kept within the pages of the last count.</summary>
         public string GetPageFC()
         {
         
-            int pages = (recordCount + FormMain.PAGE - 1) / FormMain.PAGE;
-            return "共" + recordCount + "条记录 第" + page + "/" + (pages == 0 ? 1 : pages) + "页";
+            int pages = Math.Max(1, (recordCount + FormMain.PAGE - 1) / FormMain.PAGE);
+            if (page > pages) page = pages;
+            if (page < 1) page = 1;
+            return " limit " + ((page - 1) * FormMain.PAGE) + "," + FormMain.PAGE;
         } 
         #endregion
     }
