@@ -82,12 +82,26 @@ namespace Com.TELMEBEX.Tests
             {
                 Assert.Equal("3999", new DBSetupService().Search_DBSetup().Rows[0]["dbPort"]);
                 Assert.False(service.TestDBConnection());
+                Assert.ThrowsAny<Exception>(() => DbHelperMySQL.GetValue("select 1"));
                 Assert.NotEqual("", DBSetupService.ErrorMessage);
             }
             finally
             {
                 service.Set_DBSetup("MySql", "127.0.0.1", "3306", "root", "", "dbo");
             }
+        }
+
+        [Fact]
+        public void DBFormShowsUnreachableServerAndKeepsSettings()
+        {
+            DBSetupService.ErrorMessage = "";
+            Forms.DBForm form = new Forms.DBForm();
+            Call(form, "DBFormLoad", null, EventArgs.Empty);
+            Assert.Equal("3306", ((TextBox)form.Controls["dbPort"]).Text);
+            form.Controls["dbPort"].Text = "3999";
+            Call(form, "btnTest_Click", null, EventArgs.Empty);
+            Assert.StartsWith("无法连接数据库", Field<Label>(form, "lblMessage").Text);
+            Assert.Equal("3306", new DBSetupService().Search_DBSetup().Rows[0]["dbPort"]);
         }
 
         [Fact]
@@ -193,6 +207,45 @@ namespace Com.TELMEBEX.Tests
             finally
             {
                 new UserManageService().RemoveUser(tid);
+            }
+        }
+
+        [Fact]
+        public void FormPassChangesPassword()
+        {
+            AddUser(Tag + "p", "0");
+            ZZ_AppDefine.Object.LoginInfo.CN = Tag + "p";
+            Forms.SysParam.FormPass form = new Forms.SysParam.FormPass();
+            Field<TextBox>(form, "txtPassword").Text = "p8";
+            Timer timer = SalesTests.Answer(f => { if (f.GetType().Name.Contains("MessageBox")) f.Close(); });
+            try
+            {
+                Call(form, "BtSureClick", null, EventArgs.Empty);
+                Assert.Equal("p8", DbHelperMySQL.GetValue("select UserPass from t_user where UserName=concat(@tag, 'p')", new MySqlParameter("@tag", Tag)));
+            }
+            finally { timer.Stop(); Sql("delete from t_user where UserName=concat(@tag, 'p')"); }
+        }
+
+        [Fact]
+        public void FormAllProSearchCountsGroupRows()
+        {
+            Sql("insert into t_depart (DepartName, ParentID) values (@tag, 1)");
+            AddUser(Tag + "w", "0");
+            Sql("insert into t_salerecord (Username, Receivable, Saledate) values (concat(@tag, 'w'), 12, '2026-01-02')");
+            try
+            {
+                Forms.MySpace.FormAllPro form = new Forms.MySpace.FormAllPro();
+                Field<ComboBox>(form, "cmbGroup").SelectedItem = Tag;
+                Field<TextBox>(form, "txtTime").Text = "2026-01-02";
+                Call(form, "BtnSearchClick", null, EventArgs.Empty);
+                Assert.Contains("人数: 1", Field<Label>(form, "lblGroupInfo").Text);
+                Assert.Equal("销售: 1 笔, 12.0000", Field<Label>(form, "lblOtherInfo").Text);
+            }
+            finally
+            {
+                Sql("delete from t_salerecord where Username=concat(@tag, 'w')");
+                Sql("delete from t_user where UserGroup=@tag");
+                Sql("delete from t_depart where DepartName=@tag");
             }
         }
 

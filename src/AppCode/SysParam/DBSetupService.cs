@@ -55,6 +55,9 @@ namespace Com.TELMEBEX.AppCode.SysParam
                 setting.ConnectionString = builder.ConnectionString;
                 config.Save(ConfigurationSaveMode.Modified);
                 ConfigurationManager.RefreshSection("connectionStrings");
+                // Mono's RefreshSection reloads nothing: the running program's copy is set as well.
+                ConnectionStringSettings live = ConfigurationManager.ConnectionStrings["ConnectionString"];
+                if (live != null && !live.IsReadOnly()) live.ConnectionString = builder.ConnectionString;
                 DbType = dbType;
                 GetDBSetup();
                 return 1;

@@ -297,7 +297,8 @@ namespace Com.TELMEBEX.Forms.Message
 			this.BackColor = System.Drawing.SystemColors.Control;
 			this.ClientSize = new System.Drawing.Size(280, 310);
 			this.Controls.Add(this.groupBox1);
-			this.Font = new System.Drawing.Font("宋体", 9F);
+			// 9pt CJK text does not fit the 15px labels and buttons under Mono: nothing is drawn.
+			this.Font = new System.Drawing.Font("宋体", 8F);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MaximizeBox = false;

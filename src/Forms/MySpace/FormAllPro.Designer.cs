@@ -58,6 +58,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.txtTime.Location = new System.Drawing.Point(55, 12);
 			this.txtTime.Name = "txtTime";
 			this.txtTime.Size = new System.Drawing.Size(100, 21);
+			this.txtTime.TabStop = false;
 			this.txtTime.Enter += new System.EventHandler(this.DtpTimeEnter);
 			// 
 			// label2
