@@ -53,6 +53,8 @@ namespace Com.TELMEBEX.Tests
                     Assert.True(main.MdiChildren[items - 1].Visible, item.Text);
                 }
                 Assert.Equal(29, items);
+                main.Close();
+                Forms.FormCommon.ParentForm = null;
             }
         }
 
