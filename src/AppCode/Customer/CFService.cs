@@ -239,6 +239,12 @@ namespace Com.TELMEBEX.AppCode.Customer
 
 		private string GetColumnValue(DataTable table, string columnName)
 		{
+			return ColumnValue(table, columnName);
+		}
+
+		/// <summary>The column's value in the first row; "" when there is none.</summary>
+		internal static string ColumnValue(DataTable table, string columnName)
+		{
 			if (table == null || table.Rows.Count == 0 || !table.Columns.Contains(columnName)) return "";
 			return table.Rows[0][columnName].ToString();
 		}
@@ -262,8 +268,13 @@ namespace Com.TELMEBEX.AppCode.Customer
 
 		public int ShowExplorerControl(Panel frmPanel)
 		{
+			return ShowChecks(frmPanel, Columns());
+		}
+
+		/// <summary>One check box a column, ticked when the column is shown.</summary>
+		internal static int ShowChecks(Panel frmPanel, DataTable columns)
+		{
 			frmPanel.Controls.Clear();
-			DataTable columns = Columns();
 			for (int i = 0; i < columns.Rows.Count; i++)
 			{
 				DataRow row = columns.Rows[i];
@@ -276,22 +287,29 @@ namespace Com.TELMEBEX.AppCode.Customer
 
 		public int ShowCustomerInfo(Panel panelTitle, Panel panelValue, DataTable initData, bool titleEnable)
 		{
+			GetAllFields();
+			return ShowLabels(panelTitle, panelValue, dtColumn, initData, titleEnable, null);
+		}
+
+		/// <summary>A title and a value label a column, the value from the first row of initData.</summary>
+		internal static int ShowLabels(Panel panelTitle, Panel panelValue, DataTable columns, DataTable initData, bool titleEnable, ToolTip toolTip)
+		{
 			panelTitle.Controls.Clear();
 			panelValue.Controls.Clear();
-			GetAllFields();
-			for (int i = 0; i < dtColumn.Rows.Count; i++)
+			for (int i = 0; i < columns.Rows.Count; i++)
 			{
-				string mapfield = dtColumn.Rows[i]["Mapfield"].ToString();
-				Label title = WinControl.SetControl_Label("lbl" + mapfield, dtColumn.Rows[i]["Columnname"].ToString());
+				string mapfield = columns.Rows[i]["Mapfield"].ToString();
+				Label title = WinControl.SetControl_Label("lbl" + mapfield, columns.Rows[i]["Columnname"].ToString());
 				title.Enabled = titleEnable;
 				title.Location = new Point(5, 5 + i * 25);
 				panelTitle.Controls.Add(title);
-				Label value = WinControl.SetControl_Label(mapfield, GetColumnValue(initData, mapfield));
+				Label value = WinControl.SetControl_Label(mapfield, ColumnValue(initData, mapfield));
 				value.AutoSize = true;
 				value.Location = new Point(5, 5 + i * 25);
+				if (toolTip != null) toolTip.SetToolTip(value, value.Text);
 				panelValue.Controls.Add(value);
 			}
-			return dtColumn.Rows.Count;
+			return columns.Rows.Count;
 		}
 
 		public int BindControl(GroupBox frmGroupBox, DataTable initData, EventHandler eventHandler, EventHandler eventHandlerLeaver)

@@ -247,36 +247,13 @@ namespace Com.TELMEBEX.AppCode.NewSys
 
 		public int ShowExplorerControl(Panel frmPanel)
 		{
-			frmPanel.Controls.Clear();
-			DataTable columns = new ColumnService().GetColumnList("", mainName);
-			for (int i = 0; i < columns.Rows.Count; i++)
-			{
-				CheckBox checkBox = WinControl.SetControl_CheckBox(columns.Rows[i]["Mapfield"].ToString(), columns.Rows[i]["Columnname"].ToString(), columns.Rows[i]["Isshow"].ToString() == "1");
-				checkBox.Location = new Point(5, 5 + i * 24);
-				frmPanel.Controls.Add(checkBox);
-			}
-			return columns.Rows.Count;
+			return CFService.ShowChecks(frmPanel, new ColumnService().GetColumnList("", mainName));
 		}
 
 		public int ShowNewDetail(Panel panelTitle, Panel panelValue, DataTable initData, bool titleEnable, ToolTip toolTip)
 		{
-			panelTitle.Controls.Clear();
-			panelValue.Controls.Clear();
 			GetAllFields();
-			for (int i = 0; i < dtNewColumn.Rows.Count; i++)
-			{
-				string mapfield = dtNewColumn.Rows[i]["Mapfield"].ToString();
-				Label title = WinControl.SetControl_Label("lbl" + mapfield, dtNewColumn.Rows[i]["Columnname"].ToString());
-				title.Enabled = titleEnable;
-				title.Location = new Point(5, 5 + i * 25);
-				panelTitle.Controls.Add(title);
-				Label value = WinControl.SetControl_Label(mapfield, GetColumnValue(initData, mapfield));
-				value.AutoSize = true;
-				value.Location = new Point(5, 5 + i * 25);
-				if (toolTip != null) toolTip.SetToolTip(value, value.Text);
-				panelValue.Controls.Add(value);
-			}
-			return dtNewColumn.Rows.Count;
+			return CFService.ShowLabels(panelTitle, panelValue, dtNewColumn, initData, titleEnable, toolTip);
 		}
 
 		public int BindControl(GroupBox frmGroupBox, DataTable initData, int colnum, EventHandler eventHandler)
@@ -331,8 +308,7 @@ namespace Com.TELMEBEX.AppCode.NewSys
 
 		private string GetColumnValue(DataTable table, string columnName)
 		{
-			if (table == null || table.Rows.Count == 0 || !table.Columns.Contains(columnName)) return "";
-			return table.Rows[0][columnName].ToString();
+			return CFService.ColumnValue(table, columnName);
 		}
 
 		public string ShowStaticInfo(DataGridView dgv, string strStaticList, string strStaticTitles)
