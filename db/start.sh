@@ -35,3 +35,15 @@ for f in "$DB_DIR"/*.sql; do
   "${CLIENT[@]}" --default-character-set=utf8mb4 dbo <"$f"
 done
 echo "MariaDB on 127.0.0.1:3306, database dbo loaded from $DB_DIR"
+
+# The program's printer and document opener: cups with cups-pdf as the default printer PDF (each job
+# becomes a PDF in ~/PDF), and xdg-open for attachments.
+missing=()
+for p in cups cups-pdf xdg-utils; do dpkg -s "$p" >/dev/null 2>&1 || missing+=("$p"); done
+if [ ${#missing[@]} -gt 0 ]; then
+  apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y "${missing[@]}"
+fi
+pgrep -x cupsd >/dev/null || cupsd
+lpstat -v PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
+lpadmin -d PDF
+echo "Default printer PDF writes into ~/PDF"

@@ -161,17 +161,20 @@ namespace Com.TELMEBEX.Tests
         }
 
         [Fact]
-        public void FormSelect_PicksTheMarketCustomer()
+        public void FormSelect_PicksTheCustomerClickedOnUCTel()
         {
             string seeid = AddCustomer(u + "丙", u + "3", "");
             string tid = Value("Tid", seeid);
-            GlobalInfo.Instance.TorteroMarket = tid;
+            UCTel tel = new UCTel();
+            new Form { Controls = { tel } }.Show();
+            tel.ShowFormShow(u + "3");
+            Call(tel, "DgvNewCellContentClick", null, new DataGridViewCellEventArgs(1, 0));
             FormSelect.selectName = "Custquery";
             FormSelect.mainkey = "Tid";
             FormSelect.formfield = "Tid,Stid,Membername";
             FormSelect form = new FormSelect();
             try { form.Show(); }
-            finally { GlobalInfo.Instance.TorteroMarket = null; form.Dispose(); }
+            finally { GlobalInfo.Instance.TorteroMarket = null; form.Dispose(); tel.ParentForm.Close(); }
             Assert.Equal(tid, FormSelect.mainkey);
             Assert.Equal("1@" + tid + "@" + seeid + "@" + u + "丙@", FormSelect.isfromtab);
         }

@@ -1,11 +1,15 @@
 using System;
 using System.Data;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Com.TELMEBEX.AppCode.Salerecord;
+using Com.TELMEBEX.AppCode.Troduct;
 using Com.TELMEBEX.Forms.Salerecord;
 using Com.TELMEBEX.Forms.Static;
 using Com.TELMEBEX.DBUtility;
+using GemBox.ExcelLite;
 using MySql.Data.MySqlClient;
 using Xunit;
 using ZHKCommons;
@@ -139,7 +143,11 @@ namespace Com.TELMEBEX.Tests
             DbHelperMySQL.ExecuteSql("insert into t_customer (Username, Seeid, Cf01, Cf02) values (@u, 'S1', '王芳', '13900000001')", new MySqlParameter("@u", user));
             string tid = DbHelperMySQL.GetValue("select Tid from t_customer where Username=@u", new MySqlParameter("@u", user));
             DbHelperMySQL.ExecuteSql("insert into t_member (Tid, lvljrmGc88, Fax, Address, Telephone) values (@t, 'B12', '010-1', '北京路1号', '010-2')", new MySqlParameter("@t", tid));
-            GlobalInfo.Instance.TorteroMarket = tid;
+            // 客户查询: the user finds the customer by phone and clicks its row
+            Forms.NewSys.UCTel tel = new Forms.NewSys.UCTel();
+            new Form { Controls = { tel } }.Show();
+            tel.ShowFormShow("13900000001");
+            Call(tel, "DgvNewCellContentClick", null, new DataGridViewCellEventArgs(1, 0));
             UCSalerecord uc = ShowSalerecord();
             Call(uc, "SelectMemberClick", null, EventArgs.Empty);
             Assert.Equal("B12", Field<TextBox>(uc, "txtTableNo").Text);
@@ -147,6 +155,60 @@ namespace Com.TELMEBEX.Tests
             Assert.Equal("王芳", Field<Label>(uc, "lblMembername").Text);
             Assert.Equal("13900000001", Field<Label>(uc, "lblCellphone").Text);
             Assert.Equal("北京路1号", Field<Label>(uc, "lblAddress").Text);
+        }
+
+        [Fact]
+        public void UCSalerecord_ExportWritesTheRowsToThePickedXls()
+        {
+            AddSale("奶粉", 10m, 0m, "2024-01-01");
+            AddSale("尿布", 20m, 0m, "2024-01-02");
+            string file = Path.Combine(Path.GetTempPath(), user + ".xls");
+            // the save dialog: the user types the file name and presses Save
+            Timer timer = Answer(f =>
+            {
+                if (f.Text != "Save As" || !f.Visible) return;
+                f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            });
+            try { Call(ShowSalerecord(), "ExportClick", null, EventArgs.Empty); }
+            finally { timer.Stop(); }
+            ExcelFile excel = new ExcelFile();
+            excel.LoadXls(file);
+            File.Delete(file);
+            ExcelWorksheet sheet = excel.Worksheets[0];
+            int column = Enumerable.Range(0, 20).First(c => Convert.ToString(sheet.GetCell(0, c).Value) == "Productname");
+            Assert.Equal(new[] { "尿布", "奶粉", "" }, Enumerable.Range(1, 3).Select(r => Convert.ToString(sheet.GetCell(r, column).Value)));
+        }
+
+        [Fact]
+        public void UCSalerecord_PrintWritesAPdfOnTheDefaultPrinter()
+        {
+            AddSale("奶粉", 10m, 0m, "2024-01-01");
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            Func<int> pdfs = () => Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf").Length : 0;
+            int before = pdfs();
+            Call(ShowSalerecord(), "PrintMouseClick", null, null);
+            for (int i = 0; i < 100 && pdfs() == before; i++) System.Threading.Thread.Sleep(100);
+            Assert.Equal(before + 1, pdfs());
+        }
+
+        [Fact]
+        public void FormTheSubKind_SavesTypedKindsAndSkipsBlankRows()
+        {
+            FormTheSubKind form = new FormTheSubKind(new EntityKind("", "All"));
+            form.Show();
+            DataTable table = (DataTable)form.dgvList.DataSource;
+            table.Rows.Add(null, user + "甲", "");
+            table.Rows.Add(null, null, null);
+            table.Rows.Add(null, user + "乙", "");
+            form.BtnSaveClick(null, null);
+            table = (DataTable)form.dgvList.DataSource;
+            DataRow[] mine = table.Select("Kindname like '" + user + "%'");
+            Assert.Equal(2, mine.Length);
+            foreach (DataRow dr in mine) dr.Delete();
+            form.BtnSaveClick(null, null);
+            Assert.Equal("0", DbHelperMySQL.GetValue("select count(*) from t_kind where Kindname like @k", new MySqlParameter("@k", user + "%")));
+            form.Close();
         }
 
         [Fact]

@@ -44,6 +44,8 @@ namespace Com.TELMEBEX.AppCode.Troduct
             foreach (DataRow dr in dt.Rows)
             {
                 List<MySqlParameter> parms = new List<MySqlParameter>();
+                // rows left without a name (blank rows of the grid) are skipped
+                if (Convert.ToString(dr[Columns[0], dr.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current]).Trim() == "") continue;
                 if (dr.RowState == DataRowState.Deleted)
                 {
                     DbHelperMySQL.ExecuteSql("delete from " + Table + " where " + Key + "=@key", new MySqlParameter("@key", dr[Key, DataRowVersion.Original]));

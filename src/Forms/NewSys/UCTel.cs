@@ -204,6 +204,8 @@ namespace Com.TELMEBEX.Forms.NewSys
             if (e.RowIndex < 0) return;
             // the clicked customer is the current one (FormPic and the edits apply to it)
             CFService.cf_seeid = dataGridViewSelect.Rows[e.RowIndex].Cells["Seeid"].Value.ToString();
+            // and the customer that 选取会员 (FormSelect) offers
+            ZHKCommons.GlobalInfo.Instance.TorteroMarket = ((DataRowView)dataGridViewSelect.Rows[e.RowIndex].DataBoundItem)["Tid"].ToString();
             dataGridViewSelect.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
         #endregion

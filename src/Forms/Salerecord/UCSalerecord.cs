@@ -1302,6 +1302,12 @@ namespace Com.TELMEBEX.Forms.Salerecord
 			sql += ",@p16=1";
 			sql += ",@p17 = '" + SqlText(calStart.Text.ToString()) + ";" + SqlText(calEnd.Text.ToString()) + ";'";
 			StringClass.KPGG = sql + ",@p18=0";
+			SaveFileDialog dialog = new SaveFileDialog();
+			dialog.Filter = "Excel|*.xls";
+			if (dialog.ShowDialog() == DialogResult.OK)
+			{
+				new AppCode.Customer.CFService().ImportToExcel(CommonDBFunction.getDataTable(StringClass.KPGG), dialog.FileName);
+			}
 		}
 
         private void PrintMouseClick(object sender, MouseEventArgs e)
