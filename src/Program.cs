@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using Com.TELMEBEX.AppCode.SysParam;
 using Com.TELMEBEX.Forms;
@@ -14,6 +15,8 @@ namespace Com.TELMEBEX
         [STAThread]
         static void Main(string[] args)
         {
+            // the culture the program was written for: the dates its SQL formats read as MariaDB expects
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("zh-CN");
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             DBSetupService dbSetup = new DBSetupService();

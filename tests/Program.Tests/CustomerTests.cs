@@ -38,7 +38,8 @@ namespace Com.TELMEBEX.Tests
             CFService.pageflag = 0;
             foreach (string sql in new[] { "delete from t_custtrack where Username like @u", "delete from t_customer where Username like @u", "delete from t_customer_tmp where Username like @u",
                 "delete from t_see where Seeid like @u", "delete from t_additional where Seeid like @u", "delete from t_new where Vtable like @u",
-                "delete from t_column where Dtable like @u", "delete from t_newtable where Dtable like @u", "delete from t_sysparam where PARAMGROUP like @u" })
+                "delete from t_column where Dtable like @u", "delete from t_newtable where Dtable like @u", "delete from t_sysparam where PARAMGROUP like @u",
+                "delete from t_user where UserName like @u" })
             {
                 DbHelperMySQL.ExecuteSql(sql, new MySqlParameter("@u", u + "%"));
             }
@@ -96,6 +97,50 @@ namespace Com.TELMEBEX.Tests
             Assert.Equal("1", cf.GetCounts(Mine));
         }
 
+        /// <summary>Signs in as a new user of that name.</summary>
+        private void SignInAs(string name)
+        {
+            DbHelperMySQL.ExecuteSql("insert into t_user (UserName, UserGroup) values (@n, @n)", new MySqlParameter("@n", name));
+            Assert.True(SignIn.Login(name));
+        }
+
+        [Fact]
+        public void EditingAnotherUsersCustomerKeepsItsOwner()
+        {
+            SignInAs(u + "li");
+            Assert.True(cf.ExecuteCFEntity(Fields("Cf01", "李的客户", "Cf02", u + "e"), "", "add"));
+            CFService.cf_seeid = cf.GetCFList("Seeid", "Username = '" + u + "li'").Rows[0]["Seeid"].ToString();
+            SignInAs(u + "ad");
+            Assert.True(cf.ExecuteCFEntity(Fields("Cf03", "改过"), "", "edit"));
+            Assert.Equal(u + "li/" + u + "li/改过", cf.GetCustField("concat(Username, '/', Usergroup, '/', Cf03)", "Seeid = '" + CFService.cf_seeid + "'"));
+        }
+
+        [Fact]
+        public void VisitsOfAnOrConditionStayTheSignedInUsers()
+        {
+            SignInAs(u + "v");
+            SeeService ss = new SeeService();
+            Assert.True(ss.AddSeeCustomer(new SeeEntity { Seeid = u + "a", Username = u + "v", Thing = "mine" }));
+            Assert.True(ss.AddSeeCustomer(new SeeEntity { Seeid = u + "b", Username = "admin", Thing = "other" }));
+            DataTable list = ss.GetSeeExploreList("Seeid = '" + u + "b' or Seeid = '" + u + "a'");
+            Assert.Equal("mine", ((DataRow)Assert.Single(list.Rows))["Thing"]);
+        }
+
+        [Fact]
+        public void BindCustomerSelectsTheGivenCustomer()
+        {
+            Assert.True(cf.ExecuteCFEntity(Fields("Cf01", u + "甲", "Cf02", u + "b1"), "", "add"));
+            Assert.True(cf.ExecuteCFEntity(Fields("Cf01", u + "乙", "Cf02", u + "b2"), "", "add"));
+            string seeid = cf.GetCustField("Seeid", "Cf02 = '" + u + "b2'");
+            ComboBox cmb = new ComboBox();
+            Form host = new Form { Controls = { cmb } };
+            host.Show();
+            cf.BindCustomer(cmb, "Cf01", seeid);
+            Assert.Equal(seeid, cmb.SelectedValue);
+            Assert.Equal(u + "乙", cmb.Text);
+            host.Close();
+        }
+
         [Fact]
         public void PagingPastTheLastPageShowsTheLastPage()
         {
@@ -114,17 +159,19 @@ namespace Com.TELMEBEX.Tests
             string file = Path.Combine(Path.GetTempPath(), u + ".xls");
             DataTable dt = new DataTable();
             dt.Columns.Add("Cf01"); dt.Columns.Add("Cf02");
-            dt.Rows.Add("王五", u + "x1"); dt.Rows.Add("赵六", u + "x2");
+            dt.Rows.Add("王五", u + "x1"); dt.Rows.Add("赵六", u + "x2"); dt.Rows.Add("孙七", u + "x1");
             cf.ImportToExcel(dt, file);
 
             Panel panel = new Panel();
             cf.CustomerImporter(panel, file);
             Assert.IsType<DataGridView>(panel.Controls[0]);
-            Assert.True(cf.InportData());
+            // the third row repeats the no-repeat 手机 of the first
+            Assert.False(cf.InportData());
             Assert.True(cf.AddCustTrack_Import("nick"));
             Assert.Equal(2, cf.ImportData());
             Assert.True(cf.deleteCFtmp());
             Assert.Equal("赵六", cf.GetCustField("Cf01", "Cf02 = '" + u + "x2'"));
+            Assert.Equal("王五", cf.GetCustField("group_concat(Cf01)", "Cf02 = '" + u + "x1'"));
 
             cf.CustomerImporter(panel, file);
             Assert.False(cf.InportData());
@@ -201,6 +248,7 @@ namespace Com.TELMEBEX.Tests
             string copy = list.Rows[0]["Filepath"].ToString();
             Assert.Equal("hello", File.ReadAllText(copy));
             Assert.True(ads.ReFiles(u, "a.txt"));
+            ads.OpenFile(new AdditionalEntity { Filepath = copy });
             ads.RemoveFiles(u, "a.txt");
             Assert.Empty(ads.GetAdditioinList("Seeid = '" + u + "'").Rows);
             Assert.False(File.Exists(copy));

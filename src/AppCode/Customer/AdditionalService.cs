@@ -85,7 +85,15 @@ namespace Com.TELMEBEX.AppCode.Customer
 
         public void OpenFile(AdditionalEntity additionalEntity)
         {
-            Process.Start(additionalEntity.Filepath);
+            try
+            {
+                Process.Start(additionalEntity.Filepath);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Mono's shell start opens no documents: the desktop's opener does
+                Process.Start("xdg-open", "\"" + additionalEntity.Filepath + "\"");
+            }
         }
 
         public bool ReFiles(string seeid, string filename)

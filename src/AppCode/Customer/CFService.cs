@@ -69,10 +69,10 @@ namespace Com.TELMEBEX.AppCode.Customer
 
 		private void FillEntity(string act, CFEntity entity)
 		{
-			if (string.IsNullOrEmpty(entity.Username)) entity.Username = GlobalInfo.Instance.UserName;
-			if (string.IsNullOrEmpty(entity.Usergroup)) entity.Usergroup = LoginInfo.AUidOfHQ;
 			if (act == "add")
 			{
+				if (string.IsNullOrEmpty(entity.Username)) entity.Username = GlobalInfo.Instance.UserName;
+				if (string.IsNullOrEmpty(entity.Usergroup)) entity.Usergroup = LoginInfo.AUidOfHQ;
 				if (string.IsNullOrEmpty(entity.Seeid))
 				{
 					autocode = DateTime.Now.ToString("yyMMddHHmmssfff") + (++codeCount % 100).ToString("00");
@@ -344,7 +344,8 @@ namespace Com.TELMEBEX.AppCode.Customer
 			{
 				if (column["Isrepeat"].ToString() != "1") continue;
 				string field = column["Mapfield"].ToString();
-				if (DbHelperMySQL.ExecuteSql("update t_customer_tmp t set t.Isrepeat = 1 where t." + field + " <> '' and exists (select 1 from t_customer c where c." + field + " = t." + field + ")") > 0)
+				if (DbHelperMySQL.ExecuteSql("update t_customer_tmp t set t.Isrepeat = 1 where t." + field + " <> '' and (exists (select 1 from t_customer c where c." + field + " = t." + field + ")" +
+					" or exists (select 1 from t_customer_tmp p where p." + field + " = t." + field + " and p.Tid < t.Tid))") > 0)
 				{
 					noRepeat = false;
 				}
@@ -494,7 +495,8 @@ namespace Com.TELMEBEX.AppCode.Customer
 		public void BindCustomer(ComboBox cmb, string CName, string Seeid)
 		{
 			DataTable dt = DbHelperMySQL.Query("select Seeid, " + CName + " as CName from t_customer where " + BuildCondition("") + " order by Tid").Tables[0];
-			WinControl.BindCombox(cmb, dt, "CName", "Seeid", Seeid);
+			WinControl.BindCombox(cmb, dt, "CName", "Seeid");
+			cmb.SelectedValue = Seeid;
 		}
 
 		public void Update_dtColumn(string sfield, string columnWidth)

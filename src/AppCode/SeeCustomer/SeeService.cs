@@ -78,7 +78,7 @@ namespace Com.TELMEBEX.AppCode.SeeCustomer
             }
             int tid;
             int.TryParse(FormMain.UserTid, out tid);
-            return Where(cond) + " and Username = (select UserName from t_user where Tid = " + tid + ")";
+            return "(" + Where(cond) + ") and Username = (select UserName from t_user where Tid = " + tid + ")";
         }
 
         /// <summary>

@@ -51,12 +51,6 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 			InitializeComponent();
 		}
 		
-		/// <summary>A date as the database reads it, whatever the culture.</summary>
-		private static string D(DateTime date)
-		{
-			return date.ToString("yyyy-MM-dd HH:mm:ss");
-		}
-
 		protected void FormSeeCustomerLoad(object sender, EventArgs e)
 		{
 			// opened without a staff member: the signed-in user's customers
@@ -88,7 +82,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 			DateTime dateTime2 = dateTime.AddDays(+6);
 			DateTime d2 = Convert.ToDateTime(dateTime2.ToShortDateString().ToString() + " 23:59:59");
 			sql = "select * from t_customer "+
-				   "     where (( recordtime >=cast('" + D(dateTime) + "' as datetime) and recordtime <=cast('" + D(d2) + "' as datetime) ) or  nextcollectiontime is null or datediff(nextcollectiontime , '" + D(DateTime.Now) + "')<=0)  "+ //本周客户
+				   "     where (( recordtime >=cast('" + dateTime + "' as datetime) and recordtime <=cast('" + d2 + "' as datetime) ) or  nextcollectiontime is null or datediff(nextcollectiontime , '" + DateTime.Now + "')<=0)  "+ //本周客户
 				   "     and state is not null and customerlevel <> 0 and isallot=0 ";
 			
 			sql += (weight == "" ? "" : " and ResultCustomersWeightValue in ("+weight+")")
@@ -96,7 +90,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 				+(custtype == "" ? "" : " and custtype ='"+MySql.Data.MySqlClient.MySqlHelper.EscapeString(custtype)+"'")
 				+" or "
 				//上次时间
-				+"(nextcollectiontime < '"+ D(dateTime) +"' and "
+				+"(nextcollectiontime < '"+ dateTime +"' and "
 				+"  " +"  recordtime >= cast('2000-01-01' as datetime)"
 				+"  and nextcollectiontime is not null "
 				+" and state is not null and state <> '无效客户' and customerlevel <> 0 and isallot=0 ";
@@ -141,11 +135,11 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 			DateTime dateTime2 = dateTime.AddDays(+6);
 			DateTime d2 = Convert.ToDateTime(dateTime2.ToShortDateString().ToString() + " 23:59:59");
 			sql = "select * from t_customer "+
-				   "     where (( recordtime >=cast('" + D(dateTime) + "' as datetime) and recordtime <=cast('" + D(d2) + "' as datetime) ) )  "+ //本周客户
+				   "     where (( recordtime >=cast('" + dateTime + "' as datetime) and recordtime <=cast('" + d2 + "' as datetime) ) )  "+ //本周客户
 				   "     and state is not null and customerlevel <> 0 and isallot=0 ";
 			//上次时间
 			sql	+=" or"
-				+"(nextcollectiontime < '"+ D(dateTime) +"' and "
+				+"(nextcollectiontime < '"+ dateTime +"' and "
 				+"  " +"  recordtime >= cast('2000-01-01' as datetime)"
 				+"  and nextcollectiontime is not null "
 				+" and state is not null and state <> '无效客户' and customerlevel <> 0 and isallot=0 ";
@@ -176,12 +170,12 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 		
 		private void BtnAllotClick(object sender, EventArgs e)
 		{
-			string nextDate = this.dtpEndDate.Value.ToString("yyyy-MM-dd") + " 23:59:59";
+			string nextDate = this.dtpEndDate.Value.ToShortDateString().ToString() + " 23:59:59";
 			string sql = "  update t_customer set isallot=1  , usertid = (select Tid from t_user where username = '"+MySql.Data.MySqlClient.MySqlHelper.EscapeString(this.cboUser.Text.Trim())+"') "+
 			"	, belongid = ( select userscope from t_user where username= '"+MySql.Data.MySqlClient.MySqlHelper.EscapeString(this.cboUser.Text.Trim())+"')"+
-			" where ( (( recordtime >=cast('" + this.dtpBeginDate.Value.ToString("yyyy-MM-dd")+ "' as datetime)"+
+			" where ( (( recordtime >=cast('" + this.dtpBeginDate.Value.ToShortDateString().ToString()+ "' as datetime)"+
 			"and recordtime <=cast('" +  nextDate + "' as datetime) and recordtime >= cast('2000-01-01' as datetime)  and nextcollectiontime is not null ))" +
-			"or (nextcollectiontime < '"+ this.dtpBeginDate.Value.ToString("yyyy-MM-dd") + "' and recordtime >= cast('2000-01-01' as datetime)"+
+			"or (nextcollectiontime < '"+ this.dtpBeginDate.Value.ToShortDateString().ToString() + "' and recordtime >= cast('2000-01-01' as datetime)"+
 			" and nextcollectiontime is not null ) "+
 			") "+
 			"and customerlevel <> 0 and isallot=0 and state is not null and state <> '无效客户' ";
