@@ -36,6 +36,7 @@ namespace Com.TELMEBEX.Tests
                 DbHelperMySQL.ExecuteSql("delete from " + table + " where Username=@u", new MySqlParameter("@u", user));
             }
             DbHelperMySQL.ExecuteSql("delete from t_product where Productid like @p", new MySqlParameter("@p", user + "%"));
+            DbHelperMySQL.ExecuteSql("delete from t_kind where Kindname like @p", new MySqlParameter("@p", user + "%"));
         }
 
         private string AddSale(string product, decimal receivable, decimal collections, string saledate, string memberid = "")
