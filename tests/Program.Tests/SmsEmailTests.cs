@@ -260,5 +260,51 @@ namespace Com.TELMEBEX.Tests
                 DbHelperMySQL.ExecuteSql("delete from t_operatelog where Logmodule = '邮件' and Logtime >= @t", new MySql.Data.MySqlClient.MySqlParameter("@t", start));
             }
         }
+
+        [Fact]
+        public void UCEmail_ListsOnlyTheChosenQuarter()
+        {
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            int other = DateTime.Now.Month > 3 ? 1 : 2;
+            for (int i = 0; i < 21; i++)
+            {
+                DbHelperMySQL.ExecuteSql("insert into t_emailsend (Username, Title, Usergroupno) values ('admin', 'mail " + i + "', '" + uniq + "')");
+            }
+            DbHelperMySQL.ExecuteSql("insert into t_emailsend (Username, Title, Usergroupno, Senddate) values ('admin', 'old', '" + uniq + "', @d)",
+                new MySql.Data.MySqlClient.MySqlParameter("@d", new DateTime(DateTime.Now.Year, other * 3 - 1, 15)));
+            try
+            {
+                Forms.Email.UCEmail mailbox = new Forms.Email.UCEmail();
+                Field<Panel>(mailbox, "pnlUserGroup").Tag = uniq;
+                using (Form form = new Form())
+                {
+                    form.Controls.Add(mailbox);
+                    form.Show();
+                    DataGridView grid = Field<DataGridView>(mailbox, "dgvEmail");
+                    ComboBox quarter = Field<ComboBox>(mailbox, "cmbQuarter");
+                    int now = quarter.SelectedIndex;
+                    quarter.SelectedIndex = other - 1;
+                    Call(mailbox, "RefreshMailBox");
+                    Assert.Equal(1, Forms.Email.UCEmail.allPages);
+                    Assert.Equal(1, grid.Rows.Count);
+                    Assert.Equal("old", grid.Rows[0].Cells["Title"].Value);
+                    quarter.SelectedIndex = now;
+                    Call(mailbox, "RefreshMailBox");
+                    Assert.Equal(2, Forms.Email.UCEmail.allPages);
+                    Assert.Equal("mail 20", grid.Rows[0].Cells["Title"].Value);
+                    Call(mailbox, "LllNextPageLinkClicked", null, null);
+                    Assert.Equal(1, grid.Rows.Count);
+                    Field<CheckBox>(mailbox, "ckbSelectAll").Checked = true;
+                    Call(mailbox, "LllDeleteSomeLinkClicked", null, null);
+                    Assert.Equal(20, grid.Rows.Count);
+                    Assert.Equal("mail 20", grid.Rows[0].Cells["Title"].Value);
+                }
+            }
+            finally
+            {
+                DbHelperMySQL.ExecuteSql("delete from t_emailsend where Usergroupno = '" + uniq + "'");
+                DbHelperMySQL.ExecuteSql("delete from t_operatelog where Logmodule = '邮件' and Logtime >= @t", new MySql.Data.MySqlClient.MySqlParameter("@t", start));
+            }
+        }
     }
 }

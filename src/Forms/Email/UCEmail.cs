@@ -88,7 +88,8 @@ namespace Com.TELMEBEX.Forms.Email
 		}
 		
 		/// <summary>
-		/// The page count of the mailbox (allPages) and the year's node of tvMailBox.
+		/// The page count of the mailbox (allPages) in the chosen year and quarter, and the year's
+		/// node of tvMailBox.
 		/// </summary>
 		private void BindYear(string year)
 		{
@@ -98,6 +99,7 @@ namespace Com.TELMEBEX.Forms.Email
 			condition.Add("EmailSendEmpNo",btnSender.Tag.ToString());
 			condition.Add("EmailReceiverEmpNo",btnReceiver.Tag.ToString());
 			condition.Add("State",1);
+			AddQuarter(condition);
 			UCEmail.allPages=((EmailPage)ZManager.EmailManager.GetEmails(condition).PageResult).PageCount;
 			tvMailBox.Nodes.Clear();
 			tvMailBox.Nodes.Add(year+"年邮箱");
@@ -110,6 +112,15 @@ namespace Com.TELMEBEX.Forms.Email
 		{
 			BindYear(cmbYear.Text);
 			GoToPage("firstPage",null);
+		}
+		
+		/// <summary>
+		/// Limits a mailbox query to the year and quarter chosen in cmbYear and cmbQuarter.
+		/// </summary>
+		private void AddQuarter(Hashtable condition)
+		{
+			condition.Add("DateBegin",cmbYear.Text+"-"+cmbQuarter.Text+"-1");
+			condition.Add("DateEnd",cmbYear.Text+"-"+cmbQuarter.Text+"-31");
 		}
 		
 		private void MessageBoxShowError(string text)
@@ -147,6 +158,7 @@ namespace Com.TELMEBEX.Forms.Email
 			condition.Add("EmailSendEmpNo",btnSender.Tag.ToString());
 			condition.Add("EmailReceiverEmpNo",btnReceiver.Tag.ToString());		//需要增加个状态，因为暂存箱需要查询其中的邮件，包含接收者才行
 			condition.Add("State",sender.ToString());		//邮件的状态
+			AddQuarter(condition);
 			// A sender matching none of the commands below requests the page before the current
 			// one and leaves the label unchanged.
 			int ToPage=ZFunc.ToInt(lblCurrentPage.Text)-1;
@@ -211,6 +223,7 @@ namespace Com.TELMEBEX.Forms.Email
 				condition.Add("EmailSendEmpNo",btnSender.Tag.ToString());
 				condition.Add("EmailReceiverEmpNo",btnReceiver.Tag.ToString());
 				condition.Add("State",sender.ToString());
+				AddQuarter(condition);
 				int ToPage=0;
 				if(sender.Equals("firstPage")){
 					ToPage=1;
@@ -255,13 +268,11 @@ namespace Com.TELMEBEX.Forms.Email
 					cmbYear.Items.Remove(cmbYear.Items[i]);
 				}
 			}
-			// BindYear runs before the current year is selected below, so it gets whichever item
-			// is selected at this point.
-			BindYear(cmbYear.SelectedItem.ToString());
 			//得到季度
 			DataBinder.Bind(cmbQuarter, dateData.Quarters);
 			cmbYear.SelectedValue = DateTime.Now.Year.ToString();
 			cmbQuarter.SelectedIndex = DateHelper.GetQuarterIndex(DateTime.Now.Month);
+			BindYear(cmbYear.SelectedItem.ToString());
 			
 			//加载树类型
 			TreeNode mailTypeRoot=new TreeNode();
@@ -353,6 +364,7 @@ namespace Com.TELMEBEX.Forms.Email
 					condition.Add("EmailSendEmpNo",btnSender.Tag.ToString());
 					condition.Add("EmailReceiverEmpNo",btnReceiver.Tag.ToString());
 					condition.Add("State",currentState);
+					AddQuarter(condition);
 					int ToPage=ZFunc.ToInt(lblCurrentPage.Text);
 					// After any delete, a page above 1 moves back one page even if mails remain on
 					// it: page 3 goes to 2, and page 1 stays 1.
