@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -304,6 +305,47 @@ namespace Com.TELMEBEX.Tests
             {
                 DbHelperMySQL.ExecuteSql("delete from t_emailsend where Usergroupno = '" + uniq + "'");
                 DbHelperMySQL.ExecuteSql("delete from t_operatelog where Logmodule = '邮件' and Logtime >= @t", new MySql.Data.MySqlClient.MySqlParameter("@t", start));
+            }
+        }
+
+        [Fact]
+        public void UCEmail_WrittenMailSentToLocalListenerAndSavedMailListed()
+        {
+            DbHelperMySQL.ExecuteSql("insert into t_user (UserName, UserRole, UserRoleText, UserRoleValue, UserGroup) values ('" + uniq + "', 3, '经理', 'manager', '总部')");
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Task<string> received = Smtp(listener, false);
+            try
+            {
+                Assert.True(SignIn.Login(uniq));
+                new EmailService().SaveEmailInfo(new EmailEntity { Username = uniq, Smtpserver = "127.0.0.1", Smtpport = ((IPEndPoint)listener.LocalEndpoint).Port, Emailaddress = "crm@localhost" });
+                Forms.Email.UCEmail mailbox = new Forms.Email.UCEmail();
+                using (Form form = new Form())
+                {
+                    form.Controls.Add(mailbox);
+                    form.Show();
+                    DataGridView grid = Field<DataGridView>(mailbox, "dgvEmail");
+                    foreach (string title in new[] { "sent " + uniq, "saved " + uniq })
+                    {
+                        Call(mailbox, "BtnWriteClick", null, EventArgs.Empty);
+                        Field<TextBox>(mailbox, "txtAccount").Text = "guest@localhost";
+                        Field<TextBox>(mailbox, "txtRemark").Text = title;
+                        Field<TextBox>(mailbox, "txtContent").Text = "body " + title;
+                        Field<Button>(mailbox, title.StartsWith("sent") ? "btnSend" : "btnSaveEmail").PerformClick();
+                        Assert.True(Field<Panel>(mailbox, "pnlStatus").Visible);
+                        Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => title.Equals(r.Cells["Title"].Value));
+                    }
+                    Assert.True(received.Wait(10000));
+                    Assert.Contains("body sent " + uniq, received.Result);
+                    Assert.Equal("1", DbHelperMySQL.GetValue("select Sendstatic from t_emailsend where Title = 'sent " + uniq + "'"));
+                }
+            }
+            finally
+            {
+                listener.Stop();
+                DbHelperMySQL.ExecuteSql("delete from t_email where Username = '" + uniq + "'");
+                DbHelperMySQL.ExecuteSql("delete from t_emailsend where Title like '%" + uniq + "'");
+                DbHelperMySQL.ExecuteSql("delete from t_user where UserName = '" + uniq + "'");
             }
         }
     }

@@ -70,8 +70,8 @@ namespace Com.TELMEBEX.Forms.Email
 			this.splitContainer1.Panel1.Controls.Add(this.tvMailBox);
 			this.splitContainer1.Panel1.Controls.Add(this.panel3);
 			this.splitContainer1.Panel2.Controls.Add(this.pnlStatus);
-			this.splitContainer1.Panel2.Controls.Add(this.panel1);
 			this.splitContainer1.Panel2.Controls.Add(this.pnlMain);
+			this.splitContainer1.Panel2.Controls.Add(this.panel1);
 			this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.splitContainer1.Name = "splitContainer1";
 			this.splitContainer1.Size = new System.Drawing.Size(900, 600);
@@ -141,6 +141,7 @@ namespace Com.TELMEBEX.Forms.Email
 			this.btnSend.Name = "btnSend";
 			this.btnSend.Size = new System.Drawing.Size(80, 25);
 			this.btnSend.Text = "发送";
+			this.btnSend.Click += new System.EventHandler(this.BtnSaveEmailClick);
 			// 
 			// btnQuick
 			// 
@@ -339,6 +340,7 @@ namespace Com.TELMEBEX.Forms.Email
 			this.btnSaveEmail.Name = "btnSaveEmail";
 			this.btnSaveEmail.Size = new System.Drawing.Size(80, 25);
 			this.btnSaveEmail.Text = "保存";
+			this.btnSaveEmail.Click += new System.EventHandler(this.BtnSaveEmailClick);
 			// 
 			// pnlUserGroup
 			// 

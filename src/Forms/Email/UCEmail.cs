@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using Com.Client.RemoteObjectCall;
+using Com.TELMEBEX.AppCode.Email;
 using CSharpWin;
 using Glass;
 using ZZ_AppDefine.BusinessObject;
@@ -440,6 +441,31 @@ namespace Com.TELMEBEX.Forms.Email
 				pnlReply.Dock = DockStyle.None;					//撑满页面开启,回复按钮无法使用	
 			}
 			
+		}
+		//保存或发送写好的邮件，然后回到邮件列表
+		private void BtnSaveEmailClick(object sender, EventArgs e)
+		{
+			EmailSendEntity email=new EmailSendEntity();
+			email.Mailto=ZFunc.ToTrimString(txtAccount.Text,false);
+			email.Toname=email.Mailto;
+			email.Fromname=ZFunc.TrimEndChar(btnSender.Text,";");
+			email.Title=txtRemark.Text;
+			email.Content=txtContent.Text;
+			if(!new EmailSendService().AddEmail(email)){
+				MessageBoxShowError("保存失败!");
+				return;
+			}
+			if(sender==btnSend){
+				string error=EmailSendService.SendMail(email);
+				if(error!=""){
+					MessageBoxShowError("发送失败!"+error);
+				}
+			}
+			txtRemark.Text="";
+			txtContent.Text="";
+			pnlStatus.Visible=true;
+			pnlMain.Dock=DockStyle.Bottom;
+			RefreshMailBox();
 		}
 		//绘制行号
 		private void DgvEmailRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
