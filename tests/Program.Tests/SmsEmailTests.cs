@@ -213,6 +213,7 @@ namespace Com.TELMEBEX.Tests
                     Call(form, "BtnOkClick", null, EventArgs.Empty);
                     Assert.Equal("text " + uniq, form.smstext_bySelected);
                     Assert.Equal(DialogResult.OK, form.DialogResult);
+                    Assert.False(form.Visible);
                 }
             }
             finally
@@ -346,6 +347,40 @@ namespace Com.TELMEBEX.Tests
                 DbHelperMySQL.ExecuteSql("delete from t_email where Username = '" + uniq + "'");
                 DbHelperMySQL.ExecuteSql("delete from t_emailsend where Title like '%" + uniq + "'");
                 DbHelperMySQL.ExecuteSql("delete from t_user where UserName = '" + uniq + "'");
+            }
+        }
+
+        [Fact]
+        public void FrmSmsSend_PickedTemplateIsSent()
+        {
+            string text = "text " + uniq;
+            DbHelperMySQL.ExecuteSql("insert into sms_mode_list (name, typeid, smstext) values ('" + uniq + "', 2, '" + text + "')");
+            Timer timer = SalesTests.Answer(f =>
+            {
+                if (!(f is Forms.Sms.FormSmsMode) || !f.Visible) return;
+                TreeView tree = Field<TreeView>(f, "tvSmsModeType");
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                DataGridView grid = Field<DataGridView>(f, "dgvSmsMode");
+                foreach (DataGridViewRow row in grid.Rows) if (row.Cells["name"].Value.ToString() == uniq) grid.CurrentCell = row.Cells["name"];
+                Call(f, "BtnOkClick", null, EventArgs.Empty);
+            });
+            try
+            {
+                using (Forms.Salerecord.FrmSmsSend send = new Forms.Salerecord.FrmSmsSend())
+                {
+                    send.SetQuery("select '" + uniq + "' as Custname, '13900000000' as Cellphone");
+                    send.Show();
+                    SalesTests.Field<Button>(send, "btnMode").PerformClick();
+                    Assert.Equal(text, send.txtContent.Text);
+                    send.btnSend.PerformClick();
+                    Assert.True(DbHelperMySQL.Exists("select count(*) from t_sms where SMSCONTENT = '" + text + "'"));
+                }
+            }
+            finally
+            {
+                timer.Stop();
+                DbHelperMySQL.ExecuteSql("delete from sms_mode_list where name = '" + uniq + "'");
+                DbHelperMySQL.ExecuteSql("delete from t_sms where SMSCONTENT = '" + text + "'");
             }
         }
     }

@@ -89,6 +89,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
         public readonly DataGridView dgvMobile = new DataGridView();
         public readonly TextBox txtContent = new TextBox();
         public readonly Button btnSend = new Button();
+        public readonly Button btnMode = new Button();
         public readonly Label lblResult = new Label();
 
         public FrmSmsSend()
@@ -102,10 +103,13 @@ namespace Com.TELMEBEX.Forms.Salerecord
             txtContent.Multiline = true;
             txtContent.SetBounds(12, 220, 456, 110);
             lblResult.SetBounds(12, 345, 300, 20);
+            btnMode.Text = "模板";
+            btnMode.SetBounds(312, 340, 75, 25);
+            btnMode.Click += BtnModeClick;
             btnSend.Text = "发送";
             btnSend.SetBounds(393, 340, 75, 25);
             btnSend.Click += BtnSendClick;
-            this.Controls.AddRange(new Control[] { dgvMobile, txtContent, lblResult, btnSend });
+            this.Controls.AddRange(new Control[] { dgvMobile, txtContent, lblResult, btnMode, btnSend });
         }
 
         public void SetQuery(string sql)
@@ -123,6 +127,18 @@ namespace Com.TELMEBEX.Forms.Salerecord
                 mobiles.Rows.Add(dr["Custname"].ToString(), mobile);
             }
             dgvMobile.DataSource = mobiles;
+        }
+
+        /// <summary>The text of the template picked in FormSmsMode becomes the message.</summary>
+        private void BtnModeClick(object sender, EventArgs e)
+        {
+            using (Sms.FormSmsMode frm = new Sms.FormSmsMode())
+            {
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    txtContent.Text = frm.smstext_bySelected;
+                }
+            }
         }
 
         private void BtnSendClick(object sender, EventArgs e)

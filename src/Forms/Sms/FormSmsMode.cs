@@ -188,8 +188,12 @@ namespace Com.TELMEBEX.Forms.Sms
             {
                 SelectSmsText();
                 // This is reached only when SelectSmsText did not throw, so an error leaves the
-                // dialog open.
+                // dialog open. Opened from the menu (not modal) the window closes itself.
                 this.DialogResult = DialogResult.OK;
+                if (!this.Modal)
+                {
+                    this.Close();
+                }
             }
             catch (Exception E)
             {
