@@ -211,6 +211,28 @@ namespace Com.TELMEBEX.Tests
         }
 
         [Fact]
+        public void FormMyAccSubmitsTypedProfileAndResetReloadsIt()
+        {
+            string tid = AddUser(Tag + "a", "0");
+            FormMain.UserTid = tid;
+            try
+            {
+                Forms.Params.FormMyAcc form = new Forms.Params.FormMyAcc();
+                Field<TextBox>(form, "txtNick").Text = "nick8";
+                Field<TextBox>(form, "txtEmail").Text = "a8@x.cn";
+                Call(form, "BtnSubmitUserClick", null, EventArgs.Empty);
+                Assert.Equal("nick8 a8@x.cn", DbHelperMySQL.GetValue("select concat(Nick, ' ', Email) from t_user where Tid=" + tid));
+                Field<TextBox>(form, "txtNick").Text = "";
+                Call(form, "BtnResetClick", null, EventArgs.Empty);
+                Assert.Equal("nick8", Field<TextBox>(form, "txtNick").Text);
+            }
+            finally
+            {
+                new UserManageService().RemoveUser(tid);
+            }
+        }
+
+        [Fact]
         public void FormPassChangesPassword()
         {
             AddUser(Tag + "p", "0");

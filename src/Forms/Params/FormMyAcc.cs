@@ -55,15 +55,21 @@ namespace Com.TELMEBEX.Forms.Params
                 Email = row["Email"].ToString(), Job = row["Job"].ToString(), UserGroup = row["UserGroup"].ToString(),
                 UserRole = row["UserRole"].ToString(), UserRoleText = row["UserRoleText"].ToString(),
                 UserRoleValue = row["UserRoleValue"].ToString(), Memberid = row["Memberid"].ToString(), Days = row["Days"].ToString() };
+            this.txtNick.Text = this.user.Nick;
+            this.txtEmail.Text = this.user.Email;
+            this.txtJob.Text = this.user.Job;
             this.txtPass.Text = "";
             this.Text = "我的账户: " + this.user.UserName;
         }
 
         /// <summary>
-        /// Writes the profile back; the password is left as stored.
+        /// Stores the typed nick, email and job; the password is left as stored.
         /// </summary>
         protected void BtnSubmitUserClick(object sender, EventArgs e)
         {
+            this.user.Nick = this.txtNick.Text;
+            this.user.Email = this.txtEmail.Text;
+            this.user.Job = this.txtJob.Text;
             this.user.UserPass = null;
             if (this.userService.UpdateUserManage(this.user))
             {
@@ -110,6 +116,12 @@ namespace Com.TELMEBEX.Forms.Params
 
             this.btnMyRight = new System.Windows.Forms.Button();
             this.btnSubmitUser = new System.Windows.Forms.Button();
+            this.lblNick = new System.Windows.Forms.Label();
+            this.txtNick = new System.Windows.Forms.TextBox();
+            this.lblEmail = new System.Windows.Forms.Label();
+            this.txtEmail = new System.Windows.Forms.TextBox();
+            this.lblJob = new System.Windows.Forms.Label();
+            this.txtJob = new System.Windows.Forms.TextBox();
             this.txtPass = new System.Windows.Forms.TextBox();
             this.btnModiPass = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
@@ -125,29 +137,56 @@ namespace Com.TELMEBEX.Forms.Params
             this.btnSubmitUser.Size = new System.Drawing.Size(90, 23);
             this.btnSubmitUser.Text = "提交资料";
             this.btnSubmitUser.Click += new System.EventHandler(this.BtnSubmitUserClick);
-            this.txtPass.Location = new System.Drawing.Point(12, 50);
+            this.lblNick.Location = new System.Drawing.Point(12, 50);
+            this.lblNick.Name = "lblNick";
+            this.lblNick.Size = new System.Drawing.Size(40, 20);
+            this.lblNick.Text = "昵称";
+            this.txtNick.Location = new System.Drawing.Point(60, 50);
+            this.txtNick.Name = "txtNick";
+            this.txtNick.Size = new System.Drawing.Size(234, 21);
+            this.lblEmail.Location = new System.Drawing.Point(12, 77);
+            this.lblEmail.Name = "lblEmail";
+            this.lblEmail.Size = new System.Drawing.Size(40, 20);
+            this.lblEmail.Text = "邮箱";
+            this.txtEmail.Location = new System.Drawing.Point(60, 77);
+            this.txtEmail.Name = "txtEmail";
+            this.txtEmail.Size = new System.Drawing.Size(234, 21);
+            this.lblJob.Location = new System.Drawing.Point(12, 104);
+            this.lblJob.Name = "lblJob";
+            this.lblJob.Size = new System.Drawing.Size(40, 20);
+            this.lblJob.Text = "职务";
+            this.txtJob.Location = new System.Drawing.Point(60, 104);
+            this.txtJob.Name = "txtJob";
+            this.txtJob.Size = new System.Drawing.Size(234, 21);
+            this.txtPass.Location = new System.Drawing.Point(12, 140);
             this.txtPass.Name = "txtPass";
             this.txtPass.PasswordChar = '*';
             this.txtPass.Size = new System.Drawing.Size(186, 21);
             this.txtPass.KeyUp += new System.Windows.Forms.KeyEventHandler(this.TxtPassKeyUp);
-            this.btnModiPass.Location = new System.Drawing.Point(204, 49);
+            this.btnModiPass.Location = new System.Drawing.Point(204, 139);
             this.btnModiPass.Name = "btnModiPass";
             this.btnModiPass.Size = new System.Drawing.Size(90, 23);
             this.btnModiPass.Text = "修改密码";
             this.btnModiPass.Click += new System.EventHandler(this.BtnModiPassClick);
-            this.btnCancel.Location = new System.Drawing.Point(108, 90);
+            this.btnCancel.Location = new System.Drawing.Point(108, 180);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(90, 23);
             this.btnCancel.Text = "取消";
             this.btnCancel.Click += new System.EventHandler(this.BtnCancelClick);
-            this.btnReset.Location = new System.Drawing.Point(204, 90);
+            this.btnReset.Location = new System.Drawing.Point(204, 180);
             this.btnReset.Name = "btnReset";
             this.btnReset.Size = new System.Drawing.Size(90, 23);
             this.btnReset.Text = "重置";
             this.btnReset.Click += new System.EventHandler(this.BtnResetClick);
-            this.ClientSize = new System.Drawing.Size(310, 128);
+            this.ClientSize = new System.Drawing.Size(310, 218);
             this.Controls.Add(this.btnMyRight);
             this.Controls.Add(this.btnSubmitUser);
+            this.Controls.Add(this.lblNick);
+            this.Controls.Add(this.txtNick);
+            this.Controls.Add(this.lblEmail);
+            this.Controls.Add(this.txtEmail);
+            this.Controls.Add(this.lblJob);
+            this.Controls.Add(this.txtJob);
             this.Controls.Add(this.txtPass);
             this.Controls.Add(this.btnModiPass);
             this.Controls.Add(this.btnCancel);
@@ -160,6 +199,12 @@ namespace Com.TELMEBEX.Forms.Params
 
         private System.Windows.Forms.Button btnMyRight;
         private System.Windows.Forms.Button btnSubmitUser;
+        private System.Windows.Forms.Label lblNick;
+        private System.Windows.Forms.TextBox txtNick;
+        private System.Windows.Forms.Label lblEmail;
+        private System.Windows.Forms.TextBox txtEmail;
+        private System.Windows.Forms.Label lblJob;
+        private System.Windows.Forms.TextBox txtJob;
         private System.Windows.Forms.TextBox txtPass;
         private System.Windows.Forms.Button btnModiPass;
         private System.Windows.Forms.Button btnCancel;
