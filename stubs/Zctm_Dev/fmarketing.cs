@@ -40,10 +40,10 @@ namespace Zctm_Dev.Statistic
             set { this.Text = value; }
         }
 
-        /// <summary>Whether the window is open.</summary>
+        /// <summary>Whether the window is open and the signed-in user has no 签到 of today yet.</summary>
         public bool OpenFlag()
         {
-            return !this.IsDisposed && this.Visible;
+            return !this.IsDisposed && this.Visible && Run("select 1 from t_signinout where Username = @u and Signtype = @t and date(Signtime) = curdate()", "签到").Rows.Count == 0;
         }
 
         internal void Confirm(string signtype)

@@ -33,7 +33,7 @@ namespace Com.TELMEBEX.Tests
             foreach (string sql in new[] { "delete from t_notice where Username like @u or Mainkey in (select Tid from t_customer where Username like @u)",
                 "delete from t_sms where RECEIVELIST like @u", "delete from sms_gateway_log where mobile like @u", "delete from t_customer where Username like @u",
                 "delete from t_message where Username like @u", "delete from t_sysparam where PARAMNAME like @u", "delete from t_user where UserName like @u",
-                "delete from t_receipt where houseid like @u" })
+                "delete from t_receipt where houseid like @u", "delete from t_signinout where Username like @u" })
             {
                 DbHelperMySQL.ExecuteSql(sql, new MySqlParameter("@u", u + "%"));
             }
@@ -204,6 +204,25 @@ namespace Com.TELMEBEX.Tests
             Call(notice, "DgvNoticeCellDoubleClick", grid, new DataGridViewCellEventArgs(3, RowOf(grid, "承租乙")));
             Assert.Empty(Application.OpenForms.OfType<Forms.Receipt.FormOtherReceipt>());
             notice.ParentForm.Close();
+        }
+
+        [Fact]
+        public void SignInReminderStopsOnceSignedIn()
+        {
+            string receipt;
+            Forms.Notice.UCNotice notice = ShowNotices(out receipt);
+            DbHelperMySQL.ExecuteSql("insert into t_notice (Username, Title, recordtype, Begdate, statetext) values (@u, '签到提醒', 23, now(), '未读')", new MySqlParameter("@u", u));
+            Call(notice, "BtnSubmitClick", null, EventArgs.Empty);
+            Call(notice, "DgvNoticeCellDoubleClick", Grid(notice), new DataGridViewCellEventArgs(3, RowOf(Grid(notice), "签到提醒")));
+            int shown = 0;
+            Timer timer = SalesTests.Answer(f => { if (f is Forms.Notice.SignInOut) { shown++; ((Forms.Notice.SignInOut)f).btnSignIn.PerformClick(); } });
+            try
+            {
+                Call(notice, "FlushTimerSignInTimeout", null, EventArgs.Empty);
+                Call(notice, "FlushTimerSignInTimeout", null, EventArgs.Empty);
+                Assert.Equal(1, shown);
+            }
+            finally { timer.Stop(); FormMain.brdcstOffice.Dispose(); notice.ParentForm.Close(); }
         }
 
         [Fact]
