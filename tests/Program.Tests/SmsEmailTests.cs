@@ -21,6 +21,12 @@ namespace Com.TELMEBEX.Tests
     {
         private readonly string uniq = "t7" + Guid.NewGuid().ToString("N").Substring(0, 10);
 
+        /// <summary>The mailbox shows the mails of the signed-in user's group: admin's, whose mails the tests add.</summary>
+        public SmsEmailTests()
+        {
+            Assert.True(SignIn.Login("admin"));
+        }
+
         private static object Call(object target, string method, params object[] args)
         {
             return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);

@@ -214,7 +214,7 @@ namespace Com.TELMEBEX.Tests
         public void FormMyAccSubmitsTypedProfileAndResetReloadsIt()
         {
             string tid = AddUser(Tag + "a", "0");
-            FormMain.UserTid = tid;
+            Assert.True(SignIn.Login(Tag + "a"));
             try
             {
                 Forms.Params.FormMyAcc form = new Forms.Params.FormMyAcc();
