@@ -44,6 +44,7 @@ if [ ${#missing[@]} -gt 0 ]; then
   apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y "${missing[@]}"
 fi
 pgrep -x cupsd >/dev/null || cupsd
+for _ in $(seq 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
 lpstat -v PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
 lpadmin -d PDF
 echo "Default printer PDF writes into ~/PDF"
