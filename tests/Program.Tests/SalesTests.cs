@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -196,19 +197,37 @@ namespace Com.TELMEBEX.Tests
         [Fact]
         public void FormTheSubKind_SavesTypedKindsAndSkipsBlankRows()
         {
+            DbHelperMySQL.ExecuteSql("delete from t_kind");
             FormTheSubKind form = new FormTheSubKind(new EntityKind("", "All"));
             form.Show();
-            DataTable table = (DataTable)form.dgvList.DataSource;
-            table.Rows.Add(null, user + "甲", "");
-            table.Rows.Add(null, null, null);
-            table.Rows.Add(null, user + "乙", "");
+            // as on screen: double-click a cell, type, Enter
+            Action<int, string, string> type = (row, column, text) =>
+            {
+                DataGridView grid = form.dgvList;
+                Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+                for (int click = 1; click <= 2; click++)
+                {
+                    Call(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, click, cell.X + 5, cell.Y + 5, 0));
+                    Call(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, click, cell.X + 5, cell.Y + 5, 0));
+                }
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = text;
+                Call(grid, "ProcessDialogKey", Keys.Enter);
+            };
+            Func<string[]> listed = () => form.dgvList.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[form.dgvList.Columns["Kindname"].Index].Value)).ToArray();
+            type(0, "Kindname", user + "甲");
+            type(0, "Remark", "m1");
+            type(1, "Kindname", user + "乙");
+            type(2, "Remark", "noname");
             form.BtnSaveClick(null, null);
-            table = (DataTable)form.dgvList.DataSource;
-            DataRow[] mine = table.Select("Kindname like '" + user + "%'");
-            Assert.Equal(2, mine.Length);
-            foreach (DataRow dr in mine) dr.Delete();
+            Assert.Equal(new[] { user + "甲", user + "乙", "" }, listed());
+            DataGridView list = form.dgvList;
+            Rectangle header = list.GetCellDisplayRectangle(-1, 1, false);
+            Call(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0));
+            Call(list, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Delete));
             form.BtnSaveClick(null, null);
-            Assert.Equal("0", DbHelperMySQL.GetValue("select count(*) from t_kind where Kindname like @k", new MySqlParameter("@k", user + "%")));
+            Assert.Equal(new[] { user + "甲", "" }, listed());
+            Assert.Equal(user + "甲:m1", DbHelperMySQL.GetValue("select group_concat(Kindname, ':', Remark) from t_kind"));
             form.Close();
         }
 

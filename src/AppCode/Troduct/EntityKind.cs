@@ -80,7 +80,7 @@ namespace Com.TELMEBEX.AppCode.Troduct
     public class FormCodeTable : Form
     {
         public readonly CodeTableEntity Entity;
-        public readonly DataGridView dgvList = new DataGridView();
+        public DataGridView dgvList = new DataGridView();
         private readonly Button btnSave = new Button();
         private readonly Button btnClose = new Button();
 
@@ -121,7 +121,15 @@ namespace Com.TELMEBEX.AppCode.Troduct
         {
             dgvList.EndEdit();
             Entity.Save((DataTable)dgvList.DataSource);
+            // a new grid lists the stored rows: under Mono the grid typed in keeps a half-added row, and rebinding it loses a row or crashes
+            this.Controls.Remove(dgvList);
+            dgvList.Dispose();
+            dgvList = new DataGridView();
+            dgvList.Dock = DockStyle.Fill;
+            this.Controls.Add(dgvList);
+            dgvList.BringToFront();
             LoadList();
+            dgvList.Focus();
         }
     }
 
