@@ -213,21 +213,26 @@ namespace Com.TELMEBEX.Tests
                 grid.BeginEdit(true);
                 grid.EditingControl.Text = text;
                 Call(grid, "ProcessDialogKey", Keys.Enter);
+                Application.DoEvents();
             };
             Func<string[]> listed = () => form.dgvList.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[form.dgvList.Columns["Kindname"].Index].Value)).ToArray();
             type(0, "Kindname", user + "甲");
             type(0, "Remark", "m1");
             type(1, "Kindname", user + "乙");
-            type(2, "Remark", "noname");
+            type(2, "Kindname", user + "丙");
+            type(3, "Remark", "noname");
             form.BtnSaveClick(null, null);
-            Assert.Equal(new[] { user + "甲", user + "乙", "" }, listed());
+            Assert.Equal(new[] { user + "甲", user + "乙", user + "丙", "" }, listed());
+            type(3, "Kindname", user + "丁");
+            form.BtnSaveClick(null, null);
+            Assert.Equal(new[] { user + "甲", user + "乙", user + "丙", user + "丁", "" }, listed());
             DataGridView list = form.dgvList;
             Rectangle header = list.GetCellDisplayRectangle(-1, 1, false);
             Call(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0));
             Call(list, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Delete));
             form.BtnSaveClick(null, null);
-            Assert.Equal(new[] { user + "甲", "" }, listed());
-            Assert.Equal(user + "甲:m1", DbHelperMySQL.GetValue("select group_concat(Kindname, ':', Remark) from t_kind"));
+            Assert.Equal(new[] { user + "甲", user + "丙", user + "丁", "" }, listed());
+            Assert.Equal(user + "甲:m1," + user + "丙:," + user + "丁:", DbHelperMySQL.GetValue("select group_concat(Kindname, ':', ifnull(Remark, '') order by Tid) from t_kind"));
             form.Close();
         }
 

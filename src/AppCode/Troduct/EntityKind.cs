@@ -80,7 +80,7 @@ namespace Com.TELMEBEX.AppCode.Troduct
     public class FormCodeTable : Form
     {
         public readonly CodeTableEntity Entity;
-        public DataGridView dgvList = new DataGridView();
+        public readonly DataGridView dgvList = new DataGridView();
         private readonly Button btnSave = new Button();
         private readonly Button btnClose = new Button();
 
@@ -102,6 +102,12 @@ namespace Com.TELMEBEX.AppCode.Troduct
             panelBottom.Controls.Add(btnSave);
             panelBottom.Controls.Add(btnClose);
             dgvList.Dock = DockStyle.Fill;
+            // the grid's own new row can't commit under Mono once it holds two rows: a blank row of the table stands in for it
+            dgvList.AllowUserToAddRows = false;
+            dgvList.CellValueChanged += delegate(object sender, DataGridViewCellEventArgs e)
+            {
+                if (e.RowIndex == dgvList.Rows.Count - 1) dgvList.BeginInvoke(new MethodInvoker(AddBlankRow));
+            };
             this.Controls.Add(dgvList);
             this.Controls.Add(panelBottom);
             this.Load += delegate { LoadList(); };
@@ -115,21 +121,20 @@ namespace Com.TELMEBEX.AppCode.Troduct
             {
                 dgvList.Columns[Entity.Columns[i]].HeaderText = Entity.Captions[i];
             }
+            AddBlankRow();
+        }
+
+        private void AddBlankRow()
+        {
+            DataTable dt = (DataTable)dgvList.DataSource;
+            dt.Rows.Add(dt.NewRow());
         }
 
         public void BtnSaveClick(object sender, EventArgs e)
         {
             dgvList.EndEdit();
             Entity.Save((DataTable)dgvList.DataSource);
-            // a new grid lists the stored rows: under Mono the grid typed in keeps a half-added row, and rebinding it loses a row or crashes
-            this.Controls.Remove(dgvList);
-            dgvList.Dispose();
-            dgvList = new DataGridView();
-            dgvList.Dock = DockStyle.Fill;
-            this.Controls.Add(dgvList);
-            dgvList.BringToFront();
             LoadList();
-            dgvList.Focus();
         }
     }
 
