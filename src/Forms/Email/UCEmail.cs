@@ -158,7 +158,7 @@ namespace Com.TELMEBEX.Forms.Email
 			condition.Add("CustomerNo",pnlCustomer.Tag.ToString());
 			condition.Add("EmailSendEmpNo",btnSender.Tag.ToString());
 			condition.Add("EmailReceiverEmpNo",btnReceiver.Tag.ToString());		//需要增加个状态，因为暂存箱需要查询其中的邮件，包含接收者才行
-			condition.Add("State",sender.ToString());		//邮件的状态
+			condition.Add("State",ZConvert.ToInt(MailBoxState.Current, MailBoxState.Default, false));		//邮件的状态
 			AddQuarter(condition);
 			// A sender matching none of the commands below requests the page before the current
 			// one and leaves the label unchanged.
@@ -223,7 +223,7 @@ namespace Com.TELMEBEX.Forms.Email
 				condition.Add("CustomerNo",pnlCustomer.Tag.ToString());
 				condition.Add("EmailSendEmpNo",btnSender.Tag.ToString());
 				condition.Add("EmailReceiverEmpNo",btnReceiver.Tag.ToString());
-				condition.Add("State",sender.ToString());
+				condition.Add("State",ZConvert.ToInt(MailBoxState.Current, MailBoxState.Default, false));
 				AddQuarter(condition);
 				int ToPage=0;
 				if(sender.Equals("firstPage")){
