@@ -367,9 +367,9 @@ namespace Com.TELMEBEX.Forms.Email
 					condition.Add("State",currentState);
 					AddQuarter(condition);
 					int ToPage=ZFunc.ToInt(lblCurrentPage.Text);
-					// After any delete, a page above 1 moves back one page even if mails remain on
-					// it: page 3 goes to 2, and page 1 stays 1.
-					if(ToPage>1){
+					// The page stays unless every mail on it was deleted: then a page above 1 moves
+					// back one page.
+					if(ToPage>1 && deletedCount==rowsCount){
 						//还有数据，跳转的上一页
 						ToPage=ToPage-1;
 					}
