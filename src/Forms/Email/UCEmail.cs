@@ -170,8 +170,11 @@ namespace Com.TELMEBEX.Forms.Email
 			}
 			//上一页
 			if(sender.Equals("lastPage")){
-				// Not clamped: on page 1 this requests page 0.
+				// Before the first page nothing happens.
 				ToPage=ZFunc.ToInt(lblCurrentPage.Text)-1;
+				if(ToPage<1){
+					return;
+				}
 				lblCurrentPage.Text=(ToPage).ToString();
 			}
 			//下一页
@@ -198,12 +201,12 @@ namespace Com.TELMEBEX.Forms.Email
 			LllNextPage.Enabled=true;
 			LllLastPage.Enabled=true;
 			LllFinalPage.Enabled=true;
-			// If page 1 is also the last page, only the first branch runs, so Next and Final stay
-			// enabled.
+			// Page 1 may also be the last page: then all four are disabled.
 			if(ZFunc.ToInt(lblCurrentPage.Text)==1){	  //如果是第一页
 				LllFirstPage.Enabled=false;
 				LllLastPage.Enabled=false;
-			}else if(ZFunc.ToInt(lblCurrentPage.Text)==(int)UCEmail.allPages){
+			}
+			if(ZFunc.ToInt(lblCurrentPage.Text)==(int)UCEmail.allPages){
 				LllNextPage.Enabled=false;
 				LllFinalPage.Enabled=false;
 			}
@@ -236,10 +239,10 @@ namespace Com.TELMEBEX.Forms.Email
 				}
 				if(sender.Equals("nextPage")){
 					ToPage=ZFunc.ToInt(lblCurrentPage.Text)+1;
-					lblCurrentPage.Text=(ToPage).ToString();
 					if(ToPage>UCEmail.allPages){
 						return;
 					}
+					lblCurrentPage.Text=(ToPage).ToString();
 				}
 				if(sender.Equals("endPage")){
 					ToPage=(int)UCEmail.allPages;
@@ -377,6 +380,7 @@ namespace Com.TELMEBEX.Forms.Email
 					condition.Add("ToPage",ToPage);
 					EmailResult emailResult = ZManager.EmailManager.GetEmails(condition);
 					GridBinder.Bind(dgvEmail, emailResult.Data,0);
+					UCEmail.allPages=((EmailPage)emailResult.PageResult).PageCount;
 				}
 				// Logged even when no row was checked.
 				OperationLog.Click("删除邮件", "邮件", 2);//记录日志
