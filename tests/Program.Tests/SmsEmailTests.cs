@@ -229,6 +229,28 @@ namespace Com.TELMEBEX.Tests
         }
 
         [Fact]
+        public void FormSmsMode_ViewWithNoTemplateChosenIsNoOK()
+        {
+            DbHelperMySQL.ExecuteSql("insert into sms_mode_type (name, parentid, rule) values ('" + uniq + "', 1, '01')");
+            try
+            {
+                using (Forms.Sms.FormSmsMode form = new Forms.Sms.FormSmsMode())
+                {
+                    form.Show();
+                    TreeView tree = Field<TreeView>(form, "tvSmsModeType");
+                    tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == uniq);
+                    Assert.Equal(0, Field<DataGridView>(form, "dgvSmsMode").Rows.Count);
+                    Field<Button>(form, "button1").PerformClick();
+                    Assert.NotEqual(DialogResult.OK, form.DialogResult);
+                }
+            }
+            finally
+            {
+                DbHelperMySQL.ExecuteSql("delete from sms_mode_type where name = '" + uniq + "'");
+            }
+        }
+
+        [Fact]
         public void UCEmail_PagesReadsAndDeletesMails()
         {
             DateTime start = DateTime.Now.AddSeconds(-1);

@@ -163,17 +163,16 @@ namespace Com.TELMEBEX.Forms.Sms
         {
             try
             {
-                SelectSmsText();
+                // OK only once a template's text is read: an error or no row chosen leaves the
+                // dialog open.
+                if (SelectSmsText())
+                {
+                    this.DialogResult = DialogResult.OK;
+                }
             }
             catch (Exception E)
             {
                 MessageBox.Show(E.Message);
-            }
-            finally
-            {
-                // This is in finally, so View always closes with OK, even after an error or with
-                // no row chosen. In that case smstext_bySelected keeps its earlier value.
-                this.DialogResult = DialogResult.OK;
             }
         }
 
@@ -186,10 +185,12 @@ namespace Com.TELMEBEX.Forms.Sms
         {
             try
             {
-                SelectSmsText();
-                // This is reached only when SelectSmsText did not throw, so an error leaves the
-                // dialog open. Opened from the menu (not modal) the window closes itself.
-                this.DialogResult = DialogResult.OK;
+                // An error or no row chosen leaves the dialog open. Opened from the menu (not
+                // modal) the window closes itself.
+                if (SelectSmsText())
+                {
+                    this.DialogResult = DialogResult.OK;
+                }
                 if (!this.Modal)
                 {
                     this.Close();
@@ -270,19 +271,20 @@ namespace Com.TELMEBEX.Forms.Sms
 
         #region 确定方法
 
-        private void SelectSmsText()
+        private bool SelectSmsText()
         {
-            // With no current row this returns and leaves smstext_bySelected unchanged.
+            // With no current row this returns false and leaves smstext_bySelected unchanged.
             DataGridViewRow dgvr = dgvSmsMode.CurrentRow;
             if (dgvr == null)
             {
-                return;
+                return false;
             }
             //短信模板ID
             string smsId = dgvr.Cells["id"].Value.ToString();
             ISmsMode smsMode = new SmsModeBLL();
             DataTable dt = smsMode.GetSmstextBySmsid(Convert.ToInt32(smsId));
             smstext_bySelected = dt.Rows[0]["smstext"].ToString();
+            return true;
         }
 
         #endregion
