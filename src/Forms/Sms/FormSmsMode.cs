@@ -223,49 +223,52 @@ namespace Com.TELMEBEX.Forms.Sms
                 // Clearing first keeps a reload from adding the nodes twice.
                 treeView.Nodes.Clear();
                 ISmsModeType typeType = new SmsModeTypeBLL();
-                IDataReader sdr = typeType.GetSmsModeType();
-                int countType = 0;
-
-                // Maps each type id to its node, so later rows can find their parent.
-                Dictionary<int, TreeNode> typeNodeTable = new Dictionary<int, TreeNode>();
-
-                while (sdr.Read())
+                using (IDataReader sdr = typeType.GetSmsModeType())
                 {
-                    int typeId = Convert.ToInt32(sdr["id"].ToString()); //类型编号
-                    string typeName = sdr["name"].ToString();   //类型名称
-                    int parentId = Convert.ToInt32(sdr["parentid"].ToString());    //父节点编号
+                    int countType = 0;
 
-                    TreeNode typeNode = new TreeNode(); //创建树节点
-                    typeNode.Name = typeName;    //设置节点名称
-                    typeNode.Text = typeName;    //设置节点文本
-                    typeNode.Tag = typeId; //设置节点Tag值为模块类型ID
+                    // Maps each type id to its node, so later rows can find their parent.
+                    Dictionary<int, TreeNode> typeNodeTable = new Dictionary<int, TreeNode>();
 
-                    // A duplicate id makes Add throw. The empty catch below swallows it, and the
-                    // tree stops at that row.
-                    typeNodeTable.Add(typeId, typeNode);
-
-                    // A parentid of 0 marks a top-level node. These nodes cannot be renamed, while
-                    // child nodes can.
-                    if (parentId == 0)
+                    while (sdr.Read())
                     {
-                        treeView.Nodes.Add(typeNode);    //将节点添加到菜单列表
-                        countType = countType + 1;
-                    }
-                    else
-                    {
-                        // A child is attached only if its parent's row came earlier in the reader;
-                        // otherwise it is left out of the tree.
-                        if (typeNodeTable.ContainsKey(parentId))
+                        int typeId = Convert.ToInt32(sdr["id"].ToString()); //类型编号
+                        string typeName = sdr["name"].ToString();   //类型名称
+                        int parentId = Convert.ToInt32(sdr["parentid"].ToString());    //父节点编号
+
+                        TreeNode typeNode = new TreeNode(); //创建树节点
+                        typeNode.Name = typeName;    //设置节点名称
+                        typeNode.Text = typeName;    //设置节点文本
+                        typeNode.Tag = typeId; //设置节点Tag值为模块类型ID
+
+                        // A duplicate id makes Add throw. The catch below shows the error, and the
+                        // tree stops at that row.
+                        typeNodeTable.Add(typeId, typeNode);
+
+                        // A parentid of 0 marks a top-level node. These nodes cannot be renamed, while
+                        // child nodes can.
+                        if (parentId == 0)
                         {
-                            TreeNode parentNode = typeNodeTable[parentId];
-                            parentNode.Nodes.Add(typeNode);
+                            treeView.Nodes.Add(typeNode);    //将节点添加到菜单列表
+                            countType = countType + 1;
+                        }
+                        else
+                        {
+                            // A child is attached only if its parent's row came earlier in the reader;
+                            // otherwise it is left out of the tree.
+                            if (typeNodeTable.ContainsKey(parentId))
+                            {
+                                TreeNode parentNode = typeNodeTable[parentId];
+                                parentNode.Nodes.Add(typeNode);
+                            }
                         }
                     }
                 }
 
             }
-            catch (Exception)
+            catch (Exception E)
             {
+                MessageBox.Show(E.Message);
             }
         }
 
