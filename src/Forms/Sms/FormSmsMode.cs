@@ -142,16 +142,19 @@ namespace Com.TELMEBEX.Forms.Sms
         protected void DgvSmsModeRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             //用行号作为行头，以与 Access 风格一致
-            StringFormat stringFormat = new StringFormat();
-            stringFormat.Alignment = StringAlignment.Center;
-            stringFormat.LineAlignment = StringAlignment.Center;
+            using (StringFormat stringFormat = new StringFormat())
+            using (Font font = new Font("Verdana", 10))
+            {
+                stringFormat.Alignment = StringAlignment.Center;
+                stringFormat.LineAlignment = StringAlignment.Center;
 
-            // The rectangle covers only the row header column, so the number is centred there.
-            Rectangle rt = new Rectangle(e.RowBounds.Left, e.RowBounds.Top,
-                    dgvSmsMode.RowHeadersWidth, e.RowBounds.Height);
-            // RowIndex is zero-based, so the first row shows 1.
-            e.Graphics.DrawString((e.RowIndex + 1).ToString(),
-                    new Font("Verdana", 10), SystemBrushes.ControlText, rt, stringFormat);
+                // The rectangle covers only the row header column, so the number is centred there.
+                Rectangle rt = new Rectangle(e.RowBounds.Left, e.RowBounds.Top,
+                        dgvSmsMode.RowHeadersWidth, e.RowBounds.Height);
+                // RowIndex is zero-based, so the first row shows 1.
+                e.Graphics.DrawString((e.RowIndex + 1).ToString(),
+                        font, SystemBrushes.ControlText, rt, stringFormat);
+            }
         }
 
         /// <summary>
