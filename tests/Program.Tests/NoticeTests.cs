@@ -195,6 +195,21 @@ namespace Com.TELMEBEX.Tests
         }
 
         [Fact]
+        public void UCNoticeKeepsTheBeginDateChosenWhenTheEndDateIsFocused()
+        {
+            string receipt;
+            Forms.Notice.UCNotice notice = ShowNotices(out receipt);
+            DbHelperMySQL.ExecuteSql("insert into t_notice (Username, Title, recordtype, Begdate, statetext) values (@u, '三天前', 1, now() - interval 3 day, '未读')", new MySqlParameter("@u", u));
+            ((MonthCalendar)notice.Controls.Find("monthCalendar", true)[0]).SetDate(DateTime.Today.AddDays(-3));
+            DateTimePicker end = (DateTimePicker)notice.Controls.Find("dTimeEndPicker", true)[0];
+            Assert.True(end.Focus());
+            Call(notice, "BtnSubmitClick", null, EventArgs.Empty);
+            Assert.Equal(DateTime.Today.AddDays(-3), ((DateTimePicker)notice.Controls.Find("dTimeBegPicker", true)[0]).Value.Date);
+            Assert.Equal(3, Grid(notice).Rows.Count);
+            notice.ParentForm.Close();
+        }
+
+        [Fact]
         public void UCNoticeHidesOtherUsersNoticesAndOpensNoRowWithoutTid()
         {
             string receipt;

@@ -443,8 +443,6 @@ namespace Com.TELMEBEX.Forms.Notice
 		void DTimeEndPickerGotFocus(object sender, System.EventArgs e)
 		{
 			this.SelectBegDTimepanel.Visible = false;
-			this.dTimeBegPicker.Text = System.DateTime.Now.ToShortDateString();
-			this.dTimeEndPicker.Text = System.DateTime.Now.ToShortDateString();
 		}
 
 		void Label13Click(object sender, System.EventArgs e)
