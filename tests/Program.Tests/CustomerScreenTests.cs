@@ -258,29 +258,41 @@ namespace Com.TELMEBEX.Tests
             string manager = DbHelperMySQL.GetValue("select Tid from t_user where UserName=@m", new MySqlParameter("@m", u + "m"));
             string staff = DbHelperMySQL.GetValue("select Tid from t_user where UserName=@s", new MySqlParameter("@s", u + "s"));
             FormMain.UserTid = manager;
-            FormSeeCustomer form = new FormSeeCustomer();
+            FormSeeCustomer form = new FormSeeCustomer { flag = "客户关注" };
             form.Show();
-            // the count also holds other users' customers of this week: the test's two come on top
-            string count = (int.Parse(Field<TextBox>(form, "txtCount").Text) + 2) + "户";
-            for (int i = 0; i < 2; i++)
+            // the count holds the manager's two customers of this week, not the staff member's
+            string count = "2户";
+            foreach (string owner in new[] { manager, manager, staff })
             {
                 DbHelperMySQL.ExecuteSql("insert into t_customer (Username, Seeid, recordtime, nextcollectiontime, state, customerlevel, isallot, usertid) values (@u, @u, now(), now() + interval 1 day, '有效', 1, 0, @t)",
-                    new MySqlParameter("@u", u), new MySqlParameter("@t", manager));
+                    new MySqlParameter("@u", u), new MySqlParameter("@t", owner));
             }
             Call(form, "FormSeeCustomerLoad", null, EventArgs.Empty);
             string shown = null;
             Timer timer = Answer(f => { if (f.GetType().Name.Contains("MessageBox")) { shown = f.Text; f.Close(); } });
             try
             {
-                Assert.Contains(count, Field<GroupBox>(form, "groupBoxResult").Text);
+                Assert.Equal("客户档案搜索结果为" + count, Field<GroupBox>(form, "groupBoxResult").Text);
+                // a begin date the user picks reloads the form and stays
+                DateTimePicker begin = Field<DateTimePicker>(form, "dtpBeginDate");
+                DateTime picked = begin.Value.Date.AddDays(-7);
+                begin.Value = picked;
+                Assert.Equal(picked, begin.Value.Date);
                 ComboBox cboUser = Field<ComboBox>(form, "cboUser");
                 Assert.Contains(u + "s", cboUser.Items.Cast<object>().Select(o => o.ToString()));
                 cboUser.Text = "";
                 Call(form, "BtnAllotClick", null, null);
                 Assert.NotNull(shown);
                 Assert.Equal("0", DbHelperMySQL.GetValue("select count(*) from t_customer where Username=@u and isallot=1", new MySqlParameter("@u", u)));
+                // an empty count is refused on 提交
+                TextBox txtCount = Field<TextBox>(form, "txtCount");
+                txtCount.Text = "";
+                shown = null;
+                Call(form, "BtnSubmitClick", null, EventArgs.Empty);
+                Assert.NotNull(shown);
+                Assert.Equal("0", DbHelperMySQL.GetValue("select count(*) from t_notice where Username=@u", new MySqlParameter("@u", u)));
 
-                form.flag = "客户关注";
+                txtCount.Text = "2";
                 cboUser.Text = u + "s";
                 Call(form, "BtnAllotClick", null, null);
             }

@@ -125,6 +125,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 			this.dtpBeginDate.Location = new System.Drawing.Point(75, 22);
 			this.dtpBeginDate.Name = "dtpBeginDate";
 			this.dtpBeginDate.Size = new System.Drawing.Size(120, 21);
+			this.dtpBeginDate.ValueChanged += new System.EventHandler(this.DtpBeginDateValueChanged);
 			// 
 			// lblEndDate
 			// 
@@ -139,6 +140,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 			this.dtpEndDate.Location = new System.Drawing.Point(275, 22);
 			this.dtpEndDate.Name = "dtpEndDate";
 			this.dtpEndDate.Size = new System.Drawing.Size(120, 21);
+			this.dtpEndDate.ValueChanged += new System.EventHandler(this.DtpEndDateValueChanged);
 			// 
 			// lblStaff
 			// 

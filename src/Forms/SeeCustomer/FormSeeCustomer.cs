@@ -46,6 +46,8 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 		private System.Windows.Forms.TextBox txtRemark;
 		private System.Windows.Forms.Label lblRemark;
 		private System.Windows.Forms.Label lblHint;
+		// set while the form loads: the pickers it sets fire ValueChanged, which must not load it again
+		private bool loading;
 		public FormSeeCustomer()
 		{
 			InitializeComponent();
@@ -53,10 +55,13 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 		
 		protected void FormSeeCustomerLoad(object sender, EventArgs e)
 		{
+			if (loading) return;
+			loading = true;
 			// opened without a staff member: the signed-in user's customers
 			if (seeid == "") seeid = FormMain.UserTid;
 			LoadUsers();
-			dtpEndDate.Value = DateTime.Now;
+			// the dates are set when the form opens; a reload keeps the dates the user chose
+			if (sender == this) dtpEndDate.Value = DateTime.Now;
 
 			string sql = "select username from t_user ";
 			if(seeid1.Equals("1"))
@@ -68,6 +73,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 				sql += " where (userrole = 3 or userrole=4 or userrole =5 or userrole = 6 or userrole=7 or userrole=8 or userrole=9 ) and userscope ="+FormCommon.GetArea(FormMain.UserTid)+" and userscope <>1" ;					
 			}
 			DataTable dt1 = DbHelperMySQL.Query(sql).Tables[0];
+			this.cboUser.Items.Clear();
 			for (int i = 0; i < dt1.Rows.Count; i++) 
 			{
 				this.cboUser.Items.Add(
@@ -77,12 +83,12 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 			this.txtUserName.Text = FormCommon.GetUserName(FormSeeCustomer.seeid);
 			
 			//本周
-			dtpBeginDate.Value = FormCommon.Getmon(DateTime.Now);
+			if (sender == this) dtpBeginDate.Value = FormCommon.Getmon(DateTime.Now);
 			DateTime dateTime = FormCommon.Getmon(DateTime.Now);
 			DateTime dateTime2 = dateTime.AddDays(+6);
 			DateTime d2 = Convert.ToDateTime(dateTime2.ToShortDateString().ToString() + " 23:59:59");
 			sql = "select * from t_customer "+
-				   "     where (( recordtime >=cast('" + dateTime + "' as datetime) and recordtime <=cast('" + d2 + "' as datetime) ) or  nextcollectiontime is null or datediff(nextcollectiontime , '" + DateTime.Now + "')<=0)  "+ //本周客户
+				   "     where ((( recordtime >=cast('" + dateTime + "' as datetime) and recordtime <=cast('" + d2 + "' as datetime) ) or  nextcollectiontime is null or datediff(nextcollectiontime , '" + DateTime.Now + "')<=0)  "+ //本周客户
 				   "     and state is not null and customerlevel <> 0 and isallot=0 ";
 			
 			sql += (weight == "" ? "" : " and ResultCustomersWeightValue in ("+weight+")")
@@ -96,7 +102,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 				+" and state is not null and state <> '无效客户' and customerlevel <> 0 and isallot=0 ";
 			sql += (weight == "" ? "" : "      and ResultCustomersWeightValue in ("+weight+")")
 				+(custlevel == "" ? "" : " 	and CustomerLevelValue ='"+MySql.Data.MySqlClient.MySqlHelper.EscapeString(custlevel)+"'")
-				+(custtype == "" ? "" : " and custtype ='"+MySql.Data.MySqlClient.MySqlHelper.EscapeString(custtype) + "'") + ")";
+				+(custtype == "" ? "" : " and custtype ='"+MySql.Data.MySqlClient.MySqlHelper.EscapeString(custtype) + "'") + "))";
 			if(seeid1.Equals("1"))
 			{
 				sql +="and belongid ="+FormCommon.GetArea(seeid);
@@ -113,13 +119,18 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 			{
 				this.QueryAllCustomers();
 			}
+			loading = false;
 		}
 		
 		private void QueryAllCustomers()
 		{
-			dtpEndDate.Value = DateTime.Now;
+			// ticked: this week's dates; called by a reload of the form, the dates the user chose stay
+			bool reload = loading;
+			loading = true;
+			if (!reload) dtpEndDate.Value = DateTime.Now;
 			string sql = "select username from t_user where UserScope = 2 ";
 			DataTable dt1 = DbHelperMySQL.Query(sql).Tables[0];
+			this.cboUser.Items.Clear();
 			for (int i = 0; i < dt1.Rows.Count; i++) 
 			{
 					this.cboUser.Items.Add(
@@ -130,12 +141,12 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 			this.txtUserName.Text = FormCommon.GetUserName(FormSeeCustomer.seeid);
 			
 			//本周
-			dtpBeginDate.Value = FormCommon.Getmon(DateTime.Now);
+			if (!reload) dtpBeginDate.Value = FormCommon.Getmon(DateTime.Now);
 			DateTime dateTime = FormCommon.Getmon(DateTime.Now);
 			DateTime dateTime2 = dateTime.AddDays(+6);
 			DateTime d2 = Convert.ToDateTime(dateTime2.ToShortDateString().ToString() + " 23:59:59");
 			sql = "select * from t_customer "+
-				   "     where (( recordtime >=cast('" + dateTime + "' as datetime) and recordtime <=cast('" + d2 + "' as datetime) ) )  "+ //本周客户
+				   "     where ((( recordtime >=cast('" + dateTime + "' as datetime) and recordtime <=cast('" + d2 + "' as datetime) ) )  "+ //本周客户
 				   "     and state is not null and customerlevel <> 0 and isallot=0 ";
 			//上次时间
 			sql	+=" or"
@@ -143,7 +154,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 				+"  " +"  recordtime >= cast('2000-01-01' as datetime)"
 				+"  and nextcollectiontime is not null "
 				+" and state is not null and state <> '无效客户' and customerlevel <> 0 and isallot=0 ";
-			sql += "      ) ";	
+			sql += "      )) ";	
 			if(seeid1.Equals("1"))
 			{
 				sql += " order by rand(111) ";
@@ -155,14 +166,20 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 			DataTable dt = DbHelperMySQL.Query(sql).Tables[0];
 			this.groupBoxResult.Text = "客户档案搜索结果为"+dt.Rows.Count+"户";
 			this.txtCount.Text = dt.Rows.Count.ToString();
+			loading = reload;
 		}
 		
 		
 		protected void BtnSubmitClick(object sender, EventArgs e)
 		{
 			if(this.flag == "客户关注") {
-				FormCommon.AddNotice("客户关注","在"+DateTime.Now+"有"+Convert.ToInt32(this.txtCount.Text.Trim())+"户"+ this.lblCustomerType.Text+ "客户需要查看和跟进！","客户关注|"+this.lblCustomerType.Text,"通知",1);
-					FormCommon.AddNotice("客户关注","在"+DateTime.Now+"有"+Convert.ToInt32(this.txtCount.Text.Trim())+"户"+ this.lblCustomerType.Text+ "客户需要查看和跟进！","客户关注|"+this.lblCustomerType.Text,"通知|"+this.cboNoticeUser.Text,1);
+				int count;
+				if (!int.TryParse(this.txtCount.Text.Trim(), out count)) {
+					MessageBox.Show("户数须为数字,请输入","提示");
+					return;
+				}
+				FormCommon.AddNotice("客户关注","在"+DateTime.Now+"有"+count+"户"+ this.lblCustomerType.Text+ "客户需要查看和跟进！","客户关注|"+this.lblCustomerType.Text,"通知",1);
+					FormCommon.AddNotice("客户关注","在"+DateTime.Now+"有"+count+"户"+ this.lblCustomerType.Text+ "客户需要查看和跟进！","客户关注|"+this.lblCustomerType.Text,"通知|"+this.cboNoticeUser.Text,1);
 				
 			}
 			this.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -170,6 +187,11 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 		
 		private void BtnAllotClick(object sender, EventArgs e)
 		{
+			int count = 0;
+			if (this.flag == "客户关注" && !int.TryParse(this.txtCount.Text.Trim(), out count)) {
+				MessageBox.Show("户数须为数字,请输入","提示");
+				return;
+			}
 			string nextDate = this.dtpEndDate.Value.ToShortDateString().ToString() + " 23:59:59";
 			string sql = "  update t_customer set isallot=1  , usertid = (select Tid from t_user where username = '"+MySql.Data.MySqlClient.MySqlHelper.EscapeString(this.cboUser.Text.Trim())+"') "+
 			"	, belongid = ( select userscope from t_user where username= '"+MySql.Data.MySqlClient.MySqlHelper.EscapeString(this.cboUser.Text.Trim())+"')"+
@@ -191,6 +213,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 					this.DialogResult = System.Windows.Forms.DialogResult.OK;
 				}else{
 					MessageBox.Show("员工信息不能为空,请选择","提示");
+					return;
 				}
 			}
 			else
@@ -201,13 +224,14 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 					this.DialogResult = System.Windows.Forms.DialogResult.OK;
 				}else{
 					MessageBox.Show("员工信息不能为空,请选择","提示");
+					return;
 				}
 			}
 			
 			if(this.flag == "客户关注") {
-				FormCommon.AddNotice("客户关注","在"+DateTime.Now+"有"+Convert.ToInt32(this.txtCount.Text.Trim())+"户"+ this.lblCustomerType.Text+ "客户需要查看和跟进！","客户关注|"+this.lblCustomerType.Text,"通知",1);
+				FormCommon.AddNotice("客户关注","在"+DateTime.Now+"有"+count+"户"+ this.lblCustomerType.Text+ "客户需要查看和跟进！","客户关注|"+this.lblCustomerType.Text,"通知",1);
 				if(!this.cboUser.Text.Trim().Equals("")){
-					FormCommon.AddNotice("客户关注","在"+DateTime.Now+"有"+Convert.ToInt32(this.txtCount.Text.Trim())+"户"+ this.lblCustomerType.Text+ "客户需要查看和跟进！","客户关注|"+this.lblCustomerType.Text,"通知|"+this.cboUser.Text.Trim(),1);
+					FormCommon.AddNotice("客户关注","在"+DateTime.Now+"有"+count+"户"+ this.lblCustomerType.Text+ "客户需要查看和跟进！","客户关注|"+this.lblCustomerType.Text,"通知|"+this.cboUser.Text.Trim(),1);
 				}
 			}
 		}
