@@ -14,13 +14,13 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.groupBox6 = new System.Windows.Forms.GroupBox();
 			this.dgvGroupTotal = new System.Windows.Forms.DataGridView();
 			this.lblGroupInfo = new System.Windows.Forms.Label();
-			this.pnlGroupSum = new System.Windows.Forms.Panel();
+			this.pnlGroupSum = new System.Windows.Forms.Label();
 			this.groupBox4 = new System.Windows.Forms.GroupBox();
 			this.dgvPersonPlan = new System.Windows.Forms.DataGridView();
 			this.lblPersonInfo = new System.Windows.Forms.Label();
 			this.groupBox5 = new System.Windows.Forms.GroupBox();
 			this.dgvPersonPlanDetail = new System.Windows.Forms.DataGridView();
-			this.pnlPersonPlanSum = new System.Windows.Forms.Panel();
+			this.pnlPersonPlanSum = new System.Windows.Forms.Label();
 			this.groupBox3 = new System.Windows.Forms.GroupBox();
 			this.dgvPersonCreated = new System.Windows.Forms.DataGridView();
 			this.txtPersonTotal = new System.Windows.Forms.TextBox();

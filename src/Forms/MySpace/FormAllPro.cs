@@ -43,11 +43,11 @@ namespace Com.TELMEBEX.Forms.MySpace
 		private System.Windows.Forms.Label lblPersonCreatedSum;
 		private System.Windows.Forms.TextBox txtPersonTotal;
 		private System.Windows.Forms.TextBox txtTime;
-		private System.Windows.Forms.Panel pnlPersonPlanSum;
+		private System.Windows.Forms.Label pnlPersonPlanSum;
 		private System.Windows.Forms.Panel panel_middle;
 		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.Label label6;
-		private System.Windows.Forms.Panel pnlGroupSum;
+		private System.Windows.Forms.Label pnlGroupSum;
 		private System.Windows.Forms.TextBox txtOtherSum;
 
 		/// <summary>
