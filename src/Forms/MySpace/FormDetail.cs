@@ -95,9 +95,12 @@ namespace Com.TELMEBEX.Forms.MySpace
             Rectangle rt = new Rectangle(e.RowBounds.Left, e.RowBounds.Top,
                 dgvDetail.RowHeadersWidth, e.RowBounds.Height);
             // Uses the form's font family at size 10; RowIndex + 1 makes numbering start at 1.
+            Font font = new Font(this.Font.FontFamily, 10);
             e.Graphics.DrawString((e.RowIndex + 1).ToString(),
-                new Font(this.Font.FontFamily, 10),
+                font,
                 SystemBrushes.ControlText, rt, stringFormat);
+            font.Dispose();
+            stringFormat.Dispose();
         }
         #endregion
 

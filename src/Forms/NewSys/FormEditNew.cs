@@ -171,6 +171,7 @@ namespace Com.TELMEBEX.Forms.NewSys
                 ObjTextBox.Text = (null != ruleModos && 0 < ruleModos.Length) ? string.Join(",", ruleModos) : null;
                 LoadValue();
             }
+            formUserRightRuleModo.Dispose();
         }
         #endregion
 

@@ -233,7 +233,7 @@ namespace Com.TELMEBEX.Forms.NewSys
 
             TextRenderer.DrawText(e.Graphics,
 
-                       e.RowIndex.ToString(),
+                       (e.RowIndex + 1).ToString(),
 
                        grid.RowHeadersDefaultCellStyle.Font,
 

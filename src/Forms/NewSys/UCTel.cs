@@ -316,8 +316,11 @@ namespace Com.TELMEBEX.Forms.NewSys
             stringFormat.LineAlignment = StringAlignment.Center;
             Rectangle rt = new Rectangle(e.RowBounds.Left, e.RowBounds.Top,
                 dataGridViewSelect.RowHeadersWidth, e.RowBounds.Height);
+            Font font = new Font(this.Font.FontFamily, 10);
             e.Graphics.DrawString((e.RowIndex + 1).ToString(),
-                new Font(this.Font.FontFamily, 10), SystemBrushes.ControlText, rt, stringFormat);
+                font, SystemBrushes.ControlText, rt, stringFormat);
+            font.Dispose();
+            stringFormat.Dispose();
         }
         #endregion
 
@@ -329,8 +332,10 @@ namespace Com.TELMEBEX.Forms.NewSys
         protected void DtpTimeEnter(object sender, EventArgs e)
         {
             monthCalendar1.Visible = true;
-            // Each Enter adds these handlers again, so after n entries each one runs n times.
+            // removed first, so that each Enter leaves each handler added once
+            monthCalendar1.DateChanged -= MonthCalendarDateChanged;
             monthCalendar1.DateChanged += MonthCalendarDateChanged;
+            monthCalendar1.DateSelected -= MonthCalendarReceiptToDateSelected;
             monthCalendar1.DateSelected += MonthCalendarReceiptToDateSelected;
         }
 
