@@ -83,6 +83,16 @@ namespace Com.TELMEBEX.Tests
             DataGridView grid = new DataGridView();
             WinControl.AddTextBoxColumn("colName", grid, "名称", "Name", 80, true);
             Assert.Equal("名称", grid.Columns["colName"].HeaderText);
+            CheckedListBox checks = WinControl.SetControl_CheckedListBox("clbKind", "茶,酒,米", "1", 80, 60, 0, 0);
+            Assert.Equal(3, checks.Items.Count);
+            Assert.True(checks.GetItemChecked(1));
+            using (Form form = new Form())
+            {
+                ComboBox kind = WinControl.SetControl_ComboBox("cmbKind", "茶,酒", "酒", 0, 0);
+                form.Controls.Add(kind);
+                form.Show();
+                Assert.Equal("酒", kind.Text);
+            }
             int old = WinControl.recordCount;
             WinControl.recordCount = 20;
             double pages;

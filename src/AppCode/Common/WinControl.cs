@@ -749,6 +749,8 @@ namespace Com.TELMEBEX.AppCode.Common
                 // A DataTable binds through its DefaultView, so this sort shows the items ordered
                 // by their text.
                 dt.DefaultView.Sort = "text";
+                // Bound now, not when first shown, so the text set below stays selected.
+                comboBox.BindingContext = new BindingContext();
                 comboBox.DataSource = dt;
                 comboBox.DisplayMember = "Text";
                 comboBox.ValueMember = "Value";
@@ -784,6 +786,8 @@ namespace Com.TELMEBEX.AppCode.Common
                 }
 
                 // Unlike the other overloads, this list keeps input order and has no autocomplete.
+                // Bound now, as in the first overload.
+                comboBox.BindingContext = new BindingContext();
                 comboBox.DataSource = dt;
                 comboBox.DisplayMember = "Text";
                 comboBox.ValueMember = "Value";
@@ -822,6 +826,8 @@ namespace Com.TELMEBEX.AppCode.Common
 
                 // Same alphabetical ordering as the first overload.
                 dt.DefaultView.Sort = "text";
+                // Bound now, as in the first overload.
+                comboBox.BindingContext = new BindingContext();
                 comboBox.DataSource = dt;
                 comboBox.DisplayMember = "Text";
                 comboBox.ValueMember = "Value";
@@ -1112,6 +1118,8 @@ namespace Com.TELMEBEX.AppCode.Common
                     row["text"] = str;
                     dt.Rows.Add(row);
                 }
+                // The box has no parent yet, so it needs its own binding context to list dt's rows.
+                checkedListBox.BindingContext = new BindingContext();
                 checkedListBox.DataSource = dt;
 
                 // Only the first comma-separated entry is used, read as a zero-based item index,
