@@ -86,6 +86,9 @@ namespace Com.TELMEBEX.Tests
             CheckedListBox checks = WinControl.SetControl_CheckedListBox("clbKind", "茶,酒,米", "1", 80, 60, 0, 0);
             Assert.Equal(3, checks.Items.Count);
             Assert.True(checks.GetItemChecked(1));
+            ComboBox picks = WinControl.SetControl_CheckBoxComboBox("cbxKind", "茶,酒", "酒", 100);
+            Assert.Equal(2, picks.Items.Count);
+            Assert.Equal("酒", picks.Text);
             using (Form form = new Form())
             {
                 ComboBox kind = WinControl.SetControl_ComboBox("cmbKind", "茶,酒", "酒", 0, 0);

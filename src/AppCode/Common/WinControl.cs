@@ -866,6 +866,9 @@ namespace Com.TELMEBEX.AppCode.Common
             comboBox.EditorWidth = inputlen;
             comboBox.DropDownHeight = 500;
 
+            // Same splitting rule as the combo boxes above.
+            comboBox.Items.AddRange(comboBoxItems.Split(",".ToCharArray()));
+            comboBox.Text = comboBoxText;
             return comboBox;
         }
 
