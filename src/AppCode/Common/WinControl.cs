@@ -251,19 +251,14 @@ namespace Com.TELMEBEX.AppCode.Common
         /// <param name="Visible">Whether the hiding column is not true</param>
         public static void AddComboBoxColumn(string ColumnName, DataGridView dgv, DataTable dt, string HeaderText, string DataPropertyName, string DisplayMember, string ValueMember, int Width, bool Visible)
         {
-            // The list holds display values copied from dt once, at creation. Rows added to dt
-            // later do not appear, and an empty dt gives an empty list.
+            // The list is dt itself, read through the DisplayMember and ValueMember set below.
             DataGridViewComboBoxColumn Column = new DataGridViewComboBoxColumn();
             Column.Name = ColumnName;
-
-            // dt must contain the DisplayMember column, otherwise the row indexer throws.
-            foreach (DataRow dr in dt.Rows)
-            {
-                Column.Items.Add(dr[DisplayMember]);
-            }
+            Column.DataSource = dt;
 
             Column.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             Column.HeaderCell.ToolTipText = HeaderText;
+            Column.HeaderText = HeaderText;
             Column.DataPropertyName = DataPropertyName;
             Column.Width = Width;
             Column.Visible = Visible;
