@@ -64,7 +64,7 @@ namespace Com.TELMEBEX.Forms.SysParam
             this.groupBoxMain.SuspendLayout();
             this.SuspendLayout();
 
-            resources.ApplyResources(this, "$this.Text");
+            resources.ApplyResources(this, "$this");
             this.groupBoxMain.Text = "Operation complete, please turn off the window.";
             this.ShowInTaskbar = false;
             this.Icon = null;

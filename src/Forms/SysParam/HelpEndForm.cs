@@ -65,8 +65,6 @@ namespace Com.TELMEBEX.Forms.SysParam
             base.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             base.ClientSize = new System.Drawing.Size(160, 84);
-            base.Controls.Add(this.labelPrompt);
-            base.Controls.Add(this.labelDone);
             base.Controls.Add(this.panelContent);
             this.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             base.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
