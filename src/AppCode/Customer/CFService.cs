@@ -651,11 +651,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 			string choices = column["Columnvalue"].ToString();
 			if (choices != "")
 			{
-				ComboBox comboBox = WinControl.SetControl_ComboBox(mapfield, choices, value, eventHandler, 180);
-				// bound now, else it binds when shown and selects its first item over the value
-				comboBox.BindingContext = new BindingContext();
-				comboBox.Text = value;
-				return comboBox;
+				return WinControl.SetControl_ComboBox(mapfield, choices, value, eventHandler, 180);
 			}
 			return WinControl.SetControl_TextBox(mapfield, value, 180, 500, eventHandlerLeaver);
 		}
