@@ -276,6 +276,35 @@ namespace Com.TELMEBEX.Tests
         }
 
         [Fact]
+        public void UCSalerecord_ClickedDatesFilterTheQuery()
+        {
+            AddSale("奶粉", 10m, 0m, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            AddSale("尿布", 20m, 0m, DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd"));
+            UCSalerecord uc = ShowSalerecord();
+            DataGridView grid = Field<DataGridView>(uc, "dgvSalerecord");
+            Assert.Equal(2, grid.Rows.Count);
+            // a click on today, the date each calendar shows selected
+            Action<MonthCalendar> clickToday = cal =>
+            {
+                for (int y = 0; y < cal.Height; y += 2)
+                    for (int x = 0; x < cal.Width; x += 2)
+                    {
+                        MonthCalendar.HitTestInfo hit = cal.HitTest(x, y);
+                        if (hit.HitArea != MonthCalendar.HitArea.Date || hit.Time != DateTime.Today) continue;
+                        Call(cal, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+                        Call(cal, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+                        return;
+                    }
+            };
+            clickToday(Field<MonthCalendar>(uc, "calStart"));
+            Assert.Single(grid.Rows);
+            clickToday(Field<MonthCalendar>(uc, "calEnd"));
+            Call(uc, "BtnQueryClick", null, EventArgs.Empty);
+            Assert.Single(grid.Rows);
+            Assert.Equal(10m, Convert.ToDecimal(grid.Rows[0].Cells["dgvReceivable"].Value));
+        }
+
+        [Fact]
         public void UCSalerecord_EmptyResultKeepsRows()
         {
             AddSale("奶粉", 10m, 0m, "2024-01-01");

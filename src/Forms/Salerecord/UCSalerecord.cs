@@ -467,6 +467,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
 			this.lblStartDate.Text = "开始日期";
 			this.calStart.Location = new System.Drawing.Point(0, 20);
 			this.calStart.Name = "calStart";
+			this.calStart.DateSelected += new System.Windows.Forms.DateRangeEventHandler(this.CalDateChanged);
 			this.calStart.DateSelected += new System.Windows.Forms.DateRangeEventHandler(this.CalStartDateSelected);
 			this.panelStartDate.Controls.AddRange(new System.Windows.Forms.Control[] {
 				this.lblStartDate, this.calStart});
@@ -480,6 +481,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
 			this.lblEndDate.Text = "结束日期";
 			this.calEnd.Location = new System.Drawing.Point(0, 20);
 			this.calEnd.Name = "calEnd";
+			this.calEnd.DateSelected += new System.Windows.Forms.DateRangeEventHandler(this.CalDateChanged);
 			this.calEnd.DateSelected += new System.Windows.Forms.DateRangeEventHandler(this.CalEndDateSelected);
 			this.panelEndDate.Controls.AddRange(new System.Windows.Forms.Control[] {
 				this.lblEndDate, this.calEnd});
@@ -642,7 +644,8 @@ namespace Com.TELMEBEX.Forms.Salerecord
 
 		/// <summary>
 		/// MonthCalendar keeps no text of its own: the chosen date becomes its text, which the
-		/// queries send.
+		/// queries send. It runs on DateSelected too, before the date handlers, as a click on the
+		/// date already selected changes nothing.
 		/// </summary>
 		private void CalDateChanged(object sender, DateRangeEventArgs e)
 		{
