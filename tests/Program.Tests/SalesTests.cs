@@ -305,6 +305,30 @@ namespace Com.TELMEBEX.Tests
         }
 
         [Fact]
+        public void UCSalerecord_SendSmsListsTheRowsOnScreen()
+        {
+            int listed = -1;
+            Timer timer = Answer(f => { if (f is FrmSmsSend && f.Visible) { listed = ((FrmSmsSend)f).dgvMobile.Rows.Count; f.Close(); } });
+            try
+            {
+                Call(ShowSalerecord(), "LnkSendSmsLinkClicked", null, null);
+                Assert.Equal(0, listed);
+                AddSale("奶粉", 10m, 0m, "2024-01-01");
+                AddSale("尿布", 20m, 0m, "2024-01-02");
+                DbHelperMySQL.ExecuteSql("update t_salerecord set Mobilephone=concat('139', Tid) where Username=@u", new MySqlParameter("@u", user));
+                UCSalerecord uc = ShowSalerecord();
+                DataGridView grid = Field<DataGridView>(uc, "dgvSalerecord");
+                Rectangle cell = grid.GetCellDisplayRectangle(1, 1, false);
+                Call(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0));
+                Call(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0));
+                Assert.Equal(1, grid.CurrentCell.RowIndex);
+                Call(uc, "LnkSendSmsLinkClicked", null, null);
+                Assert.Equal(2, listed);
+            }
+            finally { timer.Stop(); }
+        }
+
+        [Fact]
         public void UCSalerecord_EmptyResultKeepsRows()
         {
             AddSale("奶粉", 10m, 0m, "2024-01-01");

@@ -1017,7 +1017,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
                 sql += ",@p15=1";
             }
             sql += ",@p18=1";
-            sql += ",@p19=" + (dgvSalerecord.CurrentCell.RowIndex * FormMain.PAGE);
+            sql += ",@p19=0";
             sql += ",@p20=" + FormMain.PAGE;
             sql += ",@p17 = '" + SqlText(calStart.Text.ToString()) + ";" + SqlText(calEnd.Text.ToString()) + ";'";
             return sql;
@@ -1180,7 +1180,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
         private void LnkSendSmsLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
             // The SMS form receives query text, not rows. The text carries the current filters and
-            // paging offset.
+            // the first page, where every query of this screen starts the grid.
             string strSql = BuildPageQuery();
 			FrmSmsSend frmSmsSend = new FrmSmsSend();
 			frmSmsSend.SetQuery(strSql);
