@@ -1079,13 +1079,13 @@ namespace Com.TELMEBEX.Forms.Salerecord
 
 		/// <summary>
 		/// Dispatches on the current cell's column index: 15 opens the customer and 16 disables
-		/// btnEdit. Reordering grid columns changes which action runs. A cell with a null value
-		/// does nothing.
+		/// btnEdit. Reordering grid columns changes which action runs. A header click or a cell
+		/// with a null value does nothing.
 		/// </summary>
 		private void DgvSalerecordCellClick(object sender, DataGridViewCellEventArgs e)
 		{
 			DataGridViewCell c = ((DataGridView)sender).CurrentCell;
-			if (c.Value == null) return;
+			if (e.RowIndex < 0 || c.Value == null) return;
 			switch (c.ColumnIndex)
 			{
 				case 15:
@@ -1559,9 +1559,9 @@ namespace Com.TELMEBEX.Forms.Salerecord
 		{
 
 			dgvSalerecord.FirstDisplayedScrollingRowIndex = e.RowIndex;
-            CustomerSync.Sync(dgvSalerecord.CurrentRow.Cells["dgvMemberid"].Value.ToString(),1);
-            CustomerSync.Sync(dgvSalerecord.CurrentRow.Cells["dgvMemberid"].Value.ToString(), 2);
-            CustomerSync.Sync(dgvSalerecord.CurrentRow.Cells["dgvMemberid"].Value.ToString(), 3);
+            CustomerSync.Sync(dgvSalerecord.Rows[e.RowIndex].Cells["dgvMemberid"].Value.ToString(),1);
+            CustomerSync.Sync(dgvSalerecord.Rows[e.RowIndex].Cells["dgvMemberid"].Value.ToString(), 2);
+            CustomerSync.Sync(dgvSalerecord.Rows[e.RowIndex].Cells["dgvMemberid"].Value.ToString(), 3);
             lblProductName.Text = Convert.ToString(dgvSalerecord.Rows[e.RowIndex].Cells["dgvProductname"].Value);
 
 		}
