@@ -1198,7 +1198,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
 
 				// Shows one Pay dialog per row, in result order. Any answer other than Yes stops
 				// the loop, and rows after that one get no dialog. An exception, such as a
-				// non-numeric Fact, also ends the loop without a message.
+				// non-numeric Fact, also ends the loop, with its message shown.
 				foreach (DataRow dr in dt.Rows)
 				{
 					Pay pay = new Pay(1, 1);
@@ -1209,8 +1209,9 @@ namespace Com.TELMEBEX.Forms.Salerecord
 					}
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 		}
 
@@ -1486,7 +1487,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
 				else
 				{
 					Init_Choice();
-					calStart.SetSelectionRange(DateTime.Now.AddDays(FormMain.DAY), DateTime.Now);
+					calStart.SetSelectionRange(DateTime.Now.AddDays(-FormMain.DAY), DateTime.Now);
                     calEnd.SetSelectionRange(DateTime.Now, DateTime.Now);
 				}
 			
@@ -1522,7 +1523,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
             else
             {
                 Init_Choice();
-                calStart.SetSelectionRange(DateTime.Now.AddDays(FormMain.DAY), DateTime.Now);
+                calStart.SetSelectionRange(DateTime.Now.AddDays(-FormMain.DAY), DateTime.Now);
                 calEnd.SetSelectionRange(DateTime.Now, DateTime.Now);
             }
            
@@ -1538,7 +1539,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
 
 			TextRenderer.DrawText(e.Graphics,
 
-						e.RowIndex.ToString(),
+						(e.RowIndex + 1).ToString(),
 
 						grid.RowHeadersDefaultCellStyle.Font,
 
