@@ -329,6 +329,27 @@ namespace Com.TELMEBEX.Tests
         }
 
         [Fact]
+        public void UCSalerecord_MemberCellOpensATextTableNumber()
+        {
+            DbHelperMySQL.ExecuteSql("insert into t_customer (Username, Seeid, Cf01, Cf02) values (@u, 'S1', '王芳', '13900000001')", new MySqlParameter("@u", user));
+            string tid = DbHelperMySQL.GetValue("select Tid from t_customer where Username=@u", new MySqlParameter("@u", user));
+            DbHelperMySQL.ExecuteSql("insert into t_member (Tid, lvljrmGc88) values (@t, 'B12')", new MySqlParameter("@t", tid));
+            AddSale("奶粉", 10m, 0m, "2024-01-01", tid);
+            DataGridView grid = Field<DataGridView>(ShowSalerecord(), "dgvSalerecord");
+            grid.FirstDisplayedScrollingColumnIndex = grid.Columns["dgvCustname"].Index;
+            Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["dgvCustname"].Index, 0, false);
+            string shown = null;
+            Timer timer = Answer(f => { if (f is FormEditPregnancy && f.Visible) { shown = f.Text; f.Close(); } });
+            try
+            {
+                Call(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0));
+                Call(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0));
+            }
+            finally { timer.Stop(); }
+            Assert.Equal("会员资料 B12", shown);
+        }
+
+        [Fact]
         public void UCSalerecord_EmptyResultKeepsRows()
         {
             AddSale("奶粉", 10m, 0m, "2024-01-01");

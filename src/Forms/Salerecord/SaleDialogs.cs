@@ -200,9 +200,9 @@ namespace Com.TELMEBEX.Forms.Salerecord
         public readonly DataGridView dgvMember = new DataGridView();
         public readonly Button btnSave = new Button();
         private readonly DataTable dtMember = new DataTable();
-        public int Id;
+        public string Id;
 
-        public FormEditPregnancy(int id)
+        public FormEditPregnancy(string id)
         {
             Id = id;
             this.Text = "会员资料 " + id;

@@ -1097,8 +1097,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
 						{
                             DataRow dr = dt.Rows[0];
                             // An empty lvljrmGc88 opens FormCustomer in add mode, filled from this
-                            // row. Otherwise that value must parse as an int to open
-                            // FormEditPregnancy.
+                            // row. Otherwise FormEditPregnancy opens with that table number.
                             if (dr["lvljrmGc88"].ToString() == "")
                             {
                                 FormCustomer frmCustomer = new FormCustomer("cus", "add");
@@ -1108,7 +1107,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
                             }
                             else
                             {
-                                FormEditPregnancy frmEdit = new FormEditPregnancy(Convert.ToInt32(dr["lvljrmGc88"]));
+                                FormEditPregnancy frmEdit = new FormEditPregnancy(dr["lvljrmGc88"].ToString());
                                 frmEdit.ShowInTaskbar = false;
                                 // Arguments are positional and must follow SetData's parameter
                                 // order. Convert.ToInt32 on QoOXXWAsOO or GfxCkD8E7 throws on
