@@ -254,7 +254,7 @@ namespace Com.TELMEBEX.Tests
         public void UCEmail_PagesReadsAndDeletesMails()
         {
             DateTime start = DateTime.Now.AddSeconds(-1);
-            for (int i = 0; i < 21; i++)
+            for (int i = 0; i < 22; i++)
             {
                 DbHelperMySQL.ExecuteSql("insert into t_emailsend (Username, Title, Usergroupno, State, ReadState) values ('admin', 'mail " + i + "', '" + uniq + "', 1, 0)");
             }
@@ -271,6 +271,10 @@ namespace Com.TELMEBEX.Tests
                     Assert.Equal(20, grid.Rows.Count);
                     Assert.Equal(2, Forms.Email.UCEmail.allPages);
                     Call(mailbox, "LllNextPageLinkClicked", null, null);
+                    Assert.Equal(2, grid.Rows.Count);
+                    // one of the page's two mails deleted: the page stays
+                    grid.Rows[0].Cells[0].Value = true;
+                    Call(mailbox, "LllDeleteSomeLinkClicked", null, null);
                     Assert.Equal("2", Field<Label>(mailbox, "lblCurrentPage").Text);
                     Assert.Equal(1, grid.Rows.Count);
                     Assert.Equal("mail 0", grid.Rows[0].Cells["Title"].Value);
@@ -282,39 +286,6 @@ namespace Com.TELMEBEX.Tests
                     Call(mailbox, "LllDeleteSomeLinkClicked", null, null);
                     Assert.False(DbHelperMySQL.Exists("select count(*) from t_emailsend where Tid = " + no));
                     Assert.Equal(20, grid.Rows.Count);
-                }
-            }
-            finally
-            {
-                DbHelperMySQL.ExecuteSql("delete from t_emailsend where Usergroupno = '" + uniq + "'");
-                DbHelperMySQL.ExecuteSql("delete from t_operatelog where Logmodule = '邮件' and Logtime >= @t", new MySql.Data.MySqlClient.MySqlParameter("@t", start));
-            }
-        }
-
-        [Fact]
-        public void UCEmail_DeletingOneOfTwoMailsOnPage2StaysOnPage2()
-        {
-            DateTime start = DateTime.Now.AddSeconds(-1);
-            for (int i = 0; i < 22; i++)
-            {
-                DbHelperMySQL.ExecuteSql("insert into t_emailsend (Username, Title, Usergroupno) values ('admin', 'mail " + i + "', '" + uniq + "')");
-            }
-            try
-            {
-                Forms.Email.UCEmail mailbox = new Forms.Email.UCEmail();
-                Field<Panel>(mailbox, "pnlUserGroup").Tag = uniq;
-                using (Form form = new Form())
-                {
-                    form.Controls.Add(mailbox);
-                    form.Show();
-                    DataGridView grid = Field<DataGridView>(mailbox, "dgvEmail");
-                    Call(mailbox, "LllNextPageLinkClicked", null, null);
-                    Assert.Equal(2, grid.Rows.Count);
-                    grid.Rows[0].Cells[0].Value = true;
-                    Call(mailbox, "LllDeleteSomeLinkClicked", null, null);
-                    Assert.Equal("2", Field<Label>(mailbox, "lblCurrentPage").Text);
-                    Assert.Equal(1, grid.Rows.Count);
-                    Assert.Equal("mail 0", grid.Rows[0].Cells["Title"].Value);
                 }
             }
             finally
