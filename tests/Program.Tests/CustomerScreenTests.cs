@@ -23,7 +23,7 @@ using ZHKCommons;
 
 namespace Com.TELMEBEX.Tests
 {
-    /// <summary>Customer screens (issue 4): each test's rows carry the user name u and are removed after.</summary>
+    /// <summary>Customer screens: each test's rows carry the user name u and are removed after.</summary>
     public class CustomerScreenTests : IDisposable
     {
         private readonly string u = "cs" + DateTime.Now.Ticks;

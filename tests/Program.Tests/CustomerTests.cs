@@ -18,7 +18,7 @@ using ZHKCommons;
 
 namespace Com.TELMEBEX.Tests
 {
-    /// <summary>Customers and custom fields (issue 3): rows carry a user name / key of their own and are removed after.</summary>
+    /// <summary>Customers and custom fields: rows carry a user name / key of their own and are removed after.</summary>
     public class CustomerTests : IDisposable
     {
         private readonly string u = "ct" + DateTime.Now.Ticks;

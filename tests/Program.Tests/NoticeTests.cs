@@ -13,7 +13,7 @@ using ZHKCommons;
 
 namespace Com.TELMEBEX.Tests
 {
-    /// <summary>Notices, alarms and messages (issue 6): rows carry a user name of their own and are removed after.</summary>
+    /// <summary>Notices, alarms and messages: rows carry a user name of their own and are removed after.</summary>
     public class NoticeTests : IDisposable
     {
         private readonly string u = "nt" + DateTime.Now.Ticks;

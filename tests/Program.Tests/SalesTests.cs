@@ -17,7 +17,7 @@ using ZHKCommons;
 
 namespace Com.TELMEBEX.Tests
 {
-    /// <summary>Sales and stock (issue 5): every row made here belongs to a user name of its own and is removed after.</summary>
+    /// <summary>Sales and stock: every row made here belongs to a user name of its own and is removed after.</summary>
     public class SalesTests : IDisposable
     {
         private readonly string user = "st" + DateTime.Now.Ticks;

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Com.TELMEBEX.Tests
 {
-    /// <summary>Issue 7: SMS, mail and files (D1-D4).</summary>
+    /// <summary>SMS, mail and files.</summary>
     public class SmsEmailTests
     {
         private readonly string uniq = "t7" + Guid.NewGuid().ToString("N").Substring(0, 10);

@@ -12,7 +12,7 @@ using ZHKCommons;
 
 namespace Com.TELMEBEX.Tests
 {
-    /// <summary>The start (J0) and the first commit's parts that were whole already.</summary>
+    /// <summary>The start and the first commit's parts that were whole already.</summary>
     public class StartTests : IDisposable
     {
         private readonly string u = "st" + DateTime.Now.Ticks;

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Com.TELMEBEX.Tests
 {
-    /// <summary>Issue 8: users, rights and settings (jobs E1-E4).</summary>
+    /// <summary>Users, rights and settings.</summary>
     public class UserSettingsTests
     {
         private static readonly string Tag = "t8" + Guid.NewGuid().ToString("N").Substring(0, 6);

@@ -1,4 +1,4 @@
--- Customers and custom fields (issue 3): what CFService/NewService need beyond db/01-schema.sql.
+-- Customers and custom fields: what CFService/NewService need beyond db/01-schema.sql.
 
 -- User-defined tables of NewService: Dtable is the name its rows carry in t_new.Vtable (and its
 -- column settings in t_column.Dtable), Tablename its title, Maintable the table it is a tab of.

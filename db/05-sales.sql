@@ -1,4 +1,4 @@
--- Sales and stock (issue 5): SalerecordService, UCSalerecord, UCStaticKC and their dialogs.
+-- Sales and stock: SalerecordService, UCSalerecord, UCStaticKC and their dialogs.
 -- Sale records keep the customer's t_customer.Tid in Memberid and its Seeid (Custquery's Stid) in Seeid/Stid.
 
 -- Columns the sale screens read beyond the base tables.

@@ -1,4 +1,4 @@
--- Notices, alarms and messages (issue 6): authorisation rows, sign-in rows, the SMS gateway stand-in's
+-- Notices, alarms and messages: authorisation rows, sign-in rows, the SMS gateway stand-in's
 -- record and the parameters of the reminders.
 
 -- 委托: the user (usertid) hands his work to another user (proxytid) (Datasql.Pub_Get_Authorize_Relationship).

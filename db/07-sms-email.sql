@@ -1,4 +1,4 @@
--- SMS, mail and files (issue 7): columns the mail services and the mailbox stand-in need,
+-- SMS, mail and files: columns the mail services and the mailbox stand-in need,
 -- and the telephone settings group FormTelSet lists.
 
 -- Sent mails (EmailSendService) are also the mailbox rows of UCEmail (EmailManager stand-in).

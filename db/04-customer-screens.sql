@@ -1,4 +1,4 @@
--- Customer screens (issue 4): the customer fields that UCTel searches (联系人, 渠道区域 with its choices)
+-- Customer screens: the customer fields that UCTel searches (联系人, 渠道区域 with its choices)
 -- and that FormCustomer's links use (电话, Email), beside Cf01-Cf03 of db/02-data.sql.
 INSERT IGNORE INTO t_column (Dtable, Mapfield, Columnname, Columnvalue, Isneed, Isrepeat, Sortid) VALUES
   ('t_customer', 'Cf04', '联系人', NULL, 0, 0, 4),

@@ -1,4 +1,4 @@
--- Users, rights and settings (issue 8): the modules of the rights tree, the first user's rights,
+-- Users, rights and settings: the modules of the rights tree, the first user's rights,
 -- departments, label templates.
 
 -- Modules of platform 1 (FormUser's tree, RightService): the menu groups and their screens.
