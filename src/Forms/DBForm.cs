@@ -118,11 +118,11 @@ namespace Com.TELMEBEX.Forms
         /// </summary>
         protected void DBFormLoad( object sender, EventArgs e )
         {
-            this.InitializeListView();
+            this.ShowStoredSettings();
             if (DBSetupService.ErrorMessage != "") this.lblMessage.Text = "无法连接数据库: " + DBSetupService.ErrorMessage;
         }
 
-        private void InitializeListView()
+        private void ShowStoredSettings()
         {
             string[] stored = this.Stored();
             for (int i = 0; i < names.Length; i++) this.fields[i].Text = stored[i];

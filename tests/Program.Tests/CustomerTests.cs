@@ -23,7 +23,7 @@ namespace Com.TELMEBEX.Tests
     {
         private readonly string u = "ct" + DateTime.Now.Ticks;
         private readonly CFService cf = new CFService();
-        private readonly int pageSize = WinControl.recordCount;
+        private readonly int pageSize = WinControl.pageSize;
 
         public CustomerTests()
         {
@@ -34,7 +34,7 @@ namespace Com.TELMEBEX.Tests
 
         public void Dispose()
         {
-            WinControl.recordCount = pageSize;
+            WinControl.pageSize = pageSize;
             CFService.pageflag = 0;
             foreach (string sql in new[] { "delete from t_custtrack where Username like @u", "delete from t_customer where Username like @u", "delete from t_customer_tmp where Username like @u",
                 "delete from t_see where Seeid like @u", "delete from t_additional where Seeid like @u", "delete from t_new where Vtable like @u",
@@ -145,7 +145,7 @@ namespace Com.TELMEBEX.Tests
         public void PagingPastTheLastPageShowsTheLastPage()
         {
             for (int i = 0; i < 3; i++) Assert.True(cf.ExecuteCFEntity(Fields("Cf01", "p" + i, "Cf02", u + "p" + i), "", "add"));
-            WinControl.recordCount = 2;
+            WinControl.pageSize = 2;
             CFService.pageflag = 5;
             DataTable page = cf.GetCFList("", Mine, "page");
             Assert.Equal(2, CFService.pageflag);
@@ -272,7 +272,7 @@ namespace Com.TELMEBEX.Tests
             for (int i = 0; i < 2; i++) Assert.True(ss.AddSeeCustomer(new SeeEntity { Seeid = u, Username = "admin", Thing = "t" + i, Seetype = "来访" }));
             Assert.True(new Review().addReview(new SeeEntity { Seeid = u, Username = "admin", Thing = "r" }));
             Assert.Single(new Review().GetSeeCusts("Seeid = '" + u + "'").Rows);
-            WinControl.recordCount = 2;
+            WinControl.pageSize = 2;
             Assert.Equal(2, ss.GetSeeList("Seeid = '" + u + "'", 1).Rows.Count);
             DataTable last = ss.GetSeeCustomerList("Seeid = '" + u + "'", 9);
             Assert.Single(last.Rows);

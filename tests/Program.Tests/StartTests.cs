@@ -96,12 +96,12 @@ namespace Com.TELMEBEX.Tests
                 form.Show();
                 Assert.Equal("酒", kind.Text);
             }
-            int old = WinControl.recordCount;
-            WinControl.recordCount = 20;
+            int old = WinControl.pageSize;
+            WinControl.pageSize = 20;
             double pages;
             Assert.Equal("Total3页", WinControl.getPageContent(45, out pages));
             Assert.Equal(3, pages);
-            WinControl.recordCount = old;
+            WinControl.pageSize = old;
         }
 
         [Fact]

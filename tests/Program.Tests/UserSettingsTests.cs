@@ -263,8 +263,8 @@ namespace Com.TELMEBEX.Tests
                 Assert.Contains("人数: 1", Field<Label>(form, "lblGroupInfo").Text);
                 Assert.Equal("销售: 1 笔, 12.0000", Field<Label>(form, "lblOtherInfo").Text);
                 // the sums show on labels, which draw their text
-                Assert.Equal("0/0", Field<Label>(form, "pnlGroupSum").Text);
-                Assert.Equal("0/0", Field<Label>(form, "pnlPersonPlanSum").Text);
+                Assert.Equal("0/0", Field<Label>(form, "lblGroupSum").Text);
+                Assert.Equal("0/0", Field<Label>(form, "lblPersonPlanSum").Text);
             }
             finally
             {

@@ -23,7 +23,7 @@ namespace Com.TELMEBEX.AppCode.Common
         /// Records per page. getPageContent divides by it, so it must be set to a positive value
         /// before paging. Being static, the last value any form set is the one used.
         /// </summary>
-        public static int recordCount = 0;
+        public static int pageSize = 0;
         public static string actstatus = "";
         public static Color ControlColor = SystemColors.Control;
 
@@ -1144,11 +1144,11 @@ namespace Com.TELMEBEX.AppCode.Common
         public static string getPageContent(Int32 dtcount, out double allPages)
         {
             // Converting to double keeps the fraction for Ceiling. Integer division would cut 2.25
-            // to 2 first. Example: 45 records with recordCount 20 gives 45 / 20 = 2.25, rounded up
+            // to 2 first. Example: 45 records with pageSize 20 gives 45 / 20 = 2.25, rounded up
             // to 3 pages, text "Total3页". Zero records gives 0 pages.
             double dtNum = Convert.ToDouble(dtcount);
 
-            allPages = Math.Ceiling(dtNum / recordCount);
+            allPages = Math.Ceiling(dtNum / pageSize);
 
             string newAllpages = "Total" + allPages + "页";
             return newAllpages;

@@ -552,7 +552,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 
 		public string GetPageFC()
 		{
-			int size = WinControl.recordCount > 0 ? WinControl.recordCount : FormMain.PAGE;
+			int size = WinControl.pageSize > 0 ? WinControl.pageSize : FormMain.PAGE;
 			int pages = Math.Max(1, (recordTotal + size - 1) / size);
 			if (pageflag > pages) pageflag = pages;
 			if (pageflag < 1) pageflag = 1;

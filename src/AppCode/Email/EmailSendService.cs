@@ -140,12 +140,12 @@ namespace Com.TELMEBEX.AppCode.Email
             int sendID;
             if ( int.TryParse( sendEmailEntity.Tid, out sendID ) )
             {
-                smtp2_SendCompleted( messageID, sendEmailEntity.Mailto, sendEmailEntity.Title, sendID, from,
+                RecordSendResult( messageID, sendEmailEntity.Mailto, sendEmailEntity.Title, sendID, from,
                     sendEmailEntity.Fromname, null, sendEmailEntity.Sendtype, error == "" );
             }
             else
             {
-                smtp2_SendCompleted( messageID, sendEmailEntity.Mailto, sendEmailEntity.Title, sendEmailEntity.Toname, from,
+                RecordSendResult( messageID, sendEmailEntity.Mailto, sendEmailEntity.Title, sendEmailEntity.Toname, from,
                     sendEmailEntity.Fromname, null, error == "" );
             }
             return error;
@@ -175,7 +175,7 @@ namespace Com.TELMEBEX.AppCode.Email
         /// This overload and the next differ from the fourth parameter on. This one takes a string
         /// toUserName; the next takes an int sendID plus a sendType.
         /// </summary>
-        private static void smtp2_SendCompleted( string messageID ,
+        private static void RecordSendResult( string messageID ,
                 string toMailAddress, string subject, string toUserName,
                 string fromMailAddress, string fromUserName,
                 string fromMailAddressPassword ,
@@ -190,7 +190,7 @@ namespace Com.TELMEBEX.AppCode.Email
         }
 
 
-        private static void smtp2_SendCompleted( string messageID,
+        private static void RecordSendResult( string messageID,
                 string toMailAddress, string subject, int sendID,
                 string fromMailAddress, string fromUserName,
                 string fromMailAddressPassword, string sendType,

@@ -95,7 +95,7 @@ namespace Com.TELMEBEX.AppCode.Notice
         /// </summary>
         /// <param name="datestr"></param>
         /// <returns></returns>
-        public bool AddNotice1(string datestr, string columnname, string mapfield)
+        public bool AddDateNotices(string datestr, string columnname, string mapfield)
         {
             // One notice a customer whose field mapfield (a t_customer column named by t_column) falls on
             // datestr: "MM-dd" matches every year (birthdays), "yyyy-MM-dd" the day itself. The notice goes

@@ -92,7 +92,7 @@ namespace Com.TELMEBEX.AppCode.SeeCustomer
 
         public string GetPageFC()
         {
-            int size = WinControl.recordCount > 0 ? WinControl.recordCount : FormMain.PAGE;
+            int size = WinControl.pageSize > 0 ? WinControl.pageSize : FormMain.PAGE;
             int pages = System.Math.Max(1, (recordTotal + size - 1) / size);
             if (page > pages) page = pages;
             if (page < 1) page = 1;

@@ -41,7 +41,7 @@ namespace Com.TELMEBEX.AppCode.SysParam
             string mapfield = DbHelperMySQL.GetValue("select Mapfield from t_column where Dtable = 't_customer' and Columnname = '生日'");
             if (mapfield != "")
             {
-                new NoticeService().AddNotice1(DateTime.Today.ToString("MM-dd"), "生日", mapfield);
+                new NoticeService().AddDateNotices(DateTime.Today.ToString("MM-dd"), "生日", mapfield);
             }
         }
 
@@ -106,7 +106,7 @@ namespace Com.TELMEBEX.AppCode.SysParam
             DataTable dt = DbHelperMySQL.Query("select Mapfield, Columnname from t_column where Dtable = 't_customer' and Columntype = 'date' and Columnname <> '生日'").Tables[0];
             foreach (DataRow row in dt.Rows)
             {
-                new NoticeService().AddNotice1(DateTime.Today.ToString("yyyy-MM-dd"), row["Columnname"].ToString(), row["Mapfield"].ToString());
+                new NoticeService().AddDateNotices(DateTime.Today.ToString("yyyy-MM-dd"), row["Columnname"].ToString(), row["Mapfield"].ToString());
             }
         }
 

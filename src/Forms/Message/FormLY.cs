@@ -321,7 +321,7 @@ namespace Com.TELMEBEX.Forms.Message
         }
 
         //取消
-        private void btnCancel_Click(object e, System.EventArgs x)
+        private void btnCancel_Click(object sender, System.EventArgs e)
         {
             // Setting DialogResult on a modal form closes it, and ShowDialog returns Cancel.
             this.DialogResult = DialogResult.Cancel;
@@ -331,19 +331,19 @@ namespace Com.TELMEBEX.Forms.Message
 
 
         //修改字段说明
-        private void btnOK_Click(object e, System.EventArgs x)
+        private void btnOK_Click(object sender, System.EventArgs e)
         {
      
             new ZCommons.MessageBox().ShowErroMessage("修改成功！");
 
 
             // Closes the modal dialog, and ShowDialog returns OK to the caller.
-            DialogResult = DialogResult.OK; ;
+            DialogResult = DialogResult.OK;
             if (!this.Modal) this.Close();
         }
 
         //添加字段
-        private void AddField_Click(object e, System.EventArgs x)
+        private void AddField_Click(object sender, System.EventArgs e)
         {
           
             this.DialogResult = DialogResult.OK;

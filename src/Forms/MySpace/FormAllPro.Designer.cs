@@ -14,13 +14,13 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.groupBox6 = new System.Windows.Forms.GroupBox();
 			this.dgvGroupTotal = new System.Windows.Forms.DataGridView();
 			this.lblGroupInfo = new System.Windows.Forms.Label();
-			this.pnlGroupSum = new System.Windows.Forms.Label();
+			this.lblGroupSum = new System.Windows.Forms.Label();
 			this.groupBox4 = new System.Windows.Forms.GroupBox();
 			this.dgvPersonPlan = new System.Windows.Forms.DataGridView();
 			this.lblPersonInfo = new System.Windows.Forms.Label();
 			this.groupBox5 = new System.Windows.Forms.GroupBox();
 			this.dgvPersonPlanDetail = new System.Windows.Forms.DataGridView();
-			this.pnlPersonPlanSum = new System.Windows.Forms.Label();
+			this.lblPersonPlanSum = new System.Windows.Forms.Label();
 			this.groupBox3 = new System.Windows.Forms.GroupBox();
 			this.dgvPersonCreated = new System.Windows.Forms.DataGridView();
 			this.txtPersonTotal = new System.Windows.Forms.TextBox();
@@ -112,7 +112,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			// 
 			this.groupBox6.Controls.Add(this.dgvGroupTotal);
 			this.groupBox6.Controls.Add(this.lblGroupInfo);
-			this.groupBox6.Controls.Add(this.pnlGroupSum);
+			this.groupBox6.Controls.Add(this.lblGroupSum);
 			this.groupBox6.Location = new System.Drawing.Point(5, 5);
 			this.groupBox6.Name = "groupBox6";
 			this.groupBox6.Size = new System.Drawing.Size(325, 290);
@@ -130,11 +130,11 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.lblGroupInfo.Name = "lblGroupInfo";
 			this.lblGroupInfo.Size = new System.Drawing.Size(319, 22);
 			// 
-			// pnlGroupSum
+			// lblGroupSum
 			// 
-			this.pnlGroupSum.Dock = System.Windows.Forms.DockStyle.Bottom;
-			this.pnlGroupSum.Name = "pnlGroupSum";
-			this.pnlGroupSum.Size = new System.Drawing.Size(319, 22);
+			this.lblGroupSum.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.lblGroupSum.Name = "lblGroupSum";
+			this.lblGroupSum.Size = new System.Drawing.Size(319, 22);
 			// 
 			// groupBox4
 			// 
@@ -160,7 +160,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			// groupBox5
 			// 
 			this.groupBox5.Controls.Add(this.dgvPersonPlanDetail);
-			this.groupBox5.Controls.Add(this.pnlPersonPlanSum);
+			this.groupBox5.Controls.Add(this.lblPersonPlanSum);
 			this.groupBox5.Location = new System.Drawing.Point(665, 5);
 			this.groupBox5.Name = "groupBox5";
 			this.groupBox5.Size = new System.Drawing.Size(325, 290);
@@ -173,11 +173,11 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.dgvPersonPlanDetail.Name = "dgvPersonPlanDetail";
 			this.dgvPersonPlanDetail.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.DgvRowPostPaint);
 			// 
-			// pnlPersonPlanSum
+			// lblPersonPlanSum
 			// 
-			this.pnlPersonPlanSum.Dock = System.Windows.Forms.DockStyle.Bottom;
-			this.pnlPersonPlanSum.Name = "pnlPersonPlanSum";
-			this.pnlPersonPlanSum.Size = new System.Drawing.Size(319, 22);
+			this.lblPersonPlanSum.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.lblPersonPlanSum.Name = "lblPersonPlanSum";
+			this.lblPersonPlanSum.Size = new System.Drawing.Size(319, 22);
 			// 
 			// groupBox3
 			// 

@@ -43,11 +43,11 @@ namespace Com.TELMEBEX.Forms.MySpace
 		private System.Windows.Forms.Label lblPersonCreatedSum;
 		private System.Windows.Forms.TextBox txtPersonTotal;
 		private System.Windows.Forms.TextBox txtTime;
-		private System.Windows.Forms.Label pnlPersonPlanSum;
+		private System.Windows.Forms.Label lblPersonPlanSum;
 		private System.Windows.Forms.Panel panel_middle;
 		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.Label label6;
-		private System.Windows.Forms.Label pnlGroupSum;
+		private System.Windows.Forms.Label lblGroupSum;
 		private System.Windows.Forms.TextBox txtOtherSum;
 
 		/// <summary>
@@ -190,7 +190,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			}
 			lblGroupInfo.Text=info;//绑定组织公用信息
 			// Doubles print without decimals when whole, so 5 and 9 show as "5/9", not "5.0/9.0".
-			pnlGroupSum.Text=""+served+"/"+total+"";
+			lblGroupSum.Text=""+served+"/"+total+"";
 		}
 		//绑定个人计划量
 		private void BindPersonPlan(string info, string date, string groupName)
@@ -207,7 +207,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 				total+=ZEncoding.ToDouble(Convert.ToString(dgvPersonPlanDetail.Rows[i].Cells[4].Value));
 			}
 			lblPersonInfo.Text=info;//绑定人员公用信息
-			pnlPersonPlanSum.Text=""+served+"/"+total+"";
+			lblPersonPlanSum.Text=""+served+"/"+total+"";
 		}
 		//绑定个人总共情
 		private void BindPersonTotal(string info, string date, string groupName)

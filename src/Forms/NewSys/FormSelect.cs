@@ -122,8 +122,8 @@ namespace Com.TELMEBEX.Forms.NewSys
 			this.Name = "FormSelect";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "选择";
-			this.Load += new System.EventHandler(this.FormSameCustomersLoad);
-			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormSameCustomersFormClosed);
+			this.Load += new System.EventHandler(this.FormSelectLoad);
+			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormSelectFormClosed);
 			this.panelBottom.ResumeLayout(false);
 			this.panelMain.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.dgvSelect)).EndInit();
@@ -146,7 +146,7 @@ namespace Com.TELMEBEX.Forms.NewSys
 		/// Only "Custquery" loads data; any other name shows an empty grid. With exactly one row it
 		/// picks that row and closes. With none it closes and nothing is picked.
 		/// </summary>
-		protected void FormSameCustomersLoad(object sender, EventArgs e)
+		protected void FormSelectLoad(object sender, EventArgs e)
 		{
 			if (selectName=="Custquery")
 			{
@@ -204,7 +204,7 @@ namespace Com.TELMEBEX.Forms.NewSys
 		#endregion
 		
 		#region 窗体关闭事件区域 清区域
-		protected void FormSameCustomersFormClosed(object sender, FormClosedEventArgs e)
+		protected void FormSelectFormClosed(object sender, FormClosedEventArgs e)
 		{
 			this.Close();
 		}

@@ -185,11 +185,11 @@ namespace Com.TELMEBEX.Forms.NewSys
         /// <summary>Shows the page in lblCurrentPage, 20 rows a page.</summary>
         private void Query()
         {
-            int size = WinControl.recordCount;
-            WinControl.recordCount = 20;
+            int size = WinControl.pageSize;
+            WinControl.pageSize = 20;
             CFService.pageflag = Convert.ToInt32(lblCurrentPage.Text);
             DataTable dt = cfService.GetCFList("", SearchCondition(), "page");
-            WinControl.recordCount = size;
+            WinControl.pageSize = size;
             UCTel.allPages = Math.Ceiling(cfService.GetRecordCount("t_customer", SearchCondition()) / 20.0);
             dataGridViewSelect.DataSource = dt;
             CBDelete.Checked = false;

@@ -10,7 +10,7 @@ namespace Com.TELMEBEX.Forms.Notice
     /// <summary>
     /// 通告编辑: the title and content of notice tid, saved by uid.
     /// </summary>
-    public class Form1 : Form
+    public class FormNoticeEdit : Form
     {
         private readonly string tid;
         private readonly string uid;
@@ -18,7 +18,7 @@ namespace Com.TELMEBEX.Forms.Notice
         public TextBox txtContent;
         public Button btnSave;
 
-        public Form1(string title, string tid, string uid)
+        public FormNoticeEdit(string title, string tid, string uid)
         {
             this.tid = tid;
             this.uid = uid;

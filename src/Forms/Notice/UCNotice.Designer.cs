@@ -125,7 +125,7 @@ namespace Com.TELMEBEX.Forms.Notice
 			this.isRead.Name = "isRead";
 			this.isRead.Size = new System.Drawing.Size(140, 22);
 			this.isRead.Text = "已读";
-			this.isRead.CheckedChanged += new System.EventHandler(this.CheckBox1CheckedChanged);
+			this.isRead.CheckedChanged += new System.EventHandler(this.IsReadCheckedChanged);
 			// 
 			// dTimeBegPicker
 			// 

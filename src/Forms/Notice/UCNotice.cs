@@ -329,7 +329,7 @@ namespace Com.TELMEBEX.Forms.Notice
 								if(stateText.Equals(Globals.NOTICE_STATE_READED_TEXT)||stateText.Equals(Globals.NOTICE_STATE_UNREADING_TEXT))
 								{
 									string uid = FormMain.UserTid;
-									Form1 noticeForm = new Form1("修改通告",current_tid,uid);
+									FormNoticeEdit noticeForm = new FormNoticeEdit("修改通告",current_tid,uid);
 									noticeForm.ShowDialog();
 								}
 							}
@@ -339,7 +339,7 @@ namespace Com.TELMEBEX.Forms.Notice
 							{
 								FormCommon.IsReaded(current_tid);
 								string uid = FormMain.UserTid;
-								Form1 noticeForm = new Form1("修改通告",current_tid,uid);
+								FormNoticeEdit noticeForm = new FormNoticeEdit("修改通告",current_tid,uid);
 								noticeForm.ShowDialog();
 							}
 							break;
@@ -403,7 +403,7 @@ namespace Com.TELMEBEX.Forms.Notice
 			
 		}
 
-        protected void CheckBox1CheckedChanged
+        protected void IsReadCheckedChanged
 
           (object sender, System.EventArgs e)
 		{
@@ -525,7 +525,7 @@ namespace Com.TELMEBEX.Forms.Notice
 
 		void BtnAddClick(object sender, EventArgs e)
 		{
-			new Form1("新增通告", "", FormMain.UserTid).ShowDialog();
+			new FormNoticeEdit("新增通告", "", FormMain.UserTid).ShowDialog();
 			ChangeNoticePage(1);
 		}
 		/// <summary>Deletes the checked notices.</summary>

@@ -44,14 +44,14 @@ namespace Com.TELMEBEX.Forms.Params
             this.cmbProduct.DisplayMember = "productName";
             this.cmbProduct.ValueMember = "Productid";
             this.cmbProduct.DataSource = this.getProductList();
-            this.Start1();
+            this.ShowSelectedLabel();
         }
 
         public FormPrintTemplete()
         {    
             this.InitializeComponent();
             this.Initialize();
-            this.lstLabel.SelectedIndexChanged += delegate { this.Start1(); };
+            this.lstLabel.SelectedIndexChanged += delegate { this.ShowSelectedLabel(); };
             this.cmbProduct.SelectionChangeCommitted += delegate {
                 if (this.Current == null) return;
                 this.Current.Productid = Convert.ToString(this.cmbProduct.SelectedValue);
@@ -90,7 +90,7 @@ namespace Com.TELMEBEX.Forms.Params
                 this.Current.Color1 = ColorTranslator.ToHtml(dialog.Color);
             }
             this.labelService.Save(this.Current);
-            this.DisplayAdd();
+            this.ShowColors();
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace Com.TELMEBEX.Forms.Params
             if (this.Current == null) return;
             this.Current.Color1 = "";
             this.labelService.Save(this.Current);
-            this.DisplayAdd();
+            this.ShowColors();
         }
 
         /// <summary>
@@ -116,13 +116,13 @@ namespace Com.TELMEBEX.Forms.Params
                 this.Current.Color2 = ColorTranslator.ToHtml(dialog.Color);
             }
             this.labelService.Save(this.Current);
-            this.DisplayAdd();
+            this.ShowColors();
         }
 
         /// <summary>
         /// Shows the template's colours on its text.
         /// </summary>
-        private void DisplayAdd()
+        private void ShowColors()
         {
             LabelEntity label = this.Current;
             this.txtCont1.ForeColor = label == null || label.Color1 == "" ? SystemColors.WindowText : ColorTranslator.FromHtml(label.Color1);
@@ -135,7 +135,7 @@ namespace Com.TELMEBEX.Forms.Params
             this.Current.Color1 = "";
             this.Current.Color2 = "";
             this.labelService.Save(this.Current);
-            this.DisplayAdd();
+            this.ShowColors();
         }
 
         private void btnDel_Click(object sender, EventArgs e)
@@ -148,12 +148,12 @@ namespace Com.TELMEBEX.Forms.Params
         /// <summary>
         /// Shows the selected template: its text, colours and product.
         /// </summary>
-        private void Start1()
+        private void ShowSelectedLabel()
         {
             LabelEntity label = this.Current;
             this.txtCont1.Text = label == null ? "" : label.Content;
             if (label != null && label.Productid != null) this.cmbProduct.SelectedValue = label.Productid;
-            this.DisplayAdd();
+            this.ShowColors();
         }
 
         /// <summary>

@@ -225,8 +225,8 @@ namespace Com.TELMEBEX.Forms.Sms
             {
                 // Clearing first keeps a reload from adding the nodes twice.
                 treeView.Nodes.Clear();
-                ISmsModeType typeType = new SmsModeTypeBLL();
-                using (IDataReader sdr = typeType.GetSmsModeType())
+                ISmsModeType smsModeType = new SmsModeTypeBLL();
+                using (IDataReader sdr = smsModeType.GetSmsModeType())
                 {
                     int countType = 0;
 

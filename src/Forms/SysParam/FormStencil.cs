@@ -28,13 +28,13 @@ namespace Com.TELMEBEX.Forms.SysParam
         /// Confirm and close do the same thing here: close the form without saving anything or
         /// setting DialogResult.
         /// </summary>
-        private void OnConfirmClick(object e, EventArgs x)
+        private void OnConfirmClick(object sender, EventArgs e)
         {
 
             this.Close();
         }
 
-        private void OnCloseClick(object e, EventArgs x)
+        private void OnCloseClick(object sender, EventArgs e)
         {
             this.Close();
         }

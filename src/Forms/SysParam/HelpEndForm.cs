@@ -96,7 +96,7 @@ namespace Com.TELMEBEX.Forms.SysParam
         /// <summary>
         /// Runs on every activation, not just the first. Nothing in this form resets the status.
         /// </summary>
-        private void HelpEndForm_Activated(object e, EventArgs x)
+        private void HelpEndForm_Activated(object sender, EventArgs e)
         {
             WindowStatus.FormHelpStatus = "OK";
         }
