@@ -6,7 +6,7 @@ namespace ZZ_AppDefine.Object
 {
     public static class UserConfig
     {
-        /// <summary>Keeps the user's last name and password in the program's settings.</summary>
+        /// <summary>Keeps the user's name as LastUser in the program's settings; the password is not stored.</summary>
         public static void Update(string userName, string password)
         {
             Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);

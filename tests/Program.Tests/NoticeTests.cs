@@ -124,7 +124,7 @@ namespace Com.TELMEBEX.Tests
             }
             MessageService service = new MessageService();
             DataTable page = service.getMessageList(1);
-            Assert.Equal(20, page.Rows.Count);
+            Assert.Equal(MessageService.PAGESIZE, page.Rows.Count);
             Assert.Equal("m20", page.Rows[0]["Title"].ToString());
             Assert.True(MessageService.recordTotal >= 21);
             Assert.Equal(21, service.GetRecordCount("t_message", Mine));

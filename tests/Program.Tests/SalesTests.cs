@@ -30,8 +30,7 @@ namespace Com.TELMEBEX.Tests
         public void Dispose()
         {
             foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) f.Dispose();
-            MySqlParameter u = new MySqlParameter("@u", user);
-            DbHelperMySQL.ExecuteSql("delete from t_member where Tid in (select Tid from t_customer where Username=@u)", u);
+            DbHelperMySQL.ExecuteSql("delete from t_member where Tid in (select Tid from t_customer where Username=@u)", new MySqlParameter("@u", user));
             foreach (string table in new[] { "t_salerecord", "t_money", "t_stock", "t_customer" })
             {
                 DbHelperMySQL.ExecuteSql("delete from " + table + " where Username=@u", new MySqlParameter("@u", user));

@@ -268,7 +268,7 @@ namespace Com.TELMEBEX.Tests
                     form.Controls.Add(mailbox);
                     form.Show();
                     DataGridView grid = Field<DataGridView>(mailbox, "dgvEmail");
-                    Assert.Equal(20, grid.Rows.Count);
+                    Assert.Equal(Com.Client.RemoteObjectCall.EmailManager.PageSize, grid.Rows.Count);
                     Assert.Equal(2, Forms.Email.UCEmail.allPages);
                     Call(mailbox, "LllNextPageLinkClicked", null, null);
                     Assert.Equal(2, grid.Rows.Count);
@@ -285,7 +285,7 @@ namespace Com.TELMEBEX.Tests
                     Field<CheckBox>(mailbox, "ckbSelectAll").Checked = true;
                     Call(mailbox, "LllDeleteSomeLinkClicked", null, null);
                     Assert.False(DbHelperMySQL.Exists("select count(*) from t_emailsend where Tid = " + no));
-                    Assert.Equal(20, grid.Rows.Count);
+                    Assert.Equal(Com.Client.RemoteObjectCall.EmailManager.PageSize, grid.Rows.Count);
                 }
             }
             finally
@@ -330,7 +330,7 @@ namespace Com.TELMEBEX.Tests
                     Assert.Equal(1, grid.Rows.Count);
                     Field<CheckBox>(mailbox, "ckbSelectAll").Checked = true;
                     Call(mailbox, "LllDeleteSomeLinkClicked", null, null);
-                    Assert.Equal(20, grid.Rows.Count);
+                    Assert.Equal(Com.Client.RemoteObjectCall.EmailManager.PageSize, grid.Rows.Count);
                     Assert.Equal("mail 20", grid.Rows[0].Cells["Title"].Value);
                 }
             }

@@ -97,7 +97,7 @@ namespace Com.TELMEBEX.Tests
             DBSetupService.ErrorMessage = "";
             Forms.DBForm form = new Forms.DBForm();
             Call(form, "DBFormLoad", null, EventArgs.Empty);
-            Assert.Equal("3306", ((TextBox)form.Controls["dbPort"]).Text);
+            Assert.Equal("3306", form.Controls["dbPort"].Text);
             form.Controls["dbPort"].Text = "3999";
             Call(form, "btnTest_Click", null, EventArgs.Empty);
             Assert.StartsWith("无法连接数据库", Field<Label>(form, "lblMessage").Text);

@@ -56,13 +56,13 @@ namespace Com.TELMEBEX.AppCode.Common
         /// <summary>
         /// Every row header shows its row number, starting at 1.
         /// </summary>
-        private static void DrawRowNumbers(DataGridView e)
+        private static void DrawRowNumbers(DataGridView dgv)
         {
             // Only a changed number is set: setting it repaints the row, which paints the numbers again.
-            for (int i = 0; i < e.RowCount; i++)
+            for (int i = 0; i < dgv.RowCount; i++)
             {
-                if (!Convert.ToString(i + 1).Equals(e.Rows[i].HeaderCell.Value))
-                    e.Rows[i].HeaderCell.Value = Convert.ToString(i + 1);
+                if (!Convert.ToString(i + 1).Equals(dgv.Rows[i].HeaderCell.Value))
+                    dgv.Rows[i].HeaderCell.Value = Convert.ToString(i + 1);
             }
         }
 
@@ -849,10 +849,8 @@ namespace Com.TELMEBEX.AppCode.Common
             CheckBoxComboBox comboBox = new CheckBoxComboBox();
             comboBox.Name = comboBoxName;
 
-            Color backColor = ColorTranslator.FromHtml("#FFFFFF");
-            Color foreColor = ColorTranslator.FromHtml("#333333");
-            comboBox.BackColor = backColor;
-            comboBox.ForeColor = foreColor;
+            comboBox.BackColor = ColorTranslator.FromHtml("#FFFFFF");
+            comboBox.ForeColor = ColorTranslator.FromHtml("#333333");
 
             // Location and size are fixed values. Set them after this returns to place the box
             // elsewhere.
@@ -936,10 +934,8 @@ namespace Com.TELMEBEX.AppCode.Common
             // entered here.
             txt.ImeMode = ImeMode.Disable;
 
-            Color backColor = ColorTranslator.FromHtml("#FFFFFF");
-            Color foreColor = ColorTranslator.FromHtml("#34A8CA");
-            txt.BackColor = backColor;
-            txt.ForeColor = foreColor;
+            txt.BackColor = ColorTranslator.FromHtml("#FFFFFF");
+            txt.ForeColor = ColorTranslator.FromHtml("#34A8CA");
 
             txt.BorderStyle = BorderStyle.Fixed3D;
             // A negative MaxLength throws.
@@ -957,10 +953,8 @@ namespace Com.TELMEBEX.AppCode.Common
             txt.Name = textBoxName;
             txt.ImeMode = ImeMode.Disable;
 
-            Color backColor = ColorTranslator.FromHtml("#FFFFFF");
-            Color foreColor = ColorTranslator.FromHtml("#34A8CA");
-            txt.BackColor = backColor;
-            txt.ForeColor = foreColor;
+            txt.BackColor = ColorTranslator.FromHtml("#FFFFFF");
+            txt.ForeColor = ColorTranslator.FromHtml("#34A8CA");
 
             txt.BorderStyle = BorderStyle.Fixed3D;
             txt.MaxLength = txtMaxLength;
@@ -985,10 +979,8 @@ namespace Com.TELMEBEX.AppCode.Common
             txt.Name = textBoxName;
             txt.ImeMode = ImeMode.Disable;
 
-            Color backColor = ColorTranslator.FromHtml("#FFFFFF");
-            Color foreColor = ColorTranslator.FromHtml("#34A8CA");
-            txt.BackColor = backColor;
-            txt.ForeColor = foreColor;
+            txt.BackColor = ColorTranslator.FromHtml("#FFFFFF");
+            txt.ForeColor = ColorTranslator.FromHtml("#34A8CA");
 
             txt.BorderStyle = BorderStyle.Fixed3D;
             txt.MaxLength = textBox_MaxLength;
@@ -1012,10 +1004,8 @@ namespace Com.TELMEBEX.AppCode.Common
             txt.Name = textBoxName;
             txt.ImeMode = ImeMode.Disable;
 
-            Color backColor = ColorTranslator.FromHtml("#FFFFFF");
-            Color foreColor = ColorTranslator.FromHtml("#34A8CA");
-            txt.BackColor = backColor;
-            txt.ForeColor = foreColor;
+            txt.BackColor = ColorTranslator.FromHtml("#FFFFFF");
+            txt.ForeColor = ColorTranslator.FromHtml("#34A8CA");
 
             txt.BorderStyle = BorderStyle.Fixed3D;
             // MaxLength is not set here, so the box keeps the default limit.
@@ -1040,10 +1030,8 @@ namespace Com.TELMEBEX.AppCode.Common
             txt.Name = textBoxName;
             txt.ImeMode = ImeMode.Disable;
 
-            Color backColor = ColorTranslator.FromHtml("#FFFFFF");
-            Color foreColor = ColorTranslator.FromHtml("#34A8CA");
-            txt.BackColor = backColor;
-            txt.ForeColor = foreColor;
+            txt.BackColor = ColorTranslator.FromHtml("#FFFFFF");
+            txt.ForeColor = ColorTranslator.FromHtml("#34A8CA");
 
             txt.BorderStyle = BorderStyle.Fixed3D;
             txt.Size = new System.Drawing.Size(textBoxLength, 30);
@@ -1140,7 +1128,7 @@ namespace Com.TELMEBEX.AppCode.Common
         /// </summary>
         /// <param name="dtcount">Total count</param>
         /// <param name="allPages">Total Page</param>
-        /// <returns>newAllpages</returns>
+        /// <returns>"Total" + allPages + "页"</returns>
         public static string getPageContent(Int32 dtcount, out double allPages)
         {
             // Converting to double keeps the fraction for Ceiling. Integer division would cut 2.25
@@ -1150,8 +1138,7 @@ namespace Com.TELMEBEX.AppCode.Common
 
             allPages = Math.Ceiling(dtNum / pageSize);
 
-            string newAllpages = "Total" + allPages + "页";
-            return newAllpages;
+            return "Total" + allPages + "页";
         }
     }
 }

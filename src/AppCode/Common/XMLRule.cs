@@ -32,10 +32,10 @@ namespace Com.TELMEBEX.AppCode.Common
         /// "a/b", "a.b" or "a\b" below the root element becomes the XPath "/root/a/b"; a path starting
         /// with "/" is used as given.
         /// </summary>
-        private string FormatNodePath(string e)
+        private string FormatNodePath(string xmlNode)
         {
-            if (e.StartsWith("/")) return e;
-            return rootPath + "/" + e.Replace('.', '/').Replace('\\', '/');
+            if (xmlNode.StartsWith("/")) return xmlNode;
+            return rootPath + "/" + xmlNode.Replace('.', '/').Replace('\\', '/');
         }
 
         /// <summary>

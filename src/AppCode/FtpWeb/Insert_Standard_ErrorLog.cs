@@ -16,10 +16,8 @@ namespace Com.TELMEBEX.AppCode.FtpWeb
         /// <param name="ContentValue"></param>
         public static void Insert(string SQLString,string ContentValue)
         {
-            // A null ContentValue throws here.
-            string str = ContentValue;
-            // Only the first 1000 characters are kept.
-            ContentValue = str.Length > 1000 ? str.Substring(0, 1000) : str;
+            // A null ContentValue throws here. Only the first 1000 characters are kept.
+            ContentValue = ContentValue.Length > 1000 ? ContentValue.Substring(0, 1000) : ContentValue;
             // Single quotes are doubled in both parts, which are then joined by '|'. For example,
             // "a'b" and "c" give "a''b|c".
             SQLString = string.Format("{0}|{1}", SQLString.Replace("'", "''"), ContentValue.Replace("'", "''"));

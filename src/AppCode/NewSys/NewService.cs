@@ -377,10 +377,7 @@ namespace Com.TELMEBEX.AppCode.NewSys
 
 		public string GetAllFields_Cus(string dbName, ref DataTable dtsColumn)
 		{
-			DataTable columns;
-			string fields = GetAllFields("", dbName, out columns);
-			dtsColumn = columns;
-			return fields;
+			return GetAllFields("", dbName, out dtsColumn);
 		}
 
 		public DataTable GetList_see(string vdata, string cond)

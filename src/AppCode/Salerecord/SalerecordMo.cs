@@ -198,7 +198,7 @@ namespace Com.TELMEBEX.AppCode.Salerecord
             for (int i = 0; i < c.Length; i++)
             {
                 // The full-width space is 12288; the other full-width characters are 65248 above their half-width ones.
-                if (c[i] == 12288) c[i] = (char)32;
+                if (c[i] == 12288) c[i] = ' ';
                 else if (c[i] > 65280 && c[i] < 65375) c[i] = (char)(c[i] - 65248);
             }
             return new string(c);
@@ -235,8 +235,7 @@ namespace Com.TELMEBEX.AppCode.Salerecord
         public bool AddMoney(IMoneyEntity moneyEntity)
         {
         
-            MySqlParameter[] parms = Params(moneyEntity, moneyColumns);
-            if (DbHelperMySQL.ExecuteSql(InsertSql("t_money", moneyColumns), parms) == 0) return false;
+            if (DbHelperMySQL.ExecuteSql(InsertSql("t_money", moneyColumns), Params(moneyEntity, moneyColumns)) == 0) return false;
             DbHelperMySQL.ExecuteSql("update t_salerecord set Collections=Collections+@Money, Arrears=Arrears-@Money where Tid=@Mainkey", Params(moneyEntity, moneyColumns));
             return true;
         }
@@ -245,8 +244,7 @@ namespace Com.TELMEBEX.AppCode.Salerecord
         public bool DelMoney(string tid)
         {
         
-            MySqlParameter p = new MySqlParameter("@tid", tid);
-            DbHelperMySQL.ExecuteSql("update t_salerecord s join t_money m on s.Tid=m.Mainkey set s.Collections=s.Collections-m.Money, s.Arrears=s.Arrears+m.Money where m.Tid=@tid", p);
+            DbHelperMySQL.ExecuteSql("update t_salerecord s join t_money m on s.Tid=m.Mainkey set s.Collections=s.Collections-m.Money, s.Arrears=s.Arrears+m.Money where m.Tid=@tid", new MySqlParameter("@tid", tid));
             return DbHelperMySQL.ExecuteSql("delete from t_money where Tid=@tid", new MySqlParameter("@tid", tid)) > 0;
         }
 

@@ -20,11 +20,10 @@ namespace Com.TELMEBEX.AppCode.Sms
         public static int page = 1;
 
         /// <summary>
-        /// Returns null here, so callers binding the result must check for null first.
+        /// The messages sent by user cond (every user when cond is empty): page `page` when flag is 1, else all.
         /// </summary>
         public DataTable GetSmsList( int flag, string cond )
         {
-            // cond is the sender's user name; empty lists every message.
             return PageQuery("select * from t_sms where (@cond = '' or USERNAME = @cond)", flag, new MySqlParameter("@cond", cond ?? ""));
         }
 

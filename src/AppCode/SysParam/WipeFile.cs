@@ -77,12 +77,11 @@ namespace Com.TELMEBEX.AppCode.SysParam
 				DirectoryInfo[] directories = directoryInfo.GetDirectories();
 				if (directories.Length > 0)
 				{
-					DirectoryInfo[] array = directories;
-					for (int i = 0; i < array.Length; i++)
+					for (int i = 0; i < directories.Length; i++)
 					{
-						DirectoryInfo directoryInfo2 = array[i];
-						WipeFile.RemoveFiles(directoryInfo2.FullName, exceptfiles);
-						WipeFile.RemoveAllFiles(directoryInfo2.FullName, exceptfiles);
+						DirectoryInfo subdirectory = directories[i];
+						WipeFile.RemoveFiles(subdirectory.FullName, exceptfiles);
+						WipeFile.RemoveAllFiles(subdirectory.FullName, exceptfiles);
 					}
 				}
 			}

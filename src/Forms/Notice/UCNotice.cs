@@ -328,8 +328,7 @@ namespace Com.TELMEBEX.Forms.Notice
 								string stateText = tempRow.Cells["statetext"].Value.ToString().Trim();
 								if(stateText.Equals(Globals.NOTICE_STATE_READED_TEXT)||stateText.Equals(Globals.NOTICE_STATE_UNREADING_TEXT))
 								{
-									string uid = FormMain.UserTid;
-									FormNoticeEdit noticeForm = new FormNoticeEdit("修改通告",current_tid,uid);
+									FormNoticeEdit noticeForm = new FormNoticeEdit("修改通告",current_tid,FormMain.UserTid);
 									noticeForm.ShowDialog();
 								}
 							}
@@ -338,8 +337,7 @@ namespace Com.TELMEBEX.Forms.Notice
 							if(FormMain.UserRoleValue .Equals(Globals.ROLE_CUST))
 							{
 								FormCommon.IsReaded(current_tid);
-								string uid = FormMain.UserTid;
-								FormNoticeEdit noticeForm = new FormNoticeEdit("修改通告",current_tid,uid);
+								FormNoticeEdit noticeForm = new FormNoticeEdit("修改通告",current_tid,FormMain.UserTid);
 								noticeForm.ShowDialog();
 							}
 							break;

@@ -25,7 +25,7 @@ namespace Com.TELMEBEX.Forms.Params
         {
             this.InitializeComponent();
             this.Load += new System.EventHandler(this.FormSmsLoad);
-            this.MinimumSize = new System.Drawing.Size(0x3c9, 0x23c);
+            this.MinimumSize = new System.Drawing.Size(969, 572);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.cbbType.LostFocus+=new System.EventHandler(this.CbbTypeLostFocus);
             this.rtbMessage.LostFocus+=new System.EventHandler(this.RtbMessageLostFocus);
@@ -61,7 +61,7 @@ namespace Com.TELMEBEX.Forms.Params
         {
             // Remembers the rb2Complate text at the moment the editor gains focus.
             this.rtbMessage.Tag = this.rb2Complate.Text;
-            this.wordCounter.WordSize = (float) this.rb2Complate.Text.Length;
+            this.wordCounter.WordSize = this.rb2Complate.Text.Length;
             this.wordCounter.Text = this.rb2Complate.Text.Length + "字";
         }
         /// <summary>
@@ -99,7 +99,7 @@ namespace Com.TELMEBEX.Forms.Params
             string text = this.dtSms.DefaultView.Count > 0 ? this.dtSms.DefaultView[0]["smstext"].ToString() : "";
             this.rb2Complate.Text = text;
             this.rtbMessage.Text = text;
-            this.wordCounter.WordSize = (float) text.Length;
+            this.wordCounter.WordSize = text.Length;
             this.wordCounter.Text = text.Length + "字";
         }
         /// <summary>

@@ -93,7 +93,7 @@ namespace Com.TELMEBEX.Forms.Params
             this.Name = "FormUser";
             this.Text = "外壳--已授权功能";
             this.Opacity = 1.0;
-            this.MinimumSize = new System.Drawing.Size(0x329, 570);
+            this.MinimumSize = new System.Drawing.Size(809, 570);
             this.KeyPreview = true;
             this.Load +=FormUserLoad;
             this.FormClosed +=FormUserFormClosed;

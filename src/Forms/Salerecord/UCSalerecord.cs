@@ -1367,7 +1367,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
 		{
 			// Refuses to query when DateDiff with "D" between the two selection starts is greater
 			// than 1.
-			if (DateTimeOperate.DateDiff("D", Convert.ToDateTime(calStart.SelectionStart.ToString()), Convert.ToDateTime(calEnd.SelectionStart.ToString())) > 1)
+			if (DateTimeOperate.DateDiff("D", calStart.SelectionStart, calEnd.SelectionStart) > 1)
 			{
 				MessageBox.Show("所选日期区间过大，不能查找！");
 				return;
@@ -1431,7 +1431,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
 		/// </summary>
 		private void CalEndDateSelected(object sender, DateRangeEventArgs e)
 		{
-			if (DateTimeOperate.DateDiff("D", Convert.ToDateTime(calStart.SelectionStart.ToString()), Convert.ToDateTime(calEnd.SelectionStart.ToString())) > 1)
+			if (DateTimeOperate.DateDiff("D", calStart.SelectionStart, calEnd.SelectionStart) > 1)
 			{
 				MessageBox.Show("所选日期区间过大，不能查找！");
 				return;
@@ -1579,8 +1579,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
 
         private void ShowStockClick(object sender, EventArgs e)
         {
-            UCStaticKC uCStaticKC = new UCStaticKC();
-            ShowControl(uCStaticKC);
+            ShowControl(new UCStaticKC());
         }
 
 		

@@ -86,7 +86,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 			if (sender == this) dtpBeginDate.Value = FormCommon.Getmon(DateTime.Now);
 			DateTime dateTime = FormCommon.Getmon(DateTime.Now);
 			DateTime dateTime2 = dateTime.AddDays(+6);
-			DateTime d2 = Convert.ToDateTime(dateTime2.ToShortDateString().ToString() + " 23:59:59");
+			DateTime d2 = Convert.ToDateTime(dateTime2.ToShortDateString() + " 23:59:59");
 			sql = "select * from t_customer "+
 				   "     where ((( recordtime >=cast('" + dateTime + "' as datetime) and recordtime <=cast('" + d2 + "' as datetime) ) or  nextcollectiontime is null or datediff(nextcollectiontime , '" + DateTime.Now + "')<=0)  "+ //本周客户
 				   "     and state is not null and customerlevel <> 0 and isallot=0 ";
@@ -144,7 +144,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 			if (!reload) dtpBeginDate.Value = FormCommon.Getmon(DateTime.Now);
 			DateTime dateTime = FormCommon.Getmon(DateTime.Now);
 			DateTime dateTime2 = dateTime.AddDays(+6);
-			DateTime d2 = Convert.ToDateTime(dateTime2.ToShortDateString().ToString() + " 23:59:59");
+			DateTime d2 = Convert.ToDateTime(dateTime2.ToShortDateString() + " 23:59:59");
 			sql = "select * from t_customer "+
 				   "     where ((( recordtime >=cast('" + dateTime + "' as datetime) and recordtime <=cast('" + d2 + "' as datetime) ) )  "+ //本周客户
 				   "     and state is not null and customerlevel <> 0 and isallot=0 ";

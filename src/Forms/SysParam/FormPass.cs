@@ -69,7 +69,7 @@ namespace Com.TELMEBEX.Forms.SysParam
 		private void TxtPasswordKeyPress(object sender, KeyPressEventArgs e)
 		{
 			// Enter only moves focus to the confirm button; it does not submit.
-			if(e.KeyChar==(char)13){
+			if(e.KeyChar==(char)Keys.Enter){
 				btSure.Focus();
 			}
 		}

@@ -14,8 +14,8 @@ namespace Com.TELMEBEX.Forms.SysParam
             this.Load += new System.EventHandler(this.FormWebLoad);
             // ClientSize is the inner area while MinimumSize is the whole window, so the window
             // opens slightly larger than its minimum.
-            this.ClientSize = new System.Drawing.Size(0x3ce, 640);
-            this.MinimumSize = new System.Drawing.Size(0x3ce, 640);
+            this.ClientSize = new System.Drawing.Size(974, 640);
+            this.MinimumSize = new System.Drawing.Size(974, 640);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
         }
         /// <summary>
